@@ -1,0 +1,4 @@
+/// <summary>
+/// Chooses which set of settings is shown or used.
+/// </summary>
+public enum AESettingsMode { Simple, Advanced }

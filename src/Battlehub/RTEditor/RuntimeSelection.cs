@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Battlehub.RTEditor
+{
+    /// <summary>
+    /// Receives the objects that just left the selection, not the new selection.
+    /// </summary>
+    public delegate void RuntimeSelectionChanged(Object[] unselectedObjects);
+}

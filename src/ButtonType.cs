@@ -1,0 +1,12 @@
+/// <summary>
+/// DisabledClicksEnabled looks disabled but still takes clicks.
+/// </summary>
+public enum ButtonType
+{
+	Normal,
+	Flashing,
+	Disabled,
+	DisabledClicksEnabled,
+	Selected,
+	Green
+}
