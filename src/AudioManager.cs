@@ -729,12 +729,12 @@ public class AudioManager : MonoBehaviour
         return sound;
     }
 
-    public static Sound playRandom2DSound(Sound[] sounds, bool loop = false, float forcePitch = 1f)
+    public static Sound playRandom2DSound(Sound[] sounds, bool loop = false, float pitch = 1f)
     {
         int index = Random.Range(0, sounds.Length);
         Sound sound = sounds[index];
 
-        play2DSound(sound, loop, forcePitch);
+        play2DSound(sound, loop, pitch);
 
         return sound;
     }

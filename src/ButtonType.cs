@@ -5,8 +5,10 @@ public enum ButtonType
 {
 	Normal,
 	Flashing,
+	NeedsAttention = Flashing,
 	Disabled,
 	DisabledClicksEnabled,
 	Selected,
-	Green
+	Green,
+	Positive = Green
 }

@@ -451,7 +451,7 @@ public class CharacterMotor : MonoBehaviour {
 					Debug.Log("NOTE(Bratenex): Squished! Or possible error.");
 					SendMessage("OnSquish", SendMessageOptions.DontRequireReceiver);
 
-					if (Game.startedFrom == Game.StartLevelFrom.Beginning) {
+					if (Game.startedFrom == StartedFrom.DEFAULT) {
 						Debug.Log("NOTE(Bratenex): Squished! Or possible error. Reloading the level!");
 						if (Game.isSpeedrun() && Speedrun.isOnFirstLevelAndHasntCollectedBeer()) {
 							Speedrun.resetProgress();

@@ -80,7 +80,7 @@ public class CharacterView : MonoBehaviour
     static Material demonHandPlate;
 
     [System.NonSerialized]
-    public Path path = new Path();
+    public ProjectilePath path = new ProjectilePath();
 
     [System.NonSerialized]
     public GameObject trailHit;

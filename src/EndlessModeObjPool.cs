@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using ProcGen;
-using ProcGen.Algorithm;
+using static ProcGen.Algorithm;
 
 /// <summary>
 /// Spawns level pieces from a fixed set of pooled platforms and walls, plus freshly instantiated
@@ -146,7 +146,7 @@ public class EndlessModeObjPool : MonoBehaviour
     /// platforms the oldest one is reused and moved. More than 100 in a single call reuses
     /// platforms placed earlier in that same call.
     /// </summary>
-    public void CreatePlatforms(Platform[] platforms)
+    public void CreatePlatforms(Algorithm.Platform[] platforms)
     {
         for (int i = 0; i < platforms.Length; i++)
         {
@@ -180,7 +180,7 @@ public class EndlessModeObjPool : MonoBehaviour
         }
     }
 
-    public void CreateInstances(Instance[] instances)
+    public void CreateInstances(Algorithm.Instance[] instances)
     {
         for (int i = 0; i < instances.Length; i++)
         {
@@ -230,7 +230,7 @@ public class EndlessModeObjPool : MonoBehaviour
     /// Uses the same ring reuse as CreatePlatforms, capped at 100 walls. Each wall needs at least
     /// one collision mesh and a child edge at index 0, which Setup creates.
     /// </summary>
-    public void CreateWalls(Platform[] walls)
+    public void CreateWalls(Algorithm.Platform[] walls)
     {
         for(int i = 0; i < walls.Length; i++)
         {

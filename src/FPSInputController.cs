@@ -43,7 +43,7 @@ public class FPSInputController : MonoBehaviour
     public bool teleportKillSignal = false;
     public GameObject teleportSignalObject = null;
     public Vector3 teleportSignalNormal = Vector3.zero;
-    public Path followPath = null;
+    public ProjectilePath followPath = null;
     public float followPathTime = 0.0f;
     public float timeSampled = 0.0f;
     public uint currentIndex = 0;
@@ -1012,7 +1012,7 @@ public class FPSInputController : MonoBehaviour
         return Physics.CheckCapsule(capsulePoint1, capsulePoint2, characterController.radius + characterController.skinWidth, layerMask, QueryTriggerInteraction.Ignore);
     }
 
-    public void startFollowingPath(Path path, bool trimToEmptyPosition)
+    public void startFollowingPath(ProjectilePath path, bool trimToEmptyPosition)
     {
         Vector3[] centerOffsets = new Vector3[]
         {
@@ -2109,7 +2109,7 @@ public class FPSInputController : MonoBehaviour
             else
             {
                 // Shows the charges that will be left once this teleport is spent.
-                characterView.changePlate(power, chargesActive: 3 - motor.teleportsUsedInAir - 1);
+                characterView.changePlate(power, teleportCharges: 3 - motor.teleportsUsedInAir - 1);
 
                 if (motor.teleportsUsedInAir == 0)
                 {
@@ -2467,7 +2467,7 @@ public class FPSInputController : MonoBehaviour
         roarChargeCount = 0;
         motor.teleportsUsedInAir = 0;
         characterView.chargesActive = 3 - motor.teleportsUsedInAir;
-        characterView.changePlate(power, chargesActive: -1);
+        characterView.changePlate(power, teleportCharges: -1);
         if (showEffect)
         {
             bool megaJump = false;

@@ -1165,18 +1165,18 @@ public class GameManager : MonoBehaviour
 					this.pickedUpPowerups[(int)component4.power] = true;
 				}
 				Sensor component5 = gameObject5.GetComponent<Sensor>();
-				if (component5 != null && component5.target == Sensor.Target.PLAYER && pair.type == CollisionRule.Type.ENTERING)
+				if (component5 != null && component5.target == Sensor.TARGET_PLAYER && pair.type == CollisionRule.TYPE_ENTER)
 				{
 					component5.activate();
 				}
 				SensorMessage component6 = gameObject5.GetComponent<SensorMessage>();
 				if (component6 != null)
 				{
-					if (pair.type == CollisionRule.Type.ENTERING)
+					if (pair.type == CollisionRule.TYPE_ENTER)
 					{
 						Hud.sensorMessage = (int)component6.messageId;
 					}
-					else if (pair.type == CollisionRule.Type.LEAVING)
+					else if (pair.type == CollisionRule.TYPE_EXIT)
 					{
 						Hud.sensorMessage = -1;
 					}
@@ -1362,15 +1362,15 @@ public class GameManager : MonoBehaviour
 			Sensor component18 = gameObject7.GetComponent<Sensor>();
 			if (component18 != null)
 			{
-				if (component18.target == Sensor.Target.PORTAL && component13.isTeleport)
+				if (component18.target == Sensor.TARGET_TELEPORT_PROJECTILE && component13.isTeleport)
 				{
 					component18.activate();
 				}
-				else if (component18.target == Sensor.Target.TRAP && component13.isProjectilePlatform)
+				else if (component18.target == Sensor.TARGET_SPAWN_PROJECTILE && component13.isProjectilePlatform)
 				{
 					component18.activate();
 				}
-				else if (component18.target == Sensor.Target.MECHANISM && component13.canKill)
+				else if (component18.target == Sensor.TARGET_FIRE_PROJECTILE && component13.canKill)
 				{
 					component18.activate();
 				}
@@ -1481,7 +1481,7 @@ public class GameManager : MonoBehaviour
 				component14.kill(new Vector3?(pair.location), new Vector3?(GameManager.pairNormal(pair, gameObject6)));
 				if (component13.isTeleport)
 				{
-					Path path = component14.path;
+					ProjectilePath path = component14.path;
 					FPSInputController fpsinputController = component14.owner.GetComponent<FPSInputController>();
 					// The teleport's result is stored on the owner and read by handleCollisions in
 					// a later pass, once the path has finished.

@@ -119,6 +119,7 @@ public class LevelEditor : MonoBehaviour
     public enum ObjectsSource
     {
         TDSotM,
+        BASE = TDSotM,
         DMTNT
     }
 
@@ -3490,7 +3491,7 @@ public class LevelEditor : MonoBehaviour
         }
     }
 
-    public static string createLevelDirIfNotExists(string dirPath)
+    public static string createLevelDirIfNotExists(string dirPath = null)
     {
         if (string.IsNullOrEmpty(dirPath))
         {

@@ -30,11 +30,13 @@ public class LevelMetadata
 
 		public int nextLevelToSelect;
 
+		public bool canUseOtherZonesMutators;
+
 		/// <summary>
 		/// New records start with every zone field at -1. They keep these values unless a zone
 		/// table lists the record's id.
 		/// </summary>
-		public Record(string name, int normalTime, int uberTime, UnityEngine.Vector3 position, UnityEngine.Quaternion environmentRotation, int environmentOverrideId = -1, bool dontModifyTimes = false)
+		public Record(string name, int normalTime, int uberTime, UnityEngine.Vector3 position, UnityEngine.Quaternion environmentRotation, int environmentOverrideId = -1, bool dontModifyTimes = false, bool canUseOtherZonesMutators = false)
 		{
 			zone = -1;
 			levelInZone = -1;
@@ -69,6 +71,7 @@ public class LevelMetadata
 			}
 			this.position = position;
 			this.environmentRotation = environmentRotation;
+			this.canUseOtherZonesMutators = canUseOtherZonesMutators;
 		}
 	}
 

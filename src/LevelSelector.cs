@@ -592,7 +592,7 @@ public partial class LevelSelector : MonoBehaviour {
 
         slotChangedTimestamp = Time.time;
 
-        Game.activeModifiers = ModifierType.None;
+        Game.activeModifiers = (ModifierType)0;
         Hud.showMenu = false;
 
         LevelTransition.startIntro(3);

@@ -6,7 +6,6 @@ using Rewired.Integration.UnityUI;
 
 using UnityEngine.UI;
 using UnityEngine.Windows.Speech;
-using UnityUtils = Seum.UnityUtils;
 using UnityEngine.SceneManagement;
 using System;
 using System.Text;
@@ -142,7 +141,7 @@ public class MainMenu : MonoBehaviour
         Game.loadCustomBlenderLevelPathReload = null;
         LevelSelector.currentLevelMutator = 0;
 
-        Game.activeModifiers = ModifierType.NONE;
+        Game.activeModifiers = (ModifierType)0;
         Game.startedFrom = StartedFrom.DEFAULT;
 
         Workshop.init();
@@ -475,7 +474,7 @@ public class MainMenu : MonoBehaviour
                     OneLiners.satan.marty,
                     OneLiners.marty.satan,
                     OneLiners.poseidon.poseidon,
-                    OneLiners.satan.who
+                    OneLiners.satan.WhoLine
                 }, false);
             }
 

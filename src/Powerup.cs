@@ -116,7 +116,7 @@ public class Powerup : MonoBehaviour
 
         // Powerups are removed under an active speedrun mutator, or under a level mutator when
         // started from the level selector or daily level. The listed levels keep theirs.
-        if ((Game.isSpeedrun() && Speedrun.settings.mutator != SpeedrunMutator.NONE) ||
+        if ((Game.isSpeedrun() && Speedrun.settings.mutator != 0) ||
             (Game.isSinglePlayer() && LevelSelector.currentLevelMutator != 0 && (Game.startedFrom == StartedFrom.LEVEL_SELECTOR || Game.startedFrom == StartedFrom.DAILY_LEVEL))) {
                 // NOTE: Tutorial or starter powerups
                 if (Game.currentLevel != 28 && Game.currentLevel != 81 && Game.currentLevel != 111 &&

@@ -5,7 +5,7 @@ using UnityEngine;
 /// <summary>
 /// Fixed capacity of 4096 points. Only the first count entries are valid.
 /// </summary>
-public class Path
+public class ProjectilePath
 {
     public uint count = 0;
     public PathPoint[] points = new PathPoint[4096];
@@ -17,7 +17,7 @@ public class Path
 /// </summary>
 public class Projectile : Platform
 {
-    public Path path = new Path();
+    public ProjectilePath path = new ProjectilePath();
 
     public Material trailMaterial;
     private GameObject trail;
@@ -95,7 +95,7 @@ public class Projectile : Platform
         trail.transform.parent = Game.transientLevelContainer.transform;
         ProjectileTrail projectileTrail = trail.AddComponent<ProjectileTrail>();
         projectileTrail.material = trailMaterial;
-        // The trail reads this same Path instance, so every point added here appears in the trail.
+        // The trail reads this same path instance, so every point added here appears in the trail.
         projectileTrail.path = path;
 
         TransformInterpolation.initTo(viewInterpolation, transform);
@@ -462,13 +462,13 @@ public class Projectile : Platform
             ProjectileHit hit = sharedProjectileHits[i];
 
             CollisionRule.reportCollision(
-                origin: DEBUG_ORIGIN + "Sphere",
-                player: hit.gameObject,
+                DEBUG: DEBUG_ORIGIN + "Sphere",
+                source: hit.gameObject,
                 other: hit.other,
-                position: hit.position,
+                location: hit.position,
                 normal: hit.normal,
-                projectileVelocityToggle: 0,
-                bounceCandidate: false);
+                type: CollisionRule.TYPE_COLLISION,
+                allowSelfCollision: false);
         }
     }
 
@@ -495,7 +495,7 @@ public class Projectile : Platform
     /// point moved to the hit location. The owner is always skipped, not only during the first 0.15
     /// s.
     /// </summary>
-    public static bool generatePath(Path path, Vector3 projectileOrigin, Vector3 velocity, float updateModifier, GameObject owner, bool straight, out Vector3 hitLocation, out Vector3 hitNormal)
+    public static bool generatePath(ProjectilePath path, Vector3 projectileOrigin, Vector3 velocity, float updateModifier, GameObject owner, bool straight, out Vector3 hitLocation, out Vector3 hitNormal)
     {
         hitLocation = Vector3.zero;
         hitNormal = Vector3.up;

@@ -6,7 +6,7 @@ public class ProjectileTrail : UnityEngine.MonoBehaviour
 {
     public UnityEngine.Material material;
 
-    public Path path;
+    public ProjectilePath path;
     public float lifeTime = 4200f / 1000, size = 0.5f, uvScale = 1;
     public float trailStartTime;
     public float death = -1;

@@ -214,7 +214,7 @@ public class Replay
         return id.id;
     }
 
-    public static void reportEvent(ReplayEvent type, int data)
+    public static void reportEvent(ReplayEvent type, int data = 0)
     {
         if (playing || !recording)
         {

@@ -457,7 +457,7 @@ public class RuntimeLevelImport : MonoBehaviour
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 4))
 			{
-				rotator.direction = (float)int.Parse(tag.properties[4]);
+				rotator.direction = int.Parse(tag.properties[4]);
 			}
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "realTime")) != null)
@@ -645,19 +645,19 @@ public class RuntimeLevelImport : MonoBehaviour
 			Sensor sensor = instanced.AddComponent<Sensor>();
 			if (tag.properties[0] == "player")
 			{
-				sensor.target = SensorTarget.PLAYER;
+				sensor.target = Sensor.TARGET_PLAYER;
 			}
 			else if (tag.properties[0] == "fireProjectile" || tag.properties[0] == "fire")
 			{
-				sensor.target = SensorTarget.PLAYER_PROJECTILE_FIRE;
+				sensor.target = Sensor.TARGET_FIRE_PROJECTILE;
 			}
 			else if (tag.properties[0] == "teleportProjectile" || tag.properties[0] == "teleport")
 			{
-				sensor.target = SensorTarget.PLAYER_PROJECTILE_TP;
+				sensor.target = Sensor.TARGET_TELEPORT_PROJECTILE;
 			}
 			else if (tag.properties[0] == "spawnProjectile" || tag.properties[0] == "spawn")
 			{
-				sensor.target = SensorTarget.PLAYER_PROJECTILE_SPAWN;
+				sensor.target = Sensor.TARGET_SPAWN_PROJECTILE;
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 1))
 			{

@@ -259,11 +259,11 @@ public class TriggerObject : MonoBehaviour
 		{
 			return;
 		}
-		if (Game.isSinglePlayer() && Game.startedFrom == StartLocationType.SANDBOK)
+		if (Game.isSinglePlayer() && Game.startedFrom == StartedFrom.LEVEL_EDITOR)
 		{
 			shootCounter++;
-			// Only counts in single player started from SANDBOK; exactly the 66th call loads level
-			// 165.
+			// Only counts in single player started from the level editor; exactly the 66th call loads
+			// level 165.
 			if (shootCounter == 66)
 			{
 				Game.startLevel(165);
@@ -278,7 +278,7 @@ public class TriggerObject : MonoBehaviour
 			Replay.reportEvent(ReplayEvent.TRIGGER, Replay.safeId(base.transform.parent.gameObject));
 			dispatchTriggerSignal(activateTargets, activateState, activateIsToggle, base.gameObject);
 			AudioManager.play3DSoundAtPosition(AudioManager.sounds3D.ignite, base.transform.position, 1000f, 1000f);
-			AudioManager.play3DSound(bonefireAudioSource, AudioManager.sounds3D.bonefire, loop: true);
+			AudioManager.play3DSound(bonefireAudioSource, AudioManager.sounds3D.bonefire);
 			if ((bool)GetComponentInParent<MetalSign>())
 			{
 				MetalSign.playHandAnimation();

@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using UnityEngine.StandIn;
+
+// Does the Unity player's part: loads a scene from the scene table, feeds the input file's events
+// frame by frame, and prints the texts of the screen.
+public static class Program
+{
+	public static int Main(string[] args)
+	{
+		string scene = "IntroSplash", inputFile = null, dataDir = Path.Combine(Directory.GetCurrentDirectory(), "host-data");
+		int frames = 600;
+		for (int i = 0; i < args.Length; i++)
+		{
+			switch (args[i])
+			{
+				case "--input": inputFile = args[++i]; break;
+				case "--frames": frames = int.Parse(args[++i]); break;
+				case "--data": dataDir = Path.GetFullPath(args[++i]); break;
+				default: scene = args[i]; break;
+			}
+		}
+		Directory.CreateDirectory(dataDir);
+		var events = inputFile == null ? new List<InputScript.Entry>() : InputScript.Parse(File.ReadAllLines(inputFile));
+		Run(scene, events, frames, dataDir, Console.Out);
+		return 0;
+	}
+
+	public static void Run(string scene, List<InputScript.Entry> events, int frames, string dataDir, TextWriter output)
+	{
+		Engine.SceneBuilder = SceneTable.Build;
+		Engine.Reset(dataDir);
+		Engine.LoadScene(scene);
+		int frame = 0;
+		for (; frame < frames && !Engine.QuitRequested; frame++)
+		{
+			foreach (var e in events)
+			{
+				if (e.frame == frame && !e.Apply())
+					InputScript.PrintScreen(output, frame);
+			}
+			Engine.RunFrame();
+		}
+		if (Engine.QuitRequested)
+			output.WriteLine("[quit at frame " + frame + "]");
+		InputScript.PrintScreen(output, frame);
+	}
+}

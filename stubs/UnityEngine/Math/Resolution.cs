@@ -1,0 +1,15 @@
+// Stand-in for UnityEngine.Resolution: a screen size and refresh rate.
+using System;
+
+namespace UnityEngine
+{
+	[Serializable]
+	public struct Resolution
+	{
+		public int width { get; set; }
+		public int height { get; set; }
+		public int refreshRate { get; set; }
+
+		public override string ToString() => width + " x " + height + " @ " + refreshRate + "Hz";
+	}
+}

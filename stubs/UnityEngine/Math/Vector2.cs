@@ -1,0 +1,41 @@
+// Stand-in for UnityEngine.Vector2: real 2D vector math as Unity defines it.
+using System;
+using System.Globalization;
+
+namespace UnityEngine
+{
+	[Serializable]
+	public partial struct Vector2
+	{
+		public float x;
+		public float y;
+
+		public Vector2(float x, float y)
+		{
+			this.x = x;
+			this.y = y;
+		}
+
+		public static Vector2 zero => new Vector2(0f, 0f);
+
+		public static Vector2 operator +(Vector2 a, Vector2 b) => new Vector2(a.x + b.x, a.y + b.y);
+		public static Vector2 operator -(Vector2 a, Vector2 b) => new Vector2(a.x - b.x, a.y - b.y);
+		public static Vector2 operator *(Vector2 a, float d) => new Vector2(a.x * d, a.y * d);
+
+		public static bool operator ==(Vector2 lhs, Vector2 rhs)
+		{
+			float dx = lhs.x - rhs.x, dy = lhs.y - rhs.y;
+			return dx * dx + dy * dy < 9.99999944E-11f;
+		}
+
+		public static bool operator !=(Vector2 lhs, Vector2 rhs) => !(lhs == rhs);
+
+		public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
+		public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0f);
+
+		public override bool Equals(object other) => other is Vector2 v && x.Equals(v.x) && y.Equals(v.y);
+		public override int GetHashCode() => HashCode.Combine(x, y);
+
+		public override string ToString() => string.Format(CultureInfo.InvariantCulture, "({0:F2}, {1:F2})", x, y);
+	}
+}
