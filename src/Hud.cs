@@ -377,7 +377,7 @@ public class Hud : MonoBehaviour
 
 		if (title != "")
 		{
-			SeumUI.label(UnityUtils.moveRect(LeaderboardPsd.leaderboardTitle_rect, offsetX, offsetY), title, SeumUI.fontSize(title, 30, 20), TextAnchor.MiddleCenter, "#f7af6a", "#000000");
+			SeumUI.label(UnityUtils.moveRect(LeaderboardPsd.leaderboardTitle_rect, offsetX, offsetY), title, SeumUI.fontSize(title, 30, 20), TextAnchor.MiddleCenter, "#f7af6a");
 		}
 		if (subtitle != "")
 		{

@@ -592,7 +592,7 @@ public partial class LevelSelector : MonoBehaviour {
 
         slotChangedTimestamp = Time.time;
 
-        Game.activeModifiers = (ModifierType)0;
+        Game.activeModifiers = ModifierType.None;
         Hud.showMenu = false;
 
         LevelTransition.startIntro(3);

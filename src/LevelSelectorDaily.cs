@@ -70,7 +70,7 @@ public partial class LevelSelector
 			SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
 			if (DailyLevel.isCurrentDayActive())
 			{
-				SeumUI.label(DailyLevelSelectorPsd.time_area_rect, Strings.UI.timeRemaining + "\n" + DailyLevel.getTimeRemaining(), 32, TextAnchor.MiddleCenter, SeumUI.ColorStandard, "#000000");
+				SeumUI.label(DailyLevelSelectorPsd.time_area_rect, Strings.UI.timeRemaining + "\n" + DailyLevel.getTimeRemaining(), 32, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
 			}
 			if (LevelSelectorPsd.button_buttonPlayExtended_area(0f, 0f, 1f, 1f, 1f, 1f))
 			{

@@ -141,7 +141,7 @@ public class MainMenu : MonoBehaviour
         Game.loadCustomBlenderLevelPathReload = null;
         LevelSelector.currentLevelMutator = 0;
 
-        Game.activeModifiers = (ModifierType)0;
+        Game.activeModifiers = ModifierType.None;
         Game.startedFrom = StartedFrom.DEFAULT;
 
         Workshop.init();

@@ -4,7 +4,7 @@
 /// </summary>
 public static class ModLoader
 {
-	public static bool initialized = false;
+	static bool initialized = false;
 
 	public static void Initialize()
 	{

@@ -4,6 +4,7 @@
 /// </summary>
 public enum ModifierType
 {
+	None = 0,
 	Mirror = 1,
 	AlwaysEdgeJump = 2,
 	Blind = 4,

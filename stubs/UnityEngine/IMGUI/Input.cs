@@ -1,4 +1,5 @@
 // Stand-in for UnityEngine.Input: keys, mouse, wheel and typed text come from the host's input (UnityEngine.StandIn.HostInput).
+using System;
 using UnityEngine.StandIn;
 
 namespace UnityEngine
@@ -44,18 +45,40 @@ namespace UnityEngine
 					return KeyAxis(KeyCode.RightArrow, KeyCode.D, KeyCode.LeftArrow, KeyCode.A);
 				case "Vertical":
 					return KeyAxis(KeyCode.UpArrow, KeyCode.W, KeyCode.DownArrow, KeyCode.S);
-				// The game's input settings name the mouse axes by number: 1 = X, 2 = Y, 3 = wheel.
 				case "Mouse X":
-				case "SeumMouseAxis1":
-					return HostInput.MouseDelta.x * MouseSensitivity;
+					return MouseAxis(1);
 				case "Mouse Y":
-				case "SeumMouseAxis2":
-					return -HostInput.MouseDelta.y * MouseSensitivity;
+					return MouseAxis(2);
 				case "Mouse ScrollWheel":
-				case "MouseAxis3":
-					return HostInput.ScrollDelta * MouseSensitivity;
+					return MouseAxis(3);
+			}
+			int axis = MouseAxisNumber(axisName);
+			return axis == 0 ? 0f : MouseAxis(axis);
+		}
+
+		// Project input settings may name the mouse axes by number: "…MouseAxis1" = X, 2 = Y, 3 = wheel.
+		static int MouseAxisNumber(string name)
+		{
+			const string marker = "MouseAxis";
+			int at = name == null ? -1 : name.LastIndexOf(marker, StringComparison.Ordinal);
+			if (at < 0 || at + marker.Length != name.Length - 1)
+			{
+				return 0;
+			}
+			char c = name[name.Length - 1];
+			return c >= '1' && c <= '3' ? c - '0' : 0;
+		}
+
+		static float MouseAxis(int axis)
+		{
+			switch (axis)
+			{
+				case 1:
+					return HostInput.MouseDelta.x * MouseSensitivity;
+				case 2:
+					return -HostInput.MouseDelta.y * MouseSensitivity;
 				default:
-					return 0f;
+					return HostInput.ScrollDelta * MouseSensitivity;
 			}
 		}
 

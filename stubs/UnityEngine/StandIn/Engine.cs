@@ -69,6 +69,12 @@ namespace UnityEngine.StandIn
 			PlayerPrefs.Clear();
 			Resources.Clear();
 			HostInput.Clear();
+			PlainState.Reset();
+			Steamworks.SteamStandIn.Reset();
+			Rewired.ReInput.StandInReset();
+			Unity.Services.Authentication.AuthenticationService.StandInReset();
+			Unity.Services.RemoteConfig.RemoteConfigService.StandInReset();
+			global::DebugGUI.StandInReset();
 			Application.persistentDataPath = persistentDataPath;
 			if (!string.IsNullOrEmpty(persistentDataPath))
 				Directory.CreateDirectory(persistentDataPath);

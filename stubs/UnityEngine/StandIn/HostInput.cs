@@ -54,9 +54,21 @@ namespace UnityEngine.StandIn
 
 		public static void MouseMove(float x, float y) => Queue(new Entry { kind = Kind.MouseMove, x = x, y = y });
 
-		public static void MouseDown(int b) => Queue(new Entry { kind = Kind.MouseDown, key = KeyCode.Mouse0 + b });
+		public static void MouseDown(int b)
+		{
+			if (b >= 0 && b <= 6)
+			{
+				Queue(new Entry { kind = Kind.MouseDown, key = KeyCode.Mouse0 + b });
+			}
+		}
 
-		public static void MouseUp(int b) => Queue(new Entry { kind = Kind.MouseUp, key = KeyCode.Mouse0 + b });
+		public static void MouseUp(int b)
+		{
+			if (b >= 0 && b <= 6)
+			{
+				Queue(new Entry { kind = Kind.MouseUp, key = KeyCode.Mouse0 + b });
+			}
+		}
 
 		public static void Click(float x, float y)
 		{
