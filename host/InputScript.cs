@@ -54,7 +54,13 @@ public static class InputScript
 	public static void PrintScreen(TextWriter output, int frame)
 	{
 		output.WriteLine("--- screen at frame " + frame + " ---");
+		string last = null;
 		foreach (string text in Imgui.ScreenTexts)
-			output.WriteLine(text);
+		{
+			// Outlined labels draw their text several times over; print it once.
+			if (text != last)
+				output.WriteLine(text);
+			last = text;
+		}
 	}
 }

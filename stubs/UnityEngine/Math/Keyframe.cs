@@ -18,9 +18,12 @@ namespace UnityEngine
 			this.outTangent = outTangent;
 		}
 
-		public float time { get; set; }
-		public float value { get; set; }
-		public float inTangent { get; set; }
-		public float outTangent { get; set; }
+		// Unity's own field names, which the serializer reads and writes.
+		float m_Time, m_Value, m_InTangent, m_OutTangent;
+
+		public float time { get => m_Time; set => m_Time = value; }
+		public float value { get => m_Value; set => m_Value = value; }
+		public float inTangent { get => m_InTangent; set => m_InTangent = value; }
+		public float outTangent { get => m_OutTangent; set => m_OutTangent = value; }
 	}
 }
