@@ -103,11 +103,8 @@ public class Replay
 
         replay.frameCount = reader.ReadInt32();
         if (!countFitsRemainingData(reader, replay.frameCount, 24)) { UnityEngine.Debug.Log("Invalid frame count in replay: " + replay.frameCount); return null; }
-        // When frameCount is a whole multiple of 60, the capacity drops to 59 so the ceiling gives
-        // one more packet; 120 frames give 3 packets.
-        float packetFrameCapacity = replay.frameCount % REPLAY_FULL_FRAMES_PACKET != 0 ? REPLAY_FULL_FRAMES_PACKET : REPLAY_FULL_FRAMES_PACKET - 1;
-        UnityEngine.Debug.Log(packetFrameCapacity);
-        int framePacketCount = (int)UnityEngine.Mathf.Ceil(replay.frameCount / packetFrameCapacity);
+        // One packet per whole 60 frames plus the last, partial one; 120 frames give 3 packets.
+        int framePacketCount = replay.frameCount / REPLAY_FULL_FRAMES_PACKET + 1;
         replay.frames = new System.Collections.Generic.List<ReplayFullFrame[]>();
         for (int i = 0; i < framePacketCount; i++)
         {
