@@ -28,10 +28,15 @@ public static class Program
 		return 0;
 	}
 
-	public static void Run(string scene, List<InputScript.Entry> events, int frames, string dataDir, TextWriter output)
+	public static void Run(string scene, List<InputScript.Entry> events, int frames, string dataDir, TextWriter output, Action started = null)
 	{
 		Engine.SceneBuilder = SceneTable.Build;
 		Engine.Reset(dataDir);
+		// The daily-level server is the stand-in on this machine (stubs/DailyServer) unless Config.yaml names one.
+		string config = Path.Combine(dataDir, "Config.yaml");
+		if (!File.Exists(config) || !File.ReadAllText(config).Contains("dailyServer:"))
+			File.AppendAllText(config, "\ndailyServer: \"http://127.0.0.1:8642/\"\n");
+		started?.Invoke();
 		Engine.LoadScene(scene);
 		int frame = 0;
 		for (; frame < frames && !Engine.QuitRequested; frame++)

@@ -32,7 +32,7 @@ public static class DailyLevel {
 
     static bool startLevelFlag;
 
-    const string seumDailyLevelServer = "http://203.0.113.10:1234/";
+    public static string seumDailyLevelServer = "http://203.0.113.10:1234/";
 
     public static void init() {
         if(dailyLevels.Count == 0) {
@@ -645,6 +645,9 @@ public static class DebugHud {
                     int fwm = parseConfigInt(optionalConfig, "forceWindowMode", -1);
                     if(fwm != -1) {
                         forceWindowMode = fwm;
+                    }
+                    if(optionalConfig.ContainsKey("dailyServer")) {
+                        DailyLevel.seumDailyLevelServer = optionalConfig["dailyServer"];
                     }
                 }
             }

@@ -62,7 +62,9 @@ namespace UnityEngine.Networking
 			}
 			DownloadHandler handler = downloadHandler;
 			CancellationToken token = m_Cancel.Token;
-			Task.Run(() => RunAsync(handler, token));
+			// The host runs frames faster than real time: a request gets up to 5 s of real time to finish before
+			// the frame goes on, as a player's frames would give it, so runs don't depend on the machine's speed.
+			Task.Run(() => RunAsync(handler, token)).Wait(5000);
 			return m_Operation;
 		}
 

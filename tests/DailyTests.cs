@@ -1,0 +1,153 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine.StandIn;
+using Xunit;
+
+// The daily level against the stand-in server (stubs/DailyServer), which Config.yaml's dailyServer names.
+public class DailyTests
+{
+	const string OpenModes = "30 click 1661 270\n40 screen\n";
+
+	// The menu's start against the server: Game.commonInit reads Config.yaml, then DailyLevel.init's requests.
+	static void StartDaily(string server)
+	{
+		Engine.Reset(HostRun.NewDataDir());
+		Static(typeof(DebugHud), "optionalConfigChecked", false);
+		Static(typeof(DailyLevel), "maxDayOffset", -1);
+		Static(typeof(DailyLevel), "secondsRemaining", -1f);
+		DailyLevel.dailyLevels.Clear();
+		DailyLevel.weeklyWinners.Clear();
+		DailyLevel.currentDayOffset = 0;
+		File.WriteAllText(Path.Combine(UnityEngine.Application.persistentDataPath, "Config.yaml"), "dailyServer: \"" + server + "\"\n");
+		Game.commonInit();
+		DailyLevel.init();
+		Frames(5);
+	}
+
+	static string RunMenu(string server, string input, int frames)
+	{
+		string dir = HostRun.NewDataDir();
+		File.WriteAllText(Path.Combine(dir, "Config.yaml"), "dailyServer: \"" + server + "\"\n");
+		return HostRun.Run("MainMenu", input, frames, dir);
+	}
+
+	static object Static(Type type, string name, object value = null)
+	{
+		FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Static);
+		if (value != null)
+			field.SetValue(null, value);
+		return field.GetValue(null);
+	}
+
+	static void Frames(int n)
+	{
+		for (int i = 0; i < n; i++)
+			Engine.RunFrame();
+	}
+
+	[Fact]
+	public void InitGivesTheLastDayOffset()
+	{
+		using (DailyServer server = DailyServer.Start(0))
+		{
+			StartDaily(server.Address);
+			Assert.Equal(server.Address, DailyLevel.seumDailyLevelServer);
+			Assert.Equal(6, Static(typeof(DailyLevel), "maxDayOffset"));
+		}
+	}
+
+	[Fact]
+	public void RemainingGivesTheSecondsToTheNextDay()
+	{
+		using (DailyServer server = DailyServer.Start(0))
+		{
+			StartDaily(server.Address);
+			double expected = (DateTime.UtcNow.Date.AddDays(1) - DateTime.UtcNow).TotalSeconds;
+			Assert.InRange((float)Static(typeof(DailyLevel), "secondsRemaining"), expected - 10, expected + 10);
+		}
+	}
+
+	[Fact]
+	public void DayGivesLevelMutatorModifiersBoardAndWeek()
+	{
+		using (DailyServer server = DailyServer.Start(0))
+		{
+			StartDaily(server.Address);
+			DailyLevel.DailyLevelData today = DailyLevel.getTodayLevel();
+			Assert.Equal((61, 1, 5, "daily_1007", 144), (today.level, today.mutator, today.modifiers, today.leaderboardId, today.week));
+			Assert.Equal(DateTime.UtcNow.Date, today.date.Date);
+		}
+	}
+
+	[Fact]
+	public void WinnersWeekGivesTheWeeksBoard()
+	{
+		using (DailyServer server = DailyServer.Start(0))
+		{
+			StartDaily(server.Address);
+			DailyLevel.moveTo(3);
+			Frames(5);
+			Assert.Equal(143, DailyLevel.getCurrentDayOffsetLevel().week);
+			Leaderboard winners = DailyLevel.weeklyWinners[143].leaderboards[0];
+			Assert.Equal(3, winners.count);
+			Assert.Equal((76561198000000001ul, 3, 1, "Player"), (winners.scores[0].id, winners.scores[0].time, winners.scores[0].place, winners.scores[0].name));
+			Assert.Equal((76561198000000003ul, 1, 3), (winners.scores[2].id, winners.scores[2].time, winners.scores[2].place));
+			Assert.Equal(3, DailyLevel.weeklyWinners[143].leaderboards[1].count);
+			Assert.Equal(0, DailyLevel.weeklyWinners[144].leaderboards[0].count);
+		}
+	}
+
+	[Fact]
+	public void DaysBrowseBetweenTodayAndTheLastDay()
+	{
+		using (DailyServer server = DailyServer.Start(0))
+		{
+			StartDaily(server.Address);
+			Assert.False(DailyLevel.canMove(-1));
+			Assert.True(DailyLevel.canMove(1));
+			DailyLevel.move(1);
+			Frames(3);
+			Assert.Equal(66, DailyLevel.getCurrentDayOffsetLevel().level);
+			Assert.Equal(DateTime.UtcNow.Date.AddDays(-1), DailyLevel.getCurrentDayOffsetLevel().date.Date);
+			Assert.True(DailyLevel.isCurrentWeekActive());
+			DailyLevel.moveTo(6);
+			Frames(3);
+			Assert.Equal(65, DailyLevel.getCurrentDayOffsetLevel().level);
+			Assert.False(DailyLevel.isCurrentWeekActive());
+			Assert.False(DailyLevel.canMove(1));
+			Assert.True(DailyLevel.canMove(-1));
+			DailyLevel.move(-1);
+			Frames(3);
+			Assert.Equal(24, DailyLevel.getCurrentDayOffsetLevel().level);
+		}
+	}
+
+	[Fact]
+	public void DailyButtonStaysHiddenWithTheServerDown()
+	{
+		string address;
+		using (DailyServer server = DailyServer.Start(0))
+			address = server.Address;
+		string output = RunMenu(address, OpenModes, 45);
+		Assert.Contains("Endless mode", output);
+		Assert.DoesNotContain("Daily level", output);
+	}
+
+	[Fact]
+	public void DailyButtonOpensTheDailyMapWithTheServerUp()
+	{
+		using (DailyServer server = DailyServer.Start(0))
+		{
+			string output = RunMenu(server.Address, OpenModes + "60 click 965 470\n240 screen\n", 241);
+			string modes = output.Substring(output.IndexOf("--- screen at frame 40"));
+			Assert.Contains("Daily level", modes.Substring(0, modes.IndexOf("--- screen at frame 240")));
+			string map = output.Substring(output.IndexOf("--- screen at frame 240"));
+			Assert.Contains("Daily level: 1. Labyrinth", map);
+			Assert.Contains("Teleport", map);
+			Assert.Contains("Mirror ◆ Blind", map);
+			Assert.Contains(DateTime.UtcNow.ToString("yyyy-MM-dd"), map);
+			Assert.Contains("Current week", map);
+		}
+	}
+}
