@@ -87,8 +87,8 @@ public class AfterEffectAnimation : MonoBehaviour
 			}
 			else
 			{
+				// Holds the last frame and still counts as playing, so Strip plays the next page on.
 				time = end;
-				playing = false;
 			}
 		}
 		apply();

@@ -251,9 +251,9 @@ public class AudioVisualEditor : MonoBehaviour
 
         for(int i = 0; i < songsArray.Length; i++)
         {
-            // Takes the segment after the first backslash and drops ".mp3", giving a name that
-            // configurateAudio can load from Resources.
-            string songName = songsArray[i].Split('\\')[1];
+            // Takes the file name and drops ".mp3", giving a name that configurateAudio can load
+            // from Resources.
+            string songName = Path.GetFileName(songsArray[i]);
             songName = songName.Substring(0, (songName.Length - 4));
             configurateAudio(songName);
 
@@ -531,12 +531,12 @@ public class AudioVisualEditor : MonoBehaviour
         int z = 0;
         for (int i = 0; i < songsArray.Length; i++)
         {
-            string songName = songsArray[i].Split('\\')[1].Substring(11);
+            string songName = Path.GetFileName(songsArray[i]).Substring(11);
             songName = songName.Remove(songName.Length - 4);
 
             if (GUI.Button(new Rect(Camera.main.pixelWidth - 200 - (x * 200), 325 + y * 50 + topMargin, 200, 50), new GUIContent(songName)))
             {
-                string songNameChosen = songsArray[i].Split('\\')[1];
+                string songNameChosen = Path.GetFileName(songsArray[i]);
                 songNameChosen = songNameChosen.Substring(0, (songNameChosen.Length - 4));
                 configurateAudio(songNameChosen);
             }

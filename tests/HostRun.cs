@@ -22,6 +22,8 @@ public static class HostRun
 	public static string Run(string scene, string input = "", int frames = 120, string dataDir = null, Action<Assembly> started = null)
 	{
 		var context = new IsolatedRun();
+		// Type lookups by name (BinaryFormatter's, for saves) resolve in the run's own context.
+		using var reflection = context.EnterContextualReflection();
 		try
 		{
 			Assembly host = context.LoadFromAssemblyName(new AssemblyName("Host"));

@@ -165,17 +165,39 @@ namespace UnityEngine
 		{
 			using JsonDocument document = JsonDocument.Parse(File.ReadAllText(file), Serialization.documentOptions);
 			Engine.creatingAssets++;
+			var fieldsToApply = new List<(Component, JsonElement)>();
 			try
 			{
-				return Build(document.RootElement, assetName, null, go => cache[key] = go);
+				GameObject root = Build(document.RootElement, assetName, null, go => cache[key] = go, fieldsToApply);
+				// Fields are applied once the whole tree exists, so a {"ref": "Child/Path"} value can name any object of the prefab.
+				prefabRoot = root.transformValue;
+				foreach ((Component c, JsonElement fields) in fieldsToApply)
+					ApplyFields(c, fields);
+				return root;
 			}
 			finally
 			{
+				prefabRoot = null;
 				Engine.creatingAssets--;
 			}
 		}
 
-		static GameObject Build(JsonElement e, string defaultName, Transform parent, Action<GameObject> created)
+		static Transform prefabRoot;
+
+		// An object of the prefab being built: the root for "", else the child at the path; a component type gets that object's component.
+		internal static Object PrefabReference(JsonElement e, Type type)
+		{
+			if (prefabRoot is null || e.ValueKind != JsonValueKind.Object || !e.TryGetProperty("ref", out JsonElement path) || path.ValueKind != JsonValueKind.String)
+				return null;
+			Transform target = path.GetString() == "" ? prefabRoot : prefabRoot.Find(path.GetString());
+			if (target is null)
+				return null;
+			if (type == typeof(GameObject) || type == typeof(Object))
+				return target.gameObjectValue;
+			return typeof(Component).IsAssignableFrom(type) ? target.gameObjectValue.GetComponent(type) : null;
+		}
+
+		static GameObject Build(JsonElement e, string defaultName, Transform parent, Action<GameObject> created, List<(Component, JsonElement)> fieldsToApply)
 		{
 			var go = new GameObject(e.TryGetProperty("name", out JsonElement name) && name.ValueKind == JsonValueKind.String ? name.GetString() : defaultName);
 			if (!(parent is null))
@@ -208,13 +230,13 @@ namespace UnityEngine
 					if (c is Behaviour behaviour && entry.TryGetProperty("enabled", out JsonElement enabled))
 						behaviour.enabledValue = enabled.ValueKind != JsonValueKind.False;
 					if (entry.TryGetProperty("fields", out JsonElement fields) && fields.ValueKind == JsonValueKind.Object)
-						ApplyFields(c, fields);
+						fieldsToApply.Add((c, fields));
 				}
 			}
 			if (e.TryGetProperty("children", out JsonElement children) && children.ValueKind == JsonValueKind.Array)
 			{
 				foreach (JsonElement child in children.EnumerateArray())
-					Build(child, "GameObject", go.transformValue, null);
+					Build(child, "GameObject", go.transformValue, null, fieldsToApply);
 			}
 			return go;
 		}

@@ -243,7 +243,8 @@ namespace UnityEngine
 		internal static object FromElement(JsonElement e, Type t, object existing, bool assets)
 		{
 			if (typeof(Object).IsAssignableFrom(t))
-				return assets && e.ValueKind == JsonValueKind.String ? Resources.Load(e.GetString(), t) : assets && e.ValueKind == JsonValueKind.Null ? null : existing;
+				return assets && e.ValueKind == JsonValueKind.String ? Resources.Load(e.GetString(), t) : assets && e.ValueKind == JsonValueKind.Null ? null
+					: assets && e.ValueKind == JsonValueKind.Object ? Resources.PrefabReference(e, t) ?? existing : existing;
 			if (e.ValueKind == JsonValueKind.Null)
 				return t.IsValueType ? existing ?? Activator.CreateInstance(t) : null;
 			if (t == typeof(string))

@@ -15,6 +15,10 @@ namespace UnityEngine
 			m_Direction = direction.normalized;
 		}
 
+		internal Vector3 Origin => m_Origin;
+
+		internal Vector3 Direction => m_Direction;
+
 		public override string ToString() => "Origin: " + m_Origin + ", Dir: " + m_Direction;
 	}
 }

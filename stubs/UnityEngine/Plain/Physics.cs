@@ -1,4 +1,7 @@
-// Stand-in for UnityEngine.Physics and its results: plain, there is no physics scene, so every cast and overlap hits nothing.
+// Stand-in for UnityEngine.Physics and its results: plain, there is no physics scene, so every cast and overlap hits nothing,
+// except a ray cast with a layer mask (the level editor's pointer), which hits the nearest collider's bounds.
+using System;
+
 namespace UnityEngine
 {
 	public enum QueryTriggerInteraction
@@ -21,7 +24,11 @@ namespace UnityEngine
 		private Vector3 m_Normal;
 		private float m_Distance;
 
-		public Collider collider => m_Collider;
+		public Collider collider
+		{
+			get => m_Collider;
+			internal set => m_Collider = value;
+		}
 
 		public Transform transform => m_Collider != null ? m_Collider.transform : null;
 
@@ -120,10 +127,54 @@ namespace UnityEngine
 			return false;
 		}
 
+		// The nearest enabled collider on an active object of a layer in the mask whose world bounds the ray enters
+		// within maxDistance; a ray starting inside the bounds doesn't hit them, as with Unity's convex colliders.
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
 		{
 			hitInfo = default;
-			return false;
+			bool hit = false;
+			Vector3 origin = ray.Origin, direction = ray.Direction;
+			float[] o = { origin.x, origin.y, origin.z }, d = { direction.x, direction.y, direction.z };
+			foreach (GameObject go in StandIn.Engine.objects.ToArray())
+			{
+				if (!go.activeInHierarchy || (layerMask & (1 << go.layer)) == 0)
+					continue;
+				foreach (Collider collider in go.GetComponents<Collider>())
+				{
+					if (!collider.enabled)
+						continue;
+					Bounds bounds = collider.bounds;
+					Vector3 min = bounds.center - bounds.size * 0.5f, max = bounds.center + bounds.size * 0.5f;
+					float[] lo = { min.x, min.y, min.z }, hi = { max.x, max.y, max.z };
+					float enter = 0f, exit = maxDistance;
+					int axis = -1;
+					for (int i = 0; i < 3 && enter <= exit; i++)
+					{
+						if (Math.Abs(d[i]) < 1e-9f)
+						{
+							if (o[i] < lo[i] || o[i] > hi[i])
+								exit = -1f;
+							continue;
+						}
+						float t1 = (lo[i] - o[i]) / d[i], t2 = (hi[i] - o[i]) / d[i];
+						if (t1 > t2)
+							(t1, t2) = (t2, t1);
+						if (t1 >= enter)
+						{
+							enter = t1;
+							axis = i;
+						}
+						exit = Math.Min(exit, t2);
+					}
+					if (axis < 0 || enter > exit || hit && enter >= hitInfo.distance)
+						continue;
+					float sign = d[axis] > 0f ? -1f : 1f;
+					Vector3 normal = axis == 0 ? new Vector3(sign, 0f, 0f) : axis == 1 ? new Vector3(0f, sign, 0f) : new Vector3(0f, 0f, sign);
+					hitInfo = new RaycastHit { collider = collider, point = origin + direction * enter, normal = normal, distance = enter };
+					hit = true;
+				}
+			}
+			return hit;
 		}
 
 		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance)
