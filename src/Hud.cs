@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
+using Rewired;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 /// <summary>
 /// The in-game HUD and escape menu. Its state is static, so gameplay code sets it without a
@@ -99,6 +102,1068 @@ public class Hud : MonoBehaviour
 
 	static Stack<Matrix4x4> matrixStack = new Stack<Matrix4x4>();
 	static Stack<Vector2> cursorStack = new Stack<Vector2>();
+
+	/// <summary>
+	/// How long the finish screen fades in before the player's own replay starts behind it.
+	/// </summary>
+	const float WIN_FADE_IN_TIME = 1f;
+	const float TAUNT_GET_TIME = 3f;
+	const float BALLERINA_TIME = 2f;
+	const float HEADBANG_TIME = 1f;
+	const float BEER_MESSAGE_TIME = 3f;
+
+	public Font font;
+
+	Game game;
+	Player player;
+
+	/// <summary>
+	/// Scene to load once the outro transition has ended; null while staying.
+	/// </summary>
+	string sceneToLoad = null;
+
+	GameManager.GameplayState lastState = GameManager.GameplayState.EMPTY;
+	float stateTimestamp = -1f;
+	float headbangTime = 0f;
+
+	/// <summary>
+	/// A score picked on the result screen's board: its replay is downloaded, then watched.
+	/// </summary>
+	Score replayScore = null;
+	GameManager.GameplayState replayReturnState = GameManager.GameplayState.FINISH_LEVEL;
+
+	/// <summary>
+	/// Set while the result screen's board is drawn, so a click on a row picks that score.
+	/// </summary>
+	static bool pickReplay = false;
+	static Score pickedScore = null;
+
+	void Awake()
+	{
+		game = GetComponent<Game>();
+	}
+
+	void Start()
+	{
+		SeumUI.init();
+		GameCursor.init();
+		LevelTransition.init();
+
+		HudPsd.init();
+		TimerNeoPsd.init();
+		MessagePsd.init();
+		ResourcesPsd.init();
+		PowersPsd.init();
+		EscapeMenuPsd.init();
+		SpeedrunHudPsd.init();
+		SpeedrunEndPsd.init();
+		EndlessModePsd.init();
+		EdgeProximityPsd.init();
+		ReplayPsd.init();
+		EasterEggsPsd.init();
+		LeaderboardPsd.init();
+
+		player = ReInput.players.GetPlayer(0);
+		showMenu = false;
+		killedByAmount.Clear();
+		lastKilledBy = -1;
+	}
+
+	GameManager gameManager()
+	{
+		return game != null && game.character != null ? game.character.GetComponent<GameManager>() : null;
+	}
+
+	void Update()
+	{
+		advanceTimers();
+
+		GameManager manager = gameManager();
+		if (manager == null)
+		{
+			return;
+		}
+
+		SeumUI.update(true);
+		GameCursor.performUpdate();
+		DebugHud.performUpdate();
+
+		if (sceneToLoad != null)
+		{
+			if (LevelTransition.transitionEnded())
+			{
+				SceneManager.LoadScene(sceneToLoad);
+				sceneToLoad = null;
+			}
+			return;
+		}
+
+		GameManager.GameplayState state = manager.gameplayState;
+		if (state != lastState)
+		{
+			lastState = state;
+			stateTimestamp = Time.unscaledTime;
+		}
+		winUIFinishedFadingIn = state == GameManager.GameplayState.FINISH_LEVEL && Time.unscaledTime - stateTimestamp > WIN_FADE_IN_TIME;
+
+		// The motor reads the edge proximity when a jump starts; it fades over the last barrier
+		// distance of the ground's edge.
+		CharacterMotor motor = manager.GetComponent<CharacterMotor>();
+		float edgeDistance = motor.grounded ? motor.calculateEdgeDistance() : -1f;
+		motor.edgeProximityAlpha = edgeDistance < 0f ? 0f : 1f - Mathf.Clamp01(edgeDistance / 0.6f);
+		motor.currentEdgeProximityAlpha = Mathf.MoveTowards(motor.currentEdgeProximityAlpha, motor.edgeProximityAlpha, Time.deltaTime * 4f);
+
+		if (Options.active)
+		{
+			Options.update();
+			return;
+		}
+
+		if (Application.isEditor ? player.GetButtonDown(14) : player.GetButtonDown(13))
+		{
+			showMenu = !showMenu;
+		}
+		if (showMenu)
+		{
+			return;
+		}
+
+		if (replayScore != null && replayScore.replaySession != null)
+		{
+			watchReplay(replayScore.replaySession, state);
+			replayScore = null;
+		}
+
+		bool hardcoreEnd = Game.isSpeedrun() && Speedrun.settings.hardcore && state == GameManager.GameplayState.FAIL_LEVEL;
+		if (state == GameManager.GameplayState.START_LEVEL_AIM && player.GetButtonDown("Aim"))
+		{
+			manager.changeStateNextFrame(GameManager.GameplayState.IN_GAME);
+		}
+		else if (state == GameManager.GameplayState.FAIL_LEVEL && !hardcoreEnd && player.GetButtonDown("Aim"))
+		{
+			// A click on the death screen goes straight back into play.
+			manager.startGameFromAimBuffer = true;
+			restart(manager);
+		}
+		else if (player.GetButtonDown(RewiredActions.Restart))
+		{
+			if (hardcoreEnd)
+			{
+				Game.restartScene();
+			}
+			else if (state == GameManager.GameplayState.IN_GAME || state == GameManager.GameplayState.FAIL_LEVEL || state == GameManager.GameplayState.FINISH_LEVEL || state == GameManager.GameplayState.REPLAY)
+			{
+				restart(manager);
+			}
+		}
+	}
+
+	/// <summary>
+	/// The effect timers count up in real time until they reach TIMER_FINISHED.
+	/// </summary>
+	static void advanceTimers()
+	{
+		deathTimer = Mathf.Min(deathTimer + Time.unscaledDeltaTime, TIMER_FINISHED);
+		portalReachedTimer = Mathf.Min(portalReachedTimer + Time.unscaledDeltaTime, TIMER_FINISHED);
+		tauntGetTimer = Mathf.Min(tauntGetTimer + Time.unscaledDeltaTime, TIMER_FINISHED);
+		ballerinaOverlayTime = Mathf.Min(ballerinaOverlayTime + Time.unscaledDeltaTime, TIMER_FINISHED);
+		if (ballerinaOverlayTime > BALLERINA_TIME)
+		{
+			isBallerinaOverlayVisible = false;
+		}
+	}
+
+	void restart(GameManager manager)
+	{
+		winUIFinishedFadingIn = false;
+		replayScore = null;
+		Replay.stopPlayback();
+		manager.changeStateNextFrame(GameManager.GameplayState.RESTART);
+	}
+
+	void watchReplay(Replay.ReplaySession session, GameManager.GameplayState returnState)
+	{
+		replayReturnState = returnState;
+		Replay.replay = session;
+		Replay.playFromStart();
+		gameManager().changeStateNextFrame(GameManager.GameplayState.REPLAY);
+	}
+
+	/// <summary>
+	/// Leaves the level: the scene loads once the outro transition has played.
+	/// </summary>
+	void leave(string scene)
+	{
+		showMenu = false;
+		Replay.stopPlayback();
+		sceneToLoad = scene;
+		LevelTransition.startOutro();
+	}
+
+	/// <summary>
+	/// Where a level goes back to: the map for story and daily levels, the level editor for its
+	/// test runs, the workshop for its levels and mods, the main menu for the game modes.
+	/// </summary>
+	public static string backScene()
+	{
+		if (Game.startedFrom == StartedFrom.LEVEL_EDITOR && Game.currentLevel != LevelMetadata.LEVEL_EDITOR_OBJECTS)
+		{
+			return "LevelEditor";
+		}
+		if (Game.startedFrom == StartedFrom.LEVEL_EDITOR || Game.startedFrom == StartedFrom.WORKSHOP || Game.isEndless() || Game.isSpeedrun())
+		{
+			return "MainMenu";
+		}
+		return "LevelSelector";
+	}
+
+	static string backTitle()
+	{
+		if (Game.startedFrom == StartedFrom.LEVEL_EDITOR && Game.currentLevel != LevelMetadata.LEVEL_EDITOR_OBJECTS)
+		{
+			return Strings.UI.levelEditor;
+		}
+		if (Game.startedFrom == StartedFrom.LEVEL_EDITOR || Game.startedFrom == StartedFrom.WORKSHOP)
+		{
+			return Strings.UI.workshop;
+		}
+		return Strings.UI.goToMap;
+	}
+
+	void goBack()
+	{
+		if (Game.startedFrom == StartedFrom.LEVEL_EDITOR || Game.startedFrom == StartedFrom.WORKSHOP)
+		{
+			Workshop.active = backScene() == "MainMenu";
+		}
+		leave(backScene());
+	}
+
+	/// <summary>
+	/// Story levels lead to their neighbours on the floor; the boss level needs the floor's skulls,
+	/// as on the map. -1 when there is none to go to.
+	/// </summary>
+	static int neighbourLevel(bool next)
+	{
+		if (!Game.isSinglePlayer() || Game.startedFrom != StartedFrom.DEFAULT || Game.currentLevel < 0)
+		{
+			return -1;
+		}
+		LevelMetadata.Record record = LevelMetadata.levels[Game.currentLevel];
+		int level = next ? record.nextLevelInZone : record.previousLevelInZone;
+		if (level < 0 || (LevelMetadata.levels[level].levelInZone == LevelSelector.SLOT_BOSS + 1 && LevelSelector.skullsForZone(record.zone - 1, 1) < 8))
+		{
+			return -1;
+		}
+		return level;
+	}
+
+	static void goToLevel(int level)
+	{
+		showMenu = false;
+		Game.startLevel(level);
+	}
+
+	static int currentScore()
+	{
+		return Game.thisLevelPreviousTimes.Count > 0 ? (int)Game.thisLevelPreviousTimes[0] : 0;
+	}
+
+	static LeaderboardCollection currentScores()
+	{
+		if (Game.isEndless())
+		{
+			return LeaderboardsBackend.leaderboardForEndless();
+		}
+		if (Game.isSpeedrun())
+		{
+			return Speedrun.getLeaderboardCollection();
+		}
+		if (Game.startedFrom == StartedFrom.WORKSHOP)
+		{
+			return LeaderboardsBackend.leaderboardForWorkshopLevel();
+		}
+		if (Game.startedFrom == StartedFrom.DAILY_LEVEL)
+		{
+			return LeaderboardsBackend.leaderboardForDailyLevel(DailyLevel.getCurrentDayOffsetLevel().leaderboardId);
+		}
+		if (Game.startedFrom == StartedFrom.LEVEL_EDITOR)
+		{
+			return null;
+		}
+		return LeaderboardsBackend.leaderboardForLevel(Game.currentLevel, LevelSelector.currentLevelMutator);
+	}
+
+	void OnGUI()
+	{
+		SeumUI.recalculateMatrices();
+		SeumUI.initFont(font);
+
+		GameManager manager = gameManager();
+		if (manager != null)
+		{
+			if (Options.active)
+			{
+				SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
+				Options.draw(manager);
+				GameCursor.draw();
+				SeumUI.unstashMatrix();
+			}
+			else if (showMenu)
+			{
+				drawEscapeMenu();
+			}
+			else
+			{
+				drawGame(manager);
+			}
+		}
+
+		drawAnnouncement();
+
+		if (manager != null)
+		{
+			OneLiners.drawSubtitles();
+			DebugHud.draw(this);
+			LevelTransition.draw();
+			SimpleTransition.draw();
+		}
+	}
+
+	void drawEscapeMenu()
+	{
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
+		EscapeMenuPsd.draw_background();
+		EscapeMenuPsd.draw_box();
+
+		if (SeumUI.button(EscapeMenuPsd.resume_rect, Strings.UI.resume))
+		{
+			showMenu = false;
+		}
+		if (SeumUI.button(EscapeMenuPsd.restart_rect, Game.isSpeedrun() ? Strings.UI.restartSpeedrun : Strings.UI.restart))
+		{
+			showMenu = false;
+			if (Game.isSpeedrun())
+			{
+				Game.restartScene();
+			}
+			else
+			{
+				restart(gameManager());
+			}
+		}
+		int previous = neighbourLevel(false);
+		if (SeumUI.button(EscapeMenuPsd.previousLevel_rect, Strings.UI.previousLevel, previous == -1 ? ButtonType.Disabled : ButtonType.Normal) && previous != -1)
+		{
+			goToLevel(previous);
+		}
+		int next = neighbourLevel(true);
+		if (SeumUI.button(EscapeMenuPsd.nextLevel_rect, Strings.UI.nextLevel, next == -1 ? ButtonType.Disabled : ButtonType.Normal) && next != -1)
+		{
+			goToLevel(next);
+		}
+		// Endless and speedrun runs start from the main menu, so their way back is the main menu.
+		bool hasBack = !Game.isEndless() && !Game.isSpeedrun();
+		if (SeumUI.button(EscapeMenuPsd.map_rect, backTitle(), hasBack ? ButtonType.Normal : ButtonType.Disabled) && hasBack)
+		{
+			goBack();
+		}
+		Options.mouseSensitivitySlider(EscapeMenuPsd.mouseSensitivity_area_rect);
+		if (SeumUI.button(EscapeMenuPsd.options_rect, Strings.UI.moreOptions))
+		{
+			Options.active = true;
+			Options.inGame = true;
+		}
+		if (SeumUI.button(EscapeMenuPsd.menu_rect, Strings.UI.mainMenu))
+		{
+			leave("MainMenu");
+		}
+		// Quit sits under the box, in the column of the map button.
+		if (SeumUI.button(UnityUtils.moveRect(EscapeMenuPsd.map_rect, 0f, EscapeMenuPsd.box_y + EscapeMenuPsd.box_height - EscapeMenuPsd.map_y), Strings.UI.quit))
+		{
+			Application.Quit();
+		}
+
+		GameCursor.draw();
+		SeumUI.unstashMatrix();
+	}
+
+	void drawGame(GameManager manager)
+	{
+		FPSInputController controller = manager.GetComponent<FPSInputController>();
+		GameManager.GameplayState state = manager.gameplayState;
+		LevelMetadata.Record record = LevelMetadata.levels[Game.currentLevel];
+
+		if (state == GameManager.GameplayState.START_LEVEL_AIM || state == GameManager.GameplayState.IN_GAME || state == GameManager.GameplayState.FINISH_SPEEDRUN)
+		{
+			SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
+			Crosshair.draw();
+			SeumUI.unstashMatrix();
+
+			if (Game.isSpeedrun())
+			{
+				drawSpeedrunHud(manager);
+			}
+			else if (Game.isEndless())
+			{
+				drawEndlessHud(controller);
+			}
+			else
+			{
+				drawTimer(manager, record);
+			}
+			drawPowers(controller);
+			drawEdgeProximity(manager.GetComponent<CharacterMotor>());
+			drawMessages(manager);
+			if (player.GetButton(RewiredActions.ShowScores) && currentScores() != null)
+			{
+				drawScores(currentScores(), "", levelName(Game.currentLevel), 0f, 0f, Game.isEndless() ? ScoreFormat.Distance : ScoreFormat.Time, SeumUI.responsiveMiddleRight);
+			}
+		}
+
+		if (state == GameManager.GameplayState.START_LEVEL_AIM)
+		{
+			drawAim();
+		}
+		else if (state == GameManager.GameplayState.FAIL_LEVEL)
+		{
+			if (Game.isSpeedrun() && Speedrun.settings.hardcore)
+			{
+				drawSpeedrunEnd(Strings.UI.runEnded);
+			}
+			else
+			{
+				drawDeath(manager);
+			}
+		}
+		else if (state == GameManager.GameplayState.FINISH_LEVEL)
+		{
+			drawFinish(manager, record);
+		}
+		else if (state == GameManager.GameplayState.REPLAY)
+		{
+			drawReplay(manager);
+		}
+		else if (state == GameManager.GameplayState.SPEEDRUN_DONE)
+		{
+			drawSpeedrunEnd(speedrunTitle());
+		}
+
+		drawEasterEggs();
+
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
+		GameCursor.draw();
+		SeumUI.unstashMatrix();
+	}
+
+	void drawAim()
+	{
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
+		HudPsd.draw_titleOverlay();
+		drawLevelInfoContent(HudPsd.titleOverlay_rect, Game.currentLevel);
+		SeumUI.unstashMatrix();
+
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveBottomCenter);
+		HudPsd.draw_aimOverlay();
+		HudPsd.draw_aimTextSlot();
+		string text = Game.isGamepad() ? Strings.UI.aimAndClickToStartGamepad : Strings.UI.aimAndClickToStart;
+		SeumUI.label(HudPsd.aimTextSlot_rect, text, SeumUI.fontSize(text, 36, 30), TextAnchor.MiddleCenter, SeumUI.ColorHighlight);
+		SeumUI.unstashMatrix();
+	}
+
+	/// <summary>
+	/// The run time, and the bar that runs out with the skull time; its skull turns from uber to
+	/// normal to none as the times pass.
+	/// </summary>
+	void drawTimer(GameManager manager, LevelMetadata.Record record)
+	{
+		int time = manager.gameplayState == GameManager.GameplayState.IN_GAME && GameManager.firstInputReceived ? (int)(manager.calculateCurrentLevelTime() * 1000f) : 0;
+
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveBottomLeft);
+		HudPsd.draw_timerBackground();
+		SeumUI.label(HudPsd.timerText_area_rect, formatScore(time, ScoreFormat.Time), 30, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
+		SeumUI.unstashMatrix();
+
+		if (record.normalTime <= 0)
+		{
+			return;
+		}
+
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopLeft);
+		HudPsd.draw_infoUber();
+		SeumUI.label(HudPsd.infoUber_rect, formatScore(record.uberTime, ScoreFormat.Time), 22, TextAnchor.MiddleRight, SeumUI.ColorHighlight);
+		HudPsd.draw_infoNormal();
+		SeumUI.label(HudPsd.infoNormal_rect, formatScore(record.normalTime, ScoreFormat.Time), 22, TextAnchor.MiddleRight, SeumUI.ColorStandard);
+		SeumUI.unstashMatrix();
+
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopCenter);
+		TimerNeoPsd.draw_backgroundTimer();
+		float left = 1f - Mathf.Clamp01((float)time / record.normalTime);
+		draw(TimerNeoPsd.full, TimerNeoPsd.full_rect, 0f, left, 1f, 0f, 0f, 1f, 1f, 1f, 1f);
+		if (time <= record.uberTime)
+		{
+			draw(TimerNeoPsd.fullUber, TimerNeoPsd.full_rect, 0f, 1f - (float)time / record.uberTime, 1f, 0f, 0f, 1f, 1f, 1f, 1f);
+		}
+		TimerNeoPsd.draw_timeUber(TimerNeoPsd.full_width * ((float)record.uberTime / record.normalTime - 1f));
+		TimerNeoPsd.draw_timeEnd();
+		TimerNeoPsd.draw_foregroundTimer();
+		TimerNeoPsd.draw_saw(TimerNeoPsd.full_x + TimerNeoPsd.full_width * left - TimerNeoPsd.saw_x - TimerNeoPsd.saw_width / 2f);
+		if (time <= record.uberTime)
+		{
+			TimerNeoPsd.draw_skullUber();
+		}
+		else if (time <= record.normalTime)
+		{
+			TimerNeoPsd.draw_skullNormal();
+		}
+		else
+		{
+			TimerNeoPsd.draw_fractures();
+		}
+		SeumUI.unstashMatrix();
+	}
+
+	static void drawPowers(FPSInputController controller)
+	{
+		if (controller.power == PowerupType.NONE)
+		{
+			return;
+		}
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveBottomRight);
+		int charges = -1;
+		switch (controller.power)
+		{
+			case PowerupType.TELEPORT:
+				PowersPsd.draw_powerupTeleport();
+				charges = controller.characterView.chargesActive;
+				break;
+			case PowerupType.GRAVITY:
+				PowersPsd.draw_powerupGravity();
+				break;
+			case PowerupType.SPAWNING_PLATFORM:
+				PowersPsd.draw_powerupSpawn();
+				break;
+			case PowerupType.SPLIT:
+				PowersPsd.draw_powerupSplit();
+				break;
+			case PowerupType.ROCKET:
+				PowersPsd.draw_powerupRocket();
+				break;
+			case PowerupType.ROAR:
+				PowersPsd.draw_powerupRoar();
+				charges = 3 - controller.roarChargeCount;
+				break;
+			case PowerupType.FLIP:
+				PowersPsd.draw_powerupFlip();
+				break;
+			case PowerupType.ACROBATICS:
+				PowersPsd.draw_powerupAcrobatics();
+				break;
+		}
+		if (charges >= 0)
+		{
+			SeumUI.label(PowersPsd.powerupTeleport_rect, charges.ToString(), 40, TextAnchor.LowerRight, SeumUI.ColorHighlight);
+		}
+		SeumUI.unstashMatrix();
+	}
+
+	/// <summary>
+	/// While grounded the bar fills toward the edge; after a jump it shines with how close to the
+	/// edge the jump was.
+	/// </summary>
+	static void drawEdgeProximity(CharacterMotor motor)
+	{
+		bool goodJump = motor.goodJumpTimestamp > 0f && Time.time - motor.goodJumpTimestamp < 0.5f;
+		if (motor.currentEdgeProximityAlpha <= 0f && !goodJump)
+		{
+			return;
+		}
+		float fill = goodJump ? motor.goodJumpValue : motor.currentEdgeProximityAlpha;
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveBottomCenter);
+		EdgeProximityPsd.draw_bar();
+		EdgeProximityPsd.draw_leftDark();
+		EdgeProximityPsd.draw_rightDark();
+		draw(EdgeProximityPsd.left, EdgeProximityPsd.left_rect, 0f, fill, 1f, EdgeProximityPsd.left_rect.width, 0f, 1f, 1f, 1f, 1f);
+		draw(EdgeProximityPsd.right, EdgeProximityPsd.right_rect, 0f, fill, 1f, 0f, 0f, 1f, 1f, 1f, 1f);
+		if (goodJump)
+		{
+			EdgeProximityPsd.draw_shineSlot();
+			EdgeProximityPsd.draw_shine();
+			SeumUI.label(EdgeProximityPsd.textSlot_area_rect, (int)(motor.goodJumpValue * 100f) + "%", 18, TextAnchor.MiddleCenter, SeumUI.ColorHighlight);
+		}
+		SeumUI.unstashMatrix();
+	}
+
+	/// <summary>
+	/// The hint of the sensor the player stands in, the found beer, and the collected taunt with
+	/// its count.
+	/// </summary>
+	void drawMessages(GameManager manager)
+	{
+		string[] hints = { Strings.UI.hint1, Strings.UI.hint2, Strings.UI.hint3, Game.isGamepad() ? Strings.UI.hint4Gamepad : Strings.UI.hint4, Game.isGamepad() ? Strings.UI.hint5Gamepad : Strings.UI.hint5, Strings.UI.hint6, Game.isGamepad() ? Strings.UI.hint7Gamepad : Strings.UI.hint7 };
+		string message = sensorMessage >= 0 && sensorMessage < hints.Length ? hints[sensorMessage] : "";
+		bool bacon = Taunt.isBacon(Game.currentLevel);
+		if (showBeerCollectedMessageForSession == manager.gameSessionId && Time.time - showBeerCollectedMessageTimestamp < BEER_MESSAGE_TIME)
+		{
+			message = bacon ? Strings.UI.baconFound : Strings.UI.beerFound;
+		}
+		if (message != "")
+		{
+			SeumUI.stashAndReplaceMatrix(SeumUI.responsiveBottomCenter);
+			HudPsd.draw_aimTextSlot();
+			SeumUI.label(HudPsd.aimTextSlot_rect, message, SeumUI.fontSize(message, 32, 40), TextAnchor.MiddleCenter, SeumUI.ColorStandard);
+			SeumUI.unstashMatrix();
+		}
+
+		if (tauntGetTimer < TAUNT_GET_TIME)
+		{
+			float alpha = Mathf.Clamp01((TAUNT_GET_TIME - tauntGetTimer) * 2f);
+			SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
+			if (bacon)
+			{
+				ResourcesPsd.draw_baconAnimation(0f, 0f, alpha);
+			}
+			else if (Taunt.isPresent(Game.currentLevel))
+			{
+				ResourcesPsd.draw_presentAnimation(0f, 0f, alpha);
+			}
+			else
+			{
+				ResourcesPsd.draw_tauntBig(0f, 0f, alpha);
+			}
+			SeumUI.unstashMatrix();
+			drawCounters(true);
+		}
+	}
+
+	/// <summary>
+	/// Skulls won in the game, and the beers (or bacon strips on their levels) found.
+	/// </summary>
+	static void drawCounters(bool highlightTaunt)
+	{
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopRight);
+		ResourcesPsd.draw_skullCountSlot();
+		ResourcesPsd.draw_skullCountNormal();
+		SeumUI.label(ResourcesPsd.skullCountSlot_rect, Accounts.current.skullsNormal.ToString(), 24, TextAnchor.LowerCenter, SeumUI.ColorStandard);
+		ResourcesPsd.draw_skullUberCountSlot();
+		ResourcesPsd.draw_skullCountUber();
+		SeumUI.label(ResourcesPsd.skullUberCountSlot_rect, Accounts.current.skullsUber.ToString(), 24, TextAnchor.LowerCenter, SeumUI.ColorStandard);
+		if (Taunt.isBacon(Game.currentLevel))
+		{
+			ResourcesPsd.draw_baconCountSlot();
+			ResourcesPsd.draw_baconSmall();
+			if (highlightTaunt)
+			{
+				ResourcesPsd.draw_baconSmallHighlight();
+			}
+			SeumUI.label(ResourcesPsd.baconCountSlot_rect, LevelSelector.baconStripsFound().ToString(), 24, TextAnchor.LowerCenter, SeumUI.ColorStandard);
+		}
+		else if (Taunt.isPresent(Game.currentLevel))
+		{
+			ResourcesPsd.draw_presentCountSlot();
+			ResourcesPsd.draw_presentSmall();
+			if (highlightTaunt)
+			{
+				ResourcesPsd.draw_presentSmallHighlight();
+			}
+		}
+		else
+		{
+			ResourcesPsd.draw_tauntCountSlot();
+			ResourcesPsd.draw_tauntSmall();
+			if (highlightTaunt)
+			{
+				ResourcesPsd.draw_tauntSmallHighlight();
+			}
+			SeumUI.label(ResourcesPsd.tauntCountSlot_rect, Accounts.current.taunts.ToString(), 24, TextAnchor.LowerCenter, SeumUI.ColorStandard);
+		}
+		SeumUI.unstashMatrix();
+	}
+
+	static void drawSpeedrunHud(GameManager manager)
+	{
+		float time = manager.gameplayState == GameManager.GameplayState.IN_GAME && GameManager.firstInputReceived ? manager.calculateCurrentSpeedrunTime() : Speedrun.progress.overallTime;
+
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopCenter);
+		SpeedrunHudPsd.draw_timerBackground();
+		SeumUI.label(SpeedrunHudPsd.timerText_area_rect, formatScore((int)(time * 1000f), ScoreFormat.Time), 30, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
+		SeumUI.unstashMatrix();
+
+		int zone = Speedrun.settings.fullGame ? LevelMetadata.levels[Game.currentLevel].zone - 1 : Speedrun.settings.zone;
+		int[] levels = Speedrun.getZoneLevels(zone);
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopRight);
+		SpeedrunHudPsd.draw_levelBackground();
+		SeumUI.label(SpeedrunHudPsd.levelText_area_rect, (System.Array.IndexOf(levels, Game.currentLevel) + 1) + "/" + levels.Length, 26, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
+		SeumUI.unstashMatrix();
+
+		// Reaching the portal without the beer counts once the beer is required.
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopLeft);
+		float flash = portalReachedTimer < 1f ? Mathf.PingPong(portalReachedTimer * 4f, 1f) : 1f;
+		SpeedrunHudPsd.draw_reachPortalOverlay();
+		SpeedrunHudPsd.draw_reachPortalTextSlot();
+		SeumUI.label(SpeedrunHudPsd.reachPortalTextSlot_rect, Strings.UI.reachPortal, 22, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
+		if (Speedrun.progress.finishedWithoutBeer)
+		{
+			SpeedrunHudPsd.draw_reachPortalCompleted(0f, 0f, flash);
+		}
+		if (Speedrun.settings.beersRequired)
+		{
+			SpeedrunHudPsd.draw_collectBeerOverlay();
+			SpeedrunHudPsd.draw_collectBeerTextSlot();
+			SeumUI.label(SpeedrunHudPsd.collectBeerTextSlot_rect, Strings.UI.collectBeer, 22, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
+			if (!GameManager.speedrunBeerNotPickedUp())
+			{
+				SpeedrunHudPsd.draw_collectBeerCompleted();
+			}
+		}
+		SeumUI.unstashMatrix();
+	}
+
+	/// <summary>
+	/// The distance run, the saws that show the crusher closing in, and the speed-up and edge
+	/// jump flashes.
+	/// </summary>
+	static void drawEndlessHud(FPSInputController controller)
+	{
+		SeumUI.stashAndReplaceMatrix(SeumUI.stretch);
+		if (controller.speedUpSeconds > 0f)
+		{
+			EndlessModePsd.draw_speedOverlay(0f, 0f, Mathf.Clamp01(controller.speedUpSeconds));
+		}
+		float edgeJump = Time.time - controller.edgeJumpTimestamp;
+		if (controller.edgeJumpTimestamp > 0f && edgeJump < 0.5f)
+		{
+			EndlessModePsd.draw_edgeJumpOverlay(0f, 0f, 1f - edgeJump * 2f);
+		}
+		SeumUI.unstashMatrix();
+
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopCenter);
+		EndlessModePsd.draw_background();
+		EndlessModePsd.draw_icon();
+		SeumUI.label(EndlessModePsd.distance_area_rect, formatScore((int)FPSInputController.metersRunned, ScoreFormat.Distance), 26, TextAnchor.MiddleLeft, SeumUI.ColorStandard);
+		if (Crusher.distanceFromCharacter < 30f)
+		{
+			EndlessModePsd.draw_saw1();
+		}
+		if (Crusher.distanceFromCharacter < 20f)
+		{
+			EndlessModePsd.draw_saw2();
+		}
+		if (Crusher.distanceFromCharacter < 10f)
+		{
+			EndlessModePsd.draw_saw3();
+		}
+		SeumUI.unstashMatrix();
+	}
+
+	static string killedByName(int killedBy)
+	{
+		int[] causes = { Accounts.KILLED_BY_SAW, Accounts.KILLED_BY_AXE, Accounts.KILLED_BY_SPIKES, Accounts.KILLED_BY_MOVING_SPIKES, Accounts.KILLED_BY_LAVA, Accounts.KILLED_BY_DART, Accounts.KILLED_BY_OWN_FIREBALL, Accounts.KILLED_BY_SQUASH, Accounts.KILLED_BY_MINE };
+		string[] names = { Strings.UI.saw, Strings.UI.axe, Strings.UI.spikes, Strings.UI.moving_spikes, Strings.UI.lava, Strings.UI.dart, Strings.UI.own_fireball, Strings.UI.squash, Strings.UI.mine };
+		int index = System.Array.IndexOf(causes, killedBy);
+		return index == -1 ? "" : names[index];
+	}
+
+	void drawDeath(GameManager manager)
+	{
+		float alpha = Mathf.Clamp01(deathTimer * 4f);
+		SeumUI.stashAndReplaceMatrix(SeumUI.stretch);
+		HudPsd.draw_deathOverlay(0f, 0f, alpha);
+		HudPsd.draw_deathSplatter(0f, 0f, alpha);
+		SeumUI.unstashMatrix();
+
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
+		if (Game.isEndless())
+		{
+			MessagePsd.draw_endless(0f, 0f, alpha);
+			MessagePsd.draw_scoreMiddle(0f, 0f, alpha);
+			SeumUI.label(MessagePsd.scoreMiddle_rect, formatScore((int)FPSInputController.metersRunned, ScoreFormat.Distance), 48, TextAnchor.MiddleCenter, SeumUI.ColorHighlight);
+		}
+		else
+		{
+			MessagePsd.draw_youDied(0f, 0f, alpha);
+		}
+		if (lastKilledBy != -1)
+		{
+			MessagePsd.draw_killedBy(0f, 0f, alpha);
+			int times = killedByAmount.ContainsKey(lastKilledBy) ? killedByAmount[lastKilledBy] : 0;
+			SeumUI.label(MessagePsd.killedBylbl_area_rect, Strings.UI.killedBy + "\n" + killedByName(lastKilledBy) + (times > 1 ? " x" + times : ""), 24, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
+		}
+		SeumUI.unstashMatrix();
+
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopLeft);
+		HudPsd.draw_restartLevel();
+		SeumUI.label(HudPsd.restartLevel_rect, Strings.UI.restartLevel + " [" + Options.elementMapNameHint("Restart") + "]", 20, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
+		SeumUI.unstashMatrix();
+
+		if (Game.isEndless())
+		{
+			drawScores(LeaderboardsBackend.leaderboardForEndless(), "", Strings.UI.endlessMode, 0f, 0f, ScoreFormat.Distance, SeumUI.responsiveMiddleRight);
+		}
+
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveBottomCenter);
+		snapCursor(HudPsd.button1of2_rect);
+		if (SeumUI.button(HudPsd.button1of2_rect, Strings.UI.restart))
+		{
+			restart(manager);
+		}
+		if (SeumUI.button(HudPsd.button2of2_rect, Game.isEndless() ? Strings.UI.mainMenu : backTitle()))
+		{
+			goBack();
+		}
+		SeumUI.unstashMatrix();
+	}
+
+	static void snapCursor(Rect rect)
+	{
+		if (snapCursorSignal && Event.current.type == EventType.Repaint)
+		{
+			GameCursor.snapToOnGUIRect(rect);
+			snapCursorSignal = false;
+		}
+	}
+
+	void drawFinish(GameManager manager, LevelMetadata.Record record)
+	{
+		float alpha = Mathf.Clamp01((Time.unscaledTime - stateTimestamp) / WIN_FADE_IN_TIME);
+		int score = currentScore();
+		bool tooSlow = record.normalTime > 0 && score > record.normalTime;
+
+		SeumUI.stashAndReplaceMatrix(SeumUI.stretch);
+		HudPsd.draw_winLayer(0f, 0f, alpha);
+		if (tooSlow)
+		{
+			HudPsd.draw_tooSlowLayer(0f, 0f, alpha);
+			HudPsd.draw_tooSlowOverlay(0f, 0f, alpha);
+		}
+		SeumUI.unstashMatrix();
+
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
+		HudPsd.draw_titleOverlay(0f, 0f, alpha);
+		drawLevelInfoContent(HudPsd.titleOverlay_rect, Game.currentLevel);
+		if (tooSlow)
+		{
+			MessagePsd.draw_tooSlow(0f, 0f, alpha);
+		}
+		drawPlacePrediction(score, record, alpha);
+
+		MessagePsd.draw_scoreMiddle(0f, 0f, alpha);
+		SeumUI.label(MessagePsd.scoreMiddle_rect, formatScore(score, ScoreFormat.Time), 48, TextAnchor.MiddleCenter, SeumUI.ColorHighlight);
+		if (firstPlaceTime >= 0)
+		{
+			int distance = score - firstPlaceTime;
+			MessagePsd.draw_scoreDistance_background(0f, 0f, alpha);
+			MessagePsd.draw_scoreDistance_firstPlace(0f, 0f, alpha);
+			SeumUI.label(MessagePsd.scoreDistance_text_area_rect, (distance > 0 ? "+" : "-") + formatScore(Mathf.Abs(distance), ScoreFormat.Time), 20, TextAnchor.MiddleCenter, distance > 0 ? SeumUI.ColorStandardNegative : SeumUI.ColorStandardPositive);
+		}
+		// The runs before this one, newest first.
+		Rect[] previous = { MessagePsd.scoreMySmall1_rect, MessagePsd.scoreMySmall2_rect, MessagePsd.scoreMySmall3_rect };
+		for (int i = 0; i < previous.Length && i + 1 < Game.thisLevelPreviousTimes.Count; i++)
+		{
+			SeumUI.label(previous[i], formatScore((int)Game.thisLevelPreviousTimes[i + 1], ScoreFormat.Time), 22, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
+		}
+
+		float skullTime = Time.unscaledTime - skullWonTimestamp;
+		if (skullTime < TAUNT_GET_TIME)
+		{
+			float skullAlpha = Mathf.Clamp01((TAUNT_GET_TIME - skullTime) * 2f);
+			if (skullWonNewTier >= 2)
+			{
+				ResourcesPsd.draw_skullAnimationUber(0f, 0f, skullAlpha);
+			}
+			else
+			{
+				ResourcesPsd.draw_skullAnimationNormal(0f, 0f, skullAlpha);
+			}
+		}
+		SeumUI.unstashMatrix();
+
+		drawCounters(false);
+
+		LeaderboardCollection scores = currentScores();
+		if (scores != null)
+		{
+			pickReplay = true;
+			drawScores(scores, "", levelName(Game.currentLevel), 0f, 0f, ScoreFormat.Time, SeumUI.responsiveMiddleRight, SCORES_HEAD, LeaderboardsBackend.getPlayerScore(scores));
+			pickReplay = false;
+			if (pickedScore != null)
+			{
+				replayScore = pickedScore;
+				replayName = pickedScore.name;
+				pickedScore = null;
+				LeaderboardsBackend.downloadReplay(replayScore);
+			}
+		}
+		if (replayScore != null)
+		{
+			SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
+			ReplayPsd.draw_loadingBackground();
+			SeumUI.label(ReplayPsd.message_rect, Strings.UI.loading, 26, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
+			SeumUI.unstashMatrix();
+		}
+
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopLeft);
+		if (HudPsd.button_watchReplay(0f, 0f, alpha) && Replay.replay != null)
+		{
+			replayName = Accounts.getPlayerName();
+			watchReplay(Replay.replay, GameManager.GameplayState.FINISH_LEVEL);
+		}
+		SeumUI.label(HudPsd.watchReplay_rect, Strings.UI.watchReplay, 24, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
+		SeumUI.unstashMatrix();
+
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveBottomCenter);
+		snapCursor(HudPsd.button1of3_rect);
+		if (SeumUI.button(HudPsd.button1of3_rect, Strings.UI.restart))
+		{
+			restart(manager);
+		}
+		if (SeumUI.button(HudPsd.button2of3_rect, backTitle()))
+		{
+			goBack();
+		}
+		int next = neighbourLevel(true);
+		if (SeumUI.button(HudPsd.button3of3_rect, Strings.UI.nextLevel, next == -1 ? ButtonType.Disabled : ButtonType.Normal) && next != -1)
+		{
+			goToLevel(next);
+		}
+		SeumUI.unstashMatrix();
+	}
+
+	/// <summary>
+	/// The message of finishedPlacePrediction: a podium place, a place in the top ten, an uber
+	/// skull; without a place, the skull won or a run slower than the best one.
+	/// </summary>
+	static void drawPlacePrediction(int score, LevelMetadata.Record record, float alpha)
+	{
+		MessagePsd.draw_dominated(0f, 0f, alpha);
+		switch (finishedPlacePrediction)
+		{
+			case 0:
+				MessagePsd.draw_dominatedPlace1(0f, 0f, alpha);
+				break;
+			case 1:
+				MessagePsd.draw_dominatedPlace2(0f, 0f, alpha);
+				break;
+			case 2:
+				MessagePsd.draw_dominatedPlace3(0f, 0f, alpha);
+				break;
+			case 3:
+			case 4:
+				MessagePsd.draw_dominatedTopTen(0f, 0f, alpha);
+				break;
+			case 5:
+				MessagePsd.draw_dominatedUber(0f, 0f, alpha);
+				break;
+			default:
+				if (record.normalTime > 0 && score <= record.normalTime)
+				{
+					MessagePsd.draw_dominatedNormal(0f, 0f, alpha);
+				}
+				else if (Game.thisLevelPreviousTimes.Count > 1 && score > Game.thisLevelPreviousTimes.Min())
+				{
+					MessagePsd.draw_dominatedWorse1(0f, 0f, alpha);
+				}
+				break;
+		}
+	}
+
+	string replayName = "";
+
+	void drawReplay(GameManager manager)
+	{
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveBottomCenter);
+		ReplayPsd.draw_background();
+		SeumUI.label(ReplayPsd.playerName_rect, replayName, 26, TextAnchor.MiddleLeft, SeumUI.ColorHighlight);
+		SeumUI.slider(ReplayPsd.playbackSpeed_area_rect, ref Replay.replaySpeed, 0.1f, 2f, "", ButtonType.Normal, "0.0");
+		if (SeumUI.button(ReplayPsd.back_rect, Strings.UI.back))
+		{
+			manager.changeStateNextFrame(replayReturnState);
+		}
+		SeumUI.unstashMatrix();
+	}
+
+	static string speedrunTitle()
+	{
+		if (Speedrun.settings.beersRequired)
+		{
+			return Speedrun.settings.hardcore ? Strings.UI.beersHardcoreSpeedrun : Strings.UI.beersSpeedrun;
+		}
+		return Speedrun.settings.hardcore ? Strings.UI.hardcoreSpeedrun : Strings.UI.speedrun;
+	}
+
+	void drawSpeedrunEnd(string title)
+	{
+		SeumUI.stashAndReplaceMatrix(SeumUI.stretch);
+		SpeedrunEndPsd.draw_portalBackground();
+		SeumUI.unstashMatrix();
+
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopCenter);
+		SpeedrunEndPsd.draw_titleOverlay();
+		SeumUI.label(SpeedrunEndPsd.titleOverlay_rect, title, SeumUI.fontSize(title, 40, 26), TextAnchor.MiddleCenter, "#f7af6a");
+		SpeedrunEndPsd.draw_timerBackground();
+		SeumUI.label(SpeedrunEndPsd.timerText_area_rect, formatScore((int)(Speedrun.progress.overallTime * 1000f), ScoreFormat.Time), 30, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
+		SeumUI.unstashMatrix();
+
+		drawScores(Speedrun.getLeaderboardCollection(), "", "", 0f, 0f, ScoreFormat.Time, SeumUI.responsiveMiddleRight);
+
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveBottomCenter);
+		snapCursor(SpeedrunEndPsd.button1of2_rect);
+		if (SeumUI.button(SpeedrunEndPsd.button1of2_rect, Strings.UI.restartSpeedrun))
+		{
+			Game.restartScene();
+		}
+		if (SeumUI.button(SpeedrunEndPsd.button2of2_rect, Strings.UI.mainMenu))
+		{
+			leave("MainMenu");
+		}
+		SeumUI.unstashMatrix();
+	}
+
+	/// <summary>
+	/// The ballerina turns, the headbang and the salmon swim get their overlays while they last.
+	/// </summary>
+	void drawEasterEggs()
+	{
+		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
+		if (isBallerinaOverlayVisible)
+		{
+			float alpha = Mathf.Clamp01((BALLERINA_TIME - ballerinaOverlayTime) * 2f);
+			EasterEggsPsd.draw_ballerina_background(0f, 0f, alpha);
+			switch ((int)(ballerinaOverlayTime * 8f) % 4)
+			{
+				case 0:
+					EasterEggsPsd.draw_ballerina_ballerina1(0f, 0f, alpha);
+					break;
+				case 1:
+					EasterEggsPsd.draw_ballerina_ballerina2(0f, 0f, alpha);
+					break;
+				case 2:
+					EasterEggsPsd.draw_ballerina_ballerina3(0f, 0f, alpha);
+					break;
+				default:
+					EasterEggsPsd.draw_ballerina_ballerina4(0f, 0f, alpha);
+					break;
+			}
+		}
+		if (isHeadbangOverlayVisible)
+		{
+			headbangTime += Event.current.type == EventType.Repaint ? Time.unscaledDeltaTime : 0f;
+			System.Action<float, float, float, float, float, float>[] hands = { EasterEggsPsd.draw_headbang_hand1, EasterEggsPsd.draw_headbang_hand2, EasterEggsPsd.draw_headbang_hand3, EasterEggsPsd.draw_headbang_hand4, EasterEggsPsd.draw_headbang_hand5, EasterEggsPsd.draw_headbang_hand6, EasterEggsPsd.draw_headbang_hand7, EasterEggsPsd.draw_headbang_hand8, EasterEggsPsd.draw_headbang_hand9, EasterEggsPsd.draw_headbang_hand10, EasterEggsPsd.draw_headbang_hand11 };
+			hands[Mathf.Min((int)(headbangTime / HEADBANG_TIME * hands.Length), hands.Length - 1)](0f, 0f, 1f, 1f, 1f, 1f);
+			if (headbangTime > HEADBANG_TIME)
+			{
+				isHeadbangOverlayVisible = false;
+				headbangTime = 0f;
+			}
+		}
+		if (isSwimLikeFishOverlayVisible)
+		{
+			EasterEggsPsd.draw_swim_background();
+			System.Action<float, float, float, float, float, float>[] bubbles = { EasterEggsPsd.draw_swim_bubble1, EasterEggsPsd.draw_swim_bubble2, EasterEggsPsd.draw_swim_bubble3, EasterEggsPsd.draw_swim_bubble4, EasterEggsPsd.draw_swim_bubble5 };
+			bubbles[(int)(Time.unscaledTime * 4f) % bubbles.Length](0f, 0f, 1f, 1f, 1f, 1f);
+		}
+		SeumUI.unstashMatrix();
+	}
 
 	/// <summary>
 	/// Draws a texture turned by rotation degrees and scaled around the pivot, which is given
@@ -478,6 +1543,10 @@ public class Hud : MonoBehaviour
 	static void drawScoreRow(Score score, ScoreFormat format, float offsetX, float offsetY, bool highlight)
 	{
 		bool currentUser = LeaderboardsBackend.isScoreCurrentUser(score);
+		if (pickReplay && score.replayUGC != Score.invalidReplayUGC && SeumUI.areaButton(UnityUtils.moveRect(LeaderboardPsd.scoreRect_area_rect, offsetX, offsetY).Contains(GameCursor.position)))
+		{
+			pickedScore = score;
+		}
 		if (highlight || currentUser)
 		{
 			LeaderboardPsd.draw_scoreHighlight(offsetX, offsetY, 1f, 1f, 1f, 1f);

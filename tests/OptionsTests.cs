@@ -33,7 +33,7 @@ public class OptionsTests
 	static object Value(Assembly assembly, string path, params object[] args)
 	{
 		string[] parts = path.Split('.');
-		Type type = assembly.GetType(parts[0]) ?? assembly.GetType("UnityEngine." + parts[0]) ?? assembly.GetType("Steamworks." + parts[0]);
+		Type type = assembly.GetType(parts[0]) ?? assembly.GetType("UnityEngine." + parts[0]);
 		object value = null;
 		for (int i = 1; i < parts.Length; i++)
 		{

@@ -1,9 +1,14 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Runtime.Loader;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.StandIn;
 using Xunit;
 
-// The other first scenes: the demo's launch check, the attract loop's splash and the name-entry screen.
+// The other first scenes: the demo's launch check, the attract loop's splash and the name-entry screen;
+// and the developer tools, each a scene of its own.
 public class StartsTests
 {
 	// Runs a scene and gives back the run's own game assembly, whose statics hold what the run left.
@@ -43,5 +48,86 @@ public class StartsTests
 		Type accounts = game.GetType("Accounts");
 		object current = accounts.GetField("current").GetValue(null);
 		Assert.Equal("Knight_1", current.GetType().GetField("name").GetValue(current));
+	}
+
+	static void Frames(int n)
+	{
+		for (int i = 0; i < n; i++)
+			Engine.RunFrame();
+	}
+
+	// S captures every level from its start position, one a frame, into Screenshots/ beside the working
+	// folder; levels whose art isn't shipped fail to load and are skipped.
+	[Fact]
+	public void ScreenshotsCaptureTheShippedLevels()
+	{
+		string dir = HostRun.NewDataDir();
+		HostRun.RunProcess("Screenshots", "10 key S\n", 90, dir);
+		Assert.True(File.Exists(Path.Combine(dir, "Screenshots", "Level_061_Labyrinth.png")));
+	}
+
+	// The platform's parent, pose and local scale go to the desktop file and come back after a reset.
+	[Fact]
+	public void TransformTestRestoresThePlatformsParentAndPoseFromItsFile()
+	{
+		string home = Environment.GetEnvironmentVariable("HOME");
+		string dir = HostRun.NewDataDir();
+		Directory.CreateDirectory(Path.Combine(dir, "Desktop"));
+		Environment.SetEnvironmentVariable("HOME", dir);
+		try
+		{
+			Engine.Reset(dir);
+			Engine.SceneBuilder = SceneTable.Build;
+			Engine.LoadScene("TransformTest");
+			TransformTest test = UnityEngine.Object.FindObjectOfType<TransformTest>();
+			foreach (int y in new[] { 125, 245, 65 })
+			{
+				Frames(2);
+				HostInput.Click(120, y);
+			}
+			Frames(2);
+			Assert.Null(test.platform.transform.parent);
+			HostInput.Click(120, 305);
+			Frames(2);
+			Assert.True(File.Exists(Path.Combine(dir, "Desktop", "SeumTransformTest.sav")));
+			Assert.Equal("Container1", test.platform.transform.parent.name);
+			Assert.Equal(new Vector3(1f, 2f, 3f), test.platform.transform.position);
+			Assert.Equal(Vector3.one, test.platform.transform.localScale);
+		}
+		finally
+		{
+			Environment.SetEnvironmentVariable("HOME", home);
+		}
+	}
+
+	// The demo camera flies on the arrow keys, easing in, and the follower keeps to it.
+	[Fact]
+	public void StormDemoCameraFliesOnTheKeysAndTheFollowerKeepsUp()
+	{
+		Engine.Reset(HostRun.NewDataDir());
+		Engine.SceneBuilder = SceneTable.Build;
+		Engine.LoadScene("StormVFXTerrainDemoFollowTargetPosition");
+		StormVFXTerrainDemoFollowTargetPosition follower = UnityEngine.Object.FindObjectOfType<StormVFXTerrainDemoFollowTargetPosition>();
+		HostInput.KeyDown(KeyCode.UpArrow);
+		Frames(31);
+		HostInput.KeyUp(KeyCode.UpArrow);
+		Frames(1);
+		// Up to 5 units/s at 10 units/s² (half a second), then eased down at 5 units/s² for a frame: 1.46.
+		Assert.InRange(follower.target.position.z, 1.45f, 1.47f);
+		Assert.Equal(follower.target.position, follower.transform.position);
+	}
+
+	// Props debugging sets up the game without a level; Return goes to the Game scene.
+	[Fact]
+	public void PropsDebugGoesToTheGameOnReturn()
+	{
+		Engine.Reset(HostRun.NewDataDir());
+		Engine.SceneBuilder = SceneTable.Build;
+		Engine.LoadScene("PropsDebug");
+		Frames(2);
+		Assert.NotNull(GameObject.Find("TransientLevelContainer"));
+		HostInput.Key(KeyCode.Return);
+		Frames(2);
+		Assert.Equal("Game", SceneManager.GetActiveScene().name);
 	}
 }

@@ -1,0 +1,86 @@
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.StandIn;
+using Xunit;
+using State = GameManager.GameplayState;
+
+// The Game scene: level 61 with the character at its spawn, played through the host's actions.
+public class GameTests
+{
+	// Opens the Game scene for a new account whose last level is 61, in this process.
+	internal static GameManager OpenLevel(StartedFrom startedFrom = StartedFrom.DEFAULT)
+	{
+		Engine.Reset(HostRun.NewDataDir());
+		Engine.SceneBuilder = SceneTable.Build;
+		Game.startedFrom = startedFrom;
+		Game.loadCustomLevelPath = null;
+		Game.loadCustomBlenderLevelPath = null;
+		Hud.showMenu = false;
+		// Time starts again at the reset, so a cursor snap of an earlier result screen would outlast it.
+		typeof(GameCursor).GetField("snapTime", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, -10f);
+		Options.active = false;
+		Workshop.active = false;
+		Accounts.current = Accounts.createAccount("game " + System.Guid.NewGuid().ToString("N"));
+		Accounts.current.lastLevel = 61;
+		Engine.LoadScene("Game");
+		Frames(3);
+		return GameObject.Find("Character(Clone)").GetComponent<GameManager>();
+	}
+
+	internal static void Frames(int n)
+	{
+		for (int i = 0; i < n; i++)
+			Engine.RunFrame();
+	}
+
+	// Presses the action for n frames in a row.
+	internal static void Hold(string action, int n)
+	{
+		for (int i = 0; i < n; i++)
+		{
+			HostInput.Action(action);
+			Engine.RunFrame();
+		}
+	}
+
+	static Vector3 Spawn() => Game.levelData.spawnPointPositions[0] + Game.level.transform.position;
+
+	[Fact]
+	public void TheLevelStartsAtItsSpawnAndThePlayerMovesJumpsAndFires()
+	{
+		GameManager manager = OpenLevel();
+		CharacterMotor motor = manager.GetComponent<CharacterMotor>();
+		Assert.Equal(61, Game.currentLevel);
+		Assert.Equal(State.START_LEVEL_AIM, manager.gameplayState);
+		Assert.Equal(Spawn(), manager.transform.position);
+
+		Hold("Aim", 1);
+		Frames(2);
+		Assert.Equal(State.IN_GAME, manager.gameplayState);
+		Vector3 start = manager.transform.position;
+		Hold("Move Vertical", 30);
+		Assert.True(Vector3.Dot(manager.transform.position - start, manager.transform.forward) > 1f);
+
+		Hold("Jump", 1);
+		Assert.Equal(Time.time, motor.inputJumpDownTimestamp);
+		Hold("Aim", 1);
+		Frames(2);
+		Assert.Single(Game.transientLevelContainer.GetComponentsInChildren<Projectile>());
+		Assert.Equal(1, Accounts.current.fireballsShotCount);
+	}
+
+	[Fact]
+	public void RestartPutsThePlayerBackAtTheSpawnToAimAgain()
+	{
+		GameManager manager = OpenLevel();
+		Hold("Aim", 1);
+		Frames(2);
+		Hold("Move Vertical", 30);
+		Assert.NotEqual(Spawn(), manager.transform.position);
+
+		Hold("Restart", 1);
+		Frames(4);
+		Assert.Equal(State.START_LEVEL_AIM, manager.gameplayState);
+		Assert.Equal(Spawn(), manager.transform.position);
+	}
+}
