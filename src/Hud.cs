@@ -124,7 +124,7 @@ public class Hud : MonoBehaviour
 
 	GameManager.GameplayState lastState = GameManager.GameplayState.EMPTY;
 	float stateTimestamp = -1f;
-	float headbangTime = 0f;
+	static float headbangTime = 0f;
 
 	/// <summary>
 	/// A score picked on the result screen's board: its replay is downloaded, then watched.
@@ -271,6 +271,11 @@ public class Hud : MonoBehaviour
 		{
 			isBallerinaOverlayVisible = false;
 		}
+		headbangTime = isHeadbangOverlayVisible ? headbangTime + Time.unscaledDeltaTime : 0f;
+		if (headbangTime > HEADBANG_TIME)
+		{
+			isHeadbangOverlayVisible = false;
+		}
 	}
 
 	void restart(GameManager manager)
@@ -302,9 +307,10 @@ public class Hud : MonoBehaviour
 
 	/// <summary>
 	/// Where a level goes back to: the map for story and daily levels, the level editor for its
-	/// test runs, the workshop for its levels and mods, the main menu for the game modes.
+	/// test runs, the workshop for its levels and for mods (which load into slot 497), the main
+	/// menu for the game modes.
 	/// </summary>
-	public static string backScene()
+	static string backScene()
 	{
 		if (Game.startedFrom == StartedFrom.LEVEL_EDITOR && Game.currentLevel != LevelMetadata.LEVEL_EDITOR_OBJECTS)
 		{
@@ -1147,14 +1153,8 @@ public class Hud : MonoBehaviour
 		}
 		if (isHeadbangOverlayVisible)
 		{
-			headbangTime += Event.current.type == EventType.Repaint ? Time.unscaledDeltaTime : 0f;
 			System.Action<float, float, float, float, float, float>[] hands = { EasterEggsPsd.draw_headbang_hand1, EasterEggsPsd.draw_headbang_hand2, EasterEggsPsd.draw_headbang_hand3, EasterEggsPsd.draw_headbang_hand4, EasterEggsPsd.draw_headbang_hand5, EasterEggsPsd.draw_headbang_hand6, EasterEggsPsd.draw_headbang_hand7, EasterEggsPsd.draw_headbang_hand8, EasterEggsPsd.draw_headbang_hand9, EasterEggsPsd.draw_headbang_hand10, EasterEggsPsd.draw_headbang_hand11 };
 			hands[Mathf.Min((int)(headbangTime / HEADBANG_TIME * hands.Length), hands.Length - 1)](0f, 0f, 1f, 1f, 1f, 1f);
-			if (headbangTime > HEADBANG_TIME)
-			{
-				isHeadbangOverlayVisible = false;
-				headbangTime = 0f;
-			}
 		}
 		if (isSwimLikeFishOverlayVisible)
 		{

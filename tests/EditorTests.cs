@@ -95,7 +95,7 @@ public class EditorTests
 		Properties(waypoint, "ED_Waypoint");
 		moving.waypoints.Add(waypoint.name);
 		level.edObjectsData.Add(waypoint);
-		string levelDir = LevelEditor.createLevelDirIfNotExists(Path.Combine(Application.persistentDataPath, "UGC", "Level_1"));
+		string levelDir = Path.Combine(Application.persistentDataPath, "UGC", "Level_1");
 		Directory.CreateDirectory(Path.Combine(levelDir, "Content"));
 		LevelEditor.saveLevelData(level, Path.Combine(levelDir, "Content", "Level.sap"));
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -168,5 +167,7 @@ public class WorkshopTests
 
 		File.WriteAllBytes(Path.Combine(modDir, "Level.sag"), System.Text.Encoding.ASCII.GetBytes("SAP\u0001"));
 		Assert.Null(RuntimeLevelImport.loadLevel(modDir));
+		// Back in the menu, as the Workshop's close leaves it.
+		Game.startedFrom = StartedFrom.DEFAULT;
 	}
 }
