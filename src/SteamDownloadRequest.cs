@@ -170,6 +170,8 @@ public class SteamDownloadRequest
 			for(int i = 0; i < scoreCount; ++i)
 			{
 				LeaderboardEntry_t entry;
+				// Steam writes only this entry's details, so what an earlier entry left is cleared.
+				System.Array.Clear(detailsContainer, 0, DETAILS_MAX);
 				SteamUserStats.GetDownloadedLeaderboardEntry(handle, i, out entry, detailsContainer, DETAILS_MAX);
 				downloadedScores[i] = new SteamScore();
 				downloadedScores[i].id = entry.m_steamIDUser;

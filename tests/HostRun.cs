@@ -14,6 +14,8 @@ public static class HostRun
 	{
 		string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(dir);
+		// The daily-level server is this machine's stand-in, also for tests that start the game without the host.
+		File.WriteAllText(Path.Combine(dir, "Config.yaml"), "dailyServer: \"http://127.0.0.1:8642/\"\n");
 		return dir;
 	}
 

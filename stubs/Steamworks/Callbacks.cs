@@ -89,6 +89,7 @@ namespace Steamworks
 
 	// The stand-in's own entry point for tests: Reset clears everything Steam keeps in memory and any
 	// results not yet delivered. Callback<T> registrations stay: they belong to the code that made them.
+	// UploadScoreAs puts another user's score on a board, as that user's game would; the game never calls it.
 	public static class SteamStandIn
 	{
 		private static readonly List<KeyValuePair<ulong, object>> queue = new List<KeyValuePair<ulong, object>>();
@@ -104,6 +105,12 @@ namespace Steamworks
 			SteamUserStats.Reset();
 			SteamRemoteStorage.Reset();
 			SteamUGC.Reset();
+		}
+
+		public static void UploadScoreAs(ulong user, string name, string board, int score)
+		{
+			SteamFriends.names[user] = name;
+			SteamUserStats.UploadAs(new CSteamID(user), board, score);
 		}
 
 		internal static SteamAPICall_t Post(object result)

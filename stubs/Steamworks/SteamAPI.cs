@@ -36,10 +36,13 @@ namespace Steamworks
 		internal const string PersonaName = "Player";
 
 		private static readonly Dictionary<string, string> richPresence = new Dictionary<string, string>();
+		// Other users' names, known once SteamStandIn.UploadScoreAs has put them on a board.
+		internal static readonly Dictionary<ulong, string> names = new Dictionary<ulong, string>();
 
 		internal static void Reset()
 		{
 			richPresence.Clear();
+			names.Clear();
 		}
 
 		public static string GetPersonaName()
@@ -49,7 +52,9 @@ namespace Steamworks
 
 		public static string GetFriendPersonaName(CSteamID steamIDFriend)
 		{
-			return steamIDFriend == SteamUser.User ? PersonaName : "[unknown]";
+			if (steamIDFriend == SteamUser.User)
+				return PersonaName;
+			return names.TryGetValue(steamIDFriend.m_SteamID, out string name) ? name : "[unknown]";
 		}
 
 		public static int GetFriendCount(EFriendFlags iFriendFlags)

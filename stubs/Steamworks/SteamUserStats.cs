@@ -58,16 +58,21 @@ namespace Steamworks
 			LeaderboardFindResult_t result = new LeaderboardFindResult_t();
 			if (!string.IsNullOrEmpty(pchLeaderboardName))
 			{
-				if (!boardsByName.TryGetValue(pchLeaderboardName, out Board board))
-				{
-					board = new Board { Handle = new SteamLeaderboard_t(++lastBoard), Sort = eLeaderboardSortMethod, Display = eLeaderboardDisplayType };
-					boardsByName[pchLeaderboardName] = board;
-					boards[board.Handle.m_SteamLeaderboard] = board;
-				}
-				result.m_hSteamLeaderboard = board.Handle;
+				result.m_hSteamLeaderboard = BoardNamed(pchLeaderboardName, eLeaderboardSortMethod, eLeaderboardDisplayType).Handle;
 				result.m_bLeaderboardFound = 1;
 			}
 			return SteamStandIn.Post(result);
+		}
+
+		private static Board BoardNamed(string name, ELeaderboardSortMethod sort, ELeaderboardDisplayType display)
+		{
+			if (!boardsByName.TryGetValue(name, out Board board))
+			{
+				board = new Board { Handle = new SteamLeaderboard_t(++lastBoard), Sort = sort, Display = display };
+				boardsByName[name] = board;
+				boards[board.Handle.m_SteamLeaderboard] = board;
+			}
+			return board;
 		}
 
 		public static ELeaderboardSortMethod GetLeaderboardSortMethod(SteamLeaderboard_t hSteamLeaderboard)
@@ -87,11 +92,24 @@ namespace Steamworks
 
 		public static SteamAPICall_t UploadLeaderboardScore(SteamLeaderboard_t hSteamLeaderboard, ELeaderboardUploadScoreMethod eLeaderboardUploadScoreMethod, int nScore, int[] pScoreDetails, int cScoreDetailsCount)
 		{
+			return SteamStandIn.Post(Upload(SteamUser.User, hSteamLeaderboard, eLeaderboardUploadScoreMethod, nScore, pScoreDetails, cScoreDetailsCount));
+		}
+
+		// SteamStandIn.UploadScoreAs: another user's KeepBest upload to the named board, which is created
+		// lowest-time-first in milliseconds if nobody has found it yet.
+		internal static void UploadAs(CSteamID user, string pchLeaderboardName, int nScore)
+		{
+			Board board = BoardNamed(pchLeaderboardName, ELeaderboardSortMethod.k_ELeaderboardSortMethodAscending, ELeaderboardDisplayType.k_ELeaderboardDisplayTypeTimeMilliSeconds);
+			Upload(user, board.Handle, ELeaderboardUploadScoreMethod.k_ELeaderboardUploadScoreMethodKeepBest, nScore, null, 0);
+		}
+
+		private static LeaderboardScoreUploaded_t Upload(CSteamID user, SteamLeaderboard_t hSteamLeaderboard, ELeaderboardUploadScoreMethod eLeaderboardUploadScoreMethod, int nScore, int[] pScoreDetails, int cScoreDetailsCount)
+		{
 			LeaderboardScoreUploaded_t result = new LeaderboardScoreUploaded_t { m_hSteamLeaderboard = hSteamLeaderboard, m_nScore = nScore };
 			if (boards.TryGetValue(hSteamLeaderboard.m_SteamLeaderboard, out Board board))
 			{
 				result.m_bSuccess = 1;
-				Entry entry = board.Entries.Find(e => e.User == SteamUser.User);
+				Entry entry = board.Entries.Find(e => e.User == user);
 				result.m_nGlobalRankPrevious = entry == null ? 0 : board.Entries.IndexOf(entry) + 1;
 				bool keepBest = eLeaderboardUploadScoreMethod == ELeaderboardUploadScoreMethod.k_ELeaderboardUploadScoreMethodKeepBest;
 				if (entry == null || !keepBest || Better(board.Sort, nScore, entry.Score))
@@ -99,7 +117,7 @@ namespace Steamworks
 					bool changed = entry == null || entry.Score != nScore;
 					if (entry == null)
 					{
-						entry = new Entry { User = SteamUser.User };
+						entry = new Entry { User = user };
 						board.Entries.Add(entry);
 					}
 					int count = pScoreDetails == null ? 0 : Math.Clamp(cScoreDetailsCount, 0, pScoreDetails.Length);
@@ -116,7 +134,7 @@ namespace Steamworks
 				}
 				result.m_nGlobalRankNew = board.Entries.IndexOf(entry) + 1;
 			}
-			return SteamStandIn.Post(result);
+			return result;
 		}
 
 		private static bool Better(ELeaderboardSortMethod sort, int score, int than)
