@@ -85,12 +85,6 @@ namespace Steamworks
 		public PublishedFileId_t m_nPublishedFileId;
 	}
 
-	public struct RemoteStorageSubscribePublishedFileResult_t
-	{
-		public EResult m_eResult;
-		public PublishedFileId_t m_nPublishedFileId;
-	}
-
 	public struct RemoteStorageUnsubscribePublishedFileResult_t
 	{
 		public EResult m_eResult;

@@ -82,11 +82,6 @@ namespace Steamworks
 			return 0;
 		}
 
-		public static int GetMediumFriendAvatar(CSteamID steamIDFriend)
-		{
-			return 0;
-		}
-
 		public static bool SetRichPresence(string pchKey, string pchValue)
 		{
 			if (string.IsNullOrEmpty(pchKey))
@@ -96,11 +91,6 @@ namespace Steamworks
 			else
 				richPresence[pchKey] = pchValue;
 			return true;
-		}
-
-		public static void ClearRichPresence()
-		{
-			richPresence.Clear();
 		}
 
 		public static string GetFriendRichPresence(CSteamID steamIDFriend, string pchKey)
@@ -128,16 +118,6 @@ namespace Steamworks
 			return false;
 		}
 
-		public static bool BIsDlcInstalled(AppId_t appID)
-		{
-			return false;
-		}
-
-		public static bool BIsSubscribedApp(AppId_t appID)
-		{
-			return false;
-		}
-
 		public static string GetCurrentGameLanguage()
 		{
 			return "english";
@@ -146,11 +126,6 @@ namespace Steamworks
 
 	public static class SteamUtils
 	{
-		public static AppId_t GetAppID()
-		{
-			return new AppId_t(480);
-		}
-
 		public static bool IsOverlayEnabled()
 		{
 			return true;

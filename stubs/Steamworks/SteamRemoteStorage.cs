@@ -34,23 +34,9 @@ namespace Steamworks
 			return true;
 		}
 
-		public static int FileRead(string pchFile, byte[] pvData, int cubDataToRead)
-		{
-			if (pchFile == null || pvData == null || !files.TryGetValue(pchFile, out byte[] data))
-				return 0;
-			int count = Math.Max(0, Math.Min(data.Length, Math.Min(cubDataToRead, pvData.Length)));
-			Array.Copy(data, pvData, count);
-			return count;
-		}
-
 		public static bool FileExists(string pchFile)
 		{
 			return pchFile != null && files.ContainsKey(pchFile);
-		}
-
-		public static int GetFileSize(string pchFile)
-		{
-			return pchFile != null && files.TryGetValue(pchFile, out byte[] data) ? data.Length : 0;
 		}
 
 		// Each share gives a new handle to the file's content as it is now.

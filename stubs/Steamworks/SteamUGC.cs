@@ -8,8 +8,6 @@ namespace Steamworks
 {
 	public static class SteamUGC
 	{
-		private const int ResultsPerPage = 50;
-
 		private sealed class Item
 		{
 			public PublishedFileId_t Id;
@@ -35,7 +33,6 @@ namespace Steamworks
 			public string Description;
 			public string Content;
 			public string Preview;
-			public List<string> Tags;
 			public ERemoteStoragePublishedFileVisibility? Visibility;
 		}
 
@@ -128,11 +125,6 @@ namespace Steamworks
 			return Change(handle, u => u.Preview = pszPreviewFile);
 		}
 
-		public static bool SetItemTags(UGCUpdateHandle_t updateHandle, IList<string> pTags)
-		{
-			return Change(updateHandle, u => u.Tags = pTags == null ? new List<string>() : new List<string>(pTags));
-		}
-
 		public static bool SetItemVisibility(UGCUpdateHandle_t handle, ERemoteStoragePublishedFileVisibility eVisibility)
 		{
 			return Change(handle, u => u.Visibility = eVisibility);
@@ -166,7 +158,6 @@ namespace Steamworks
 				item.Description = update.Description ?? item.Description;
 				item.Content = update.Content ?? item.Content;
 				item.Preview = update.Preview ?? item.Preview;
-				item.Tags = update.Tags ?? item.Tags;
 				item.Visibility = update.Visibility ?? item.Visibility;
 				item.Updated = Stamp();
 				bool first = !item.Submitted;
@@ -218,25 +209,6 @@ namespace Steamworks
 				item.Dependencies.CopyTo(0, result.m_rgAppIDs, 0, (int)result.m_nNumAppDependencies);
 			}
 			return SteamStandIn.Post(result);
-		}
-
-		public static SteamAPICall_t SubscribeItem(PublishedFileId_t nPublishedFileID)
-		{
-			RemoteStorageSubscribePublishedFileResult_t result = new RemoteStorageSubscribePublishedFileResult_t { m_eResult = EResult.k_EResultFileNotFound, m_nPublishedFileId = nPublishedFileID };
-			bool added = false;
-			if (items.ContainsKey(nPublishedFileID.m_PublishedFileId))
-			{
-				result.m_eResult = EResult.k_EResultOK;
-				if (!subscribed.Contains(nPublishedFileID.m_PublishedFileId))
-				{
-					subscribed.Add(nPublishedFileID.m_PublishedFileId);
-					added = true;
-				}
-			}
-			SteamAPICall_t call = SteamStandIn.Post(result);
-			if (added)
-				SteamStandIn.Broadcast(new RemoteStoragePublishedFileSubscribed_t { m_nPublishedFileId = nPublishedFileID });
-			return call;
 		}
 
 		public static SteamAPICall_t UnsubscribeItem(PublishedFileId_t nPublishedFileID)
@@ -341,55 +313,10 @@ namespace Steamworks
 			return handle;
 		}
 
-		private static UGCQueryHandle_t NewPagedQuery(List<Item> matching, uint unPage)
-		{
-			int skip = (int)(Math.Max(unPage, 1u) - 1) * ResultsPerPage;
-			return NewQuery(matching.Skip(skip).Take(ResultsPerPage).Select(item => item.Id), (uint)matching.Count);
-		}
-
 		public static UGCQueryHandle_t CreateQueryUGCDetailsRequest(PublishedFileId_t[] pvecPublishedFileID, uint unNumPublishedFileIDs)
 		{
 			PublishedFileId_t[] ids = pvecPublishedFileID == null ? new PublishedFileId_t[0] : pvecPublishedFileID.Take((int)Math.Min(unNumPublishedFileIDs, (uint)pvecPublishedFileID.Length)).ToArray();
 			return NewQuery(ids, (uint)ids.Length);
-		}
-
-		public static UGCQueryHandle_t CreateQueryUserUGCRequest(AccountID_t unAccountID, EUserUGCList eListType, EUGCMatchingUGCType eMatchingUGCType, EUserUGCListSortOrder eSortOrder, AppId_t nCreatorAppID, AppId_t nConsumerAppID, uint unPage)
-		{
-			bool self = unAccountID == SteamUser.User.GetAccountID();
-			IEnumerable<Item> matching = items.Values.Where(item => (nConsumerAppID == AppId_t.Invalid || item.ConsumerApp == nConsumerAppID) && eListType switch
-			{
-				EUserUGCList.k_EUserUGCList_Published => item.Owner.GetAccountID() == unAccountID,
-				EUserUGCList.k_EUserUGCList_Subscribed => self && subscribed.Contains(item.Id.m_PublishedFileId),
-				EUserUGCList.k_EUserUGCList_VotedOn => self && votes.ContainsKey(item.Id.m_PublishedFileId),
-				EUserUGCList.k_EUserUGCList_VotedUp => self && VoteScore(item) > 0,
-				EUserUGCList.k_EUserUGCList_VotedDown => self && VoteScore(item) < 0,
-				_ => false,
-			});
-			matching = eSortOrder switch
-			{
-				EUserUGCListSortOrder.k_EUserUGCListSortOrder_CreationOrderAsc => matching.OrderBy(item => item.Created),
-				EUserUGCListSortOrder.k_EUserUGCListSortOrder_TitleAsc => matching.OrderBy(item => item.Title, StringComparer.OrdinalIgnoreCase),
-				EUserUGCListSortOrder.k_EUserUGCListSortOrder_LastUpdatedDesc => matching.OrderByDescending(item => item.Updated),
-				EUserUGCListSortOrder.k_EUserUGCListSortOrder_SubscriptionDateDesc => matching.OrderByDescending(item => subscribed.IndexOf(item.Id.m_PublishedFileId)),
-				EUserUGCListSortOrder.k_EUserUGCListSortOrder_VoteScoreDesc => matching.OrderByDescending(VoteScore),
-				_ => matching.OrderByDescending(item => item.Created),
-			};
-			return NewPagedQuery(matching.ToList(), unPage);
-		}
-
-		public static UGCQueryHandle_t CreateQueryAllUGCRequest(EUGCQuery eQueryType, EUGCMatchingUGCType eMatchingeMatchingUGCTypeFileType, AppId_t nCreatorAppID, AppId_t nConsumerAppID, uint unPage)
-		{
-			IEnumerable<Item> matching = items.Values.Where(item => item.Submitted
-				&& item.Visibility == ERemoteStoragePublishedFileVisibility.k_ERemoteStoragePublishedFileVisibilityPublic
-				&& (nConsumerAppID == AppId_t.Invalid || item.ConsumerApp == nConsumerAppID));
-			matching = eQueryType switch
-			{
-				EUGCQuery.k_EUGCQuery_RankedByVote or EUGCQuery.k_EUGCQuery_RankedByVotesUp => matching.OrderByDescending(VoteScore).ThenByDescending(item => item.Created),
-				EUGCQuery.k_EUGCQuery_RankedByTotalVotesAsc => matching.OrderBy(item => votes.ContainsKey(item.Id.m_PublishedFileId) ? 1 : 0).ThenByDescending(item => item.Created),
-				EUGCQuery.k_EUGCQuery_RankedByLastUpdatedDate => matching.OrderByDescending(item => item.Updated),
-				_ => matching.OrderByDescending(item => item.Created),
-			};
-			return NewPagedQuery(matching.ToList(), unPage);
 		}
 
 		public static bool SetReturnMetadata(UGCQueryHandle_t handle, bool bReturnMetadata)
@@ -445,11 +372,6 @@ namespace Steamworks
 				return false;
 			pchURL = new Uri(Path.GetFullPath(query.Previews[index])).AbsoluteUri;
 			return true;
-		}
-
-		public static bool ReleaseQueryUGCRequest(UGCQueryHandle_t handle)
-		{
-			return queries.Remove(handle.m_UGCQueryHandle);
 		}
 	}
 }

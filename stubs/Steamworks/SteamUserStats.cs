@@ -10,7 +10,6 @@ namespace Steamworks
 		{
 			public SteamLeaderboard_t Handle;
 			public ELeaderboardSortMethod Sort;
-			public ELeaderboardDisplayType Display;
 			public readonly List<Entry> Entries = new List<Entry>();
 		}
 
@@ -58,36 +57,21 @@ namespace Steamworks
 			LeaderboardFindResult_t result = new LeaderboardFindResult_t();
 			if (!string.IsNullOrEmpty(pchLeaderboardName))
 			{
-				result.m_hSteamLeaderboard = BoardNamed(pchLeaderboardName, eLeaderboardSortMethod, eLeaderboardDisplayType).Handle;
+				result.m_hSteamLeaderboard = BoardNamed(pchLeaderboardName, eLeaderboardSortMethod).Handle;
 				result.m_bLeaderboardFound = 1;
 			}
 			return SteamStandIn.Post(result);
 		}
 
-		private static Board BoardNamed(string name, ELeaderboardSortMethod sort, ELeaderboardDisplayType display)
+		private static Board BoardNamed(string name, ELeaderboardSortMethod sort)
 		{
 			if (!boardsByName.TryGetValue(name, out Board board))
 			{
-				board = new Board { Handle = new SteamLeaderboard_t(++lastBoard), Sort = sort, Display = display };
+				board = new Board { Handle = new SteamLeaderboard_t(++lastBoard), Sort = sort };
 				boardsByName[name] = board;
 				boards[board.Handle.m_SteamLeaderboard] = board;
 			}
 			return board;
-		}
-
-		public static ELeaderboardSortMethod GetLeaderboardSortMethod(SteamLeaderboard_t hSteamLeaderboard)
-		{
-			return boards.TryGetValue(hSteamLeaderboard.m_SteamLeaderboard, out Board board) ? board.Sort : ELeaderboardSortMethod.k_ELeaderboardSortMethodNone;
-		}
-
-		public static ELeaderboardDisplayType GetLeaderboardDisplayType(SteamLeaderboard_t hSteamLeaderboard)
-		{
-			return boards.TryGetValue(hSteamLeaderboard.m_SteamLeaderboard, out Board board) ? board.Display : ELeaderboardDisplayType.k_ELeaderboardDisplayTypeNone;
-		}
-
-		public static int GetLeaderboardEntryCount(SteamLeaderboard_t hSteamLeaderboard)
-		{
-			return boards.TryGetValue(hSteamLeaderboard.m_SteamLeaderboard, out Board board) ? board.Entries.Count : 0;
 		}
 
 		public static SteamAPICall_t UploadLeaderboardScore(SteamLeaderboard_t hSteamLeaderboard, ELeaderboardUploadScoreMethod eLeaderboardUploadScoreMethod, int nScore, int[] pScoreDetails, int cScoreDetailsCount)
@@ -99,7 +83,7 @@ namespace Steamworks
 		// lowest-time-first in milliseconds if nobody has found it yet.
 		internal static void UploadAs(CSteamID user, string pchLeaderboardName, int nScore)
 		{
-			Board board = BoardNamed(pchLeaderboardName, ELeaderboardSortMethod.k_ELeaderboardSortMethodAscending, ELeaderboardDisplayType.k_ELeaderboardDisplayTypeTimeMilliSeconds);
+			Board board = BoardNamed(pchLeaderboardName, ELeaderboardSortMethod.k_ELeaderboardSortMethodAscending);
 			Upload(user, board.Handle, ELeaderboardUploadScoreMethod.k_ELeaderboardUploadScoreMethodKeepBest, nScore, null, 0);
 		}
 
@@ -290,14 +274,6 @@ namespace Steamworks
 			if (pchName == null)
 				return false;
 			achievements.Add(pchName);
-			return true;
-		}
-
-		public static bool ClearAchievement(string pchName)
-		{
-			if (pchName == null)
-				return false;
-			achievements.Remove(pchName);
 			return true;
 		}
 	}

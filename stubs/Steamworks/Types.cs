@@ -16,24 +16,11 @@ namespace Steamworks
 		public static bool operator !=(AppId_t x, AppId_t y) => !(x == y);
 	}
 
-	public struct AccountID_t : IEquatable<AccountID_t>
-	{
-		public uint m_AccountID;
-		public AccountID_t(uint value) => m_AccountID = value;
-		public override string ToString() => m_AccountID.ToString();
-		public override bool Equals(object other) => other is AccountID_t o && this == o;
-		public bool Equals(AccountID_t other) => this == other;
-		public override int GetHashCode() => m_AccountID.GetHashCode();
-		public static bool operator ==(AccountID_t x, AccountID_t y) => x.m_AccountID == y.m_AccountID;
-		public static bool operator !=(AccountID_t x, AccountID_t y) => !(x == y);
-	}
-
 	public struct CSteamID : IEquatable<CSteamID>
 	{
 		public static readonly CSteamID Nil = new CSteamID();
 		public ulong m_SteamID;
 		public CSteamID(ulong ulSteamID) => m_SteamID = ulSteamID;
-		public AccountID_t GetAccountID() => new AccountID_t((uint)(m_SteamID & 0xFFFFFFFFul));
 		public override string ToString() => m_SteamID.ToString();
 		public override bool Equals(object other) => other is CSteamID o && this == o;
 		public bool Equals(CSteamID other) => this == other;
@@ -143,31 +130,18 @@ namespace Steamworks
 	public enum EActivateGameOverlayToWebPageMode
 	{
 		k_EActivateGameOverlayToWebPageMode_Default = 0,
-		k_EActivateGameOverlayToWebPageMode_Modal = 1,
 	}
 
 	public enum EOverlayToStoreFlag
 	{
 		k_EOverlayToStoreFlag_None = 0,
-		k_EOverlayToStoreFlag_AddToCart = 1,
-		k_EOverlayToStoreFlag_AddToCartAndShow = 2,
 	}
 
 	[Flags]
 	public enum EFriendFlags
 	{
-		k_EFriendFlagNone = 0x00,
 		k_EFriendFlagBlocked = 0x01,
-		k_EFriendFlagFriendshipRequested = 0x02,
 		k_EFriendFlagImmediate = 0x04,
-		k_EFriendFlagClanMember = 0x08,
-		k_EFriendFlagOnGameServer = 0x10,
-		k_EFriendFlagRequestingFriendship = 0x80,
-		k_EFriendFlagRequestingInfo = 0x100,
-		k_EFriendFlagIgnored = 0x200,
-		k_EFriendFlagIgnoredFriend = 0x400,
-		k_EFriendFlagChatMember = 0x1000,
-		k_EFriendFlagAll = 0xFFFF,
 	}
 
 	public enum ELeaderboardDataRequest
@@ -175,35 +149,28 @@ namespace Steamworks
 		k_ELeaderboardDataRequestGlobal = 0,
 		k_ELeaderboardDataRequestGlobalAroundUser = 1,
 		k_ELeaderboardDataRequestFriends = 2,
-		k_ELeaderboardDataRequestUsers = 3,
 	}
 
 	public enum ELeaderboardDisplayType
 	{
-		k_ELeaderboardDisplayTypeNone = 0,
 		k_ELeaderboardDisplayTypeNumeric = 1,
-		k_ELeaderboardDisplayTypeTimeSeconds = 2,
 		k_ELeaderboardDisplayTypeTimeMilliSeconds = 3,
 	}
 
 	public enum ELeaderboardSortMethod
 	{
-		k_ELeaderboardSortMethodNone = 0,
 		k_ELeaderboardSortMethodAscending = 1,
 		k_ELeaderboardSortMethodDescending = 2,
 	}
 
 	public enum ELeaderboardUploadScoreMethod
 	{
-		k_ELeaderboardUploadScoreMethodNone = 0,
 		k_ELeaderboardUploadScoreMethodKeepBest = 1,
-		k_ELeaderboardUploadScoreMethodForceUpdate = 2,
 	}
 
 	public enum EUGCReadAction
 	{
 		k_EUGCRead_ContinueReadingUntilFinished = 0,
-		k_EUGCRead_ContinueReading = 1,
 		k_EUGCRead_Close = 2,
 	}
 
@@ -212,104 +179,18 @@ namespace Steamworks
 	{
 		k_EItemStateNone = 0,
 		k_EItemStateSubscribed = 1,
-		k_EItemStateLegacyItem = 2,
 		k_EItemStateInstalled = 4,
 		k_EItemStateNeedsUpdate = 8,
-		k_EItemStateDownloading = 16,
-		k_EItemStateDownloadPending = 32,
 	}
 
 	public enum ERemoteStoragePublishedFileVisibility
 	{
 		k_ERemoteStoragePublishedFileVisibilityPublic = 0,
-		k_ERemoteStoragePublishedFileVisibilityFriendsOnly = 1,
 		k_ERemoteStoragePublishedFileVisibilityPrivate = 2,
-		k_ERemoteStoragePublishedFileVisibilityUnlisted = 3,
 	}
 
 	public enum EWorkshopFileType
 	{
 		k_EWorkshopFileTypeCommunity = 0,
-		k_EWorkshopFileTypeMicrotransaction = 1,
-		k_EWorkshopFileTypeCollection = 2,
-		k_EWorkshopFileTypeArt = 3,
-		k_EWorkshopFileTypeVideo = 4,
-		k_EWorkshopFileTypeScreenshot = 5,
-		k_EWorkshopFileTypeGame = 6,
-		k_EWorkshopFileTypeSoftware = 7,
-		k_EWorkshopFileTypeConcept = 8,
-		k_EWorkshopFileTypeWebGuide = 9,
-		k_EWorkshopFileTypeIntegratedGuide = 10,
-		k_EWorkshopFileTypeMerch = 11,
-		k_EWorkshopFileTypeControllerBinding = 12,
-		k_EWorkshopFileTypeSteamworksAccessInvite = 13,
-		k_EWorkshopFileTypeSteamVideo = 14,
-		k_EWorkshopFileTypeGameManagedItem = 15,
-	}
-
-	public enum EUGCQuery
-	{
-		k_EUGCQuery_RankedByVote = 0,
-		k_EUGCQuery_RankedByPublicationDate = 1,
-		k_EUGCQuery_AcceptedForGameRankedByAcceptanceDate = 2,
-		k_EUGCQuery_RankedByTrend = 3,
-		k_EUGCQuery_FavoritedByFriendsRankedByPublicationDate = 4,
-		k_EUGCQuery_CreatedByFriendsRankedByPublicationDate = 5,
-		k_EUGCQuery_RankedByNumTimesReported = 6,
-		k_EUGCQuery_CreatedByFollowedUsersRankedByPublicationDate = 7,
-		k_EUGCQuery_NotYetRated = 8,
-		k_EUGCQuery_RankedByTotalVotesAsc = 9,
-		k_EUGCQuery_RankedByVotesUp = 10,
-		k_EUGCQuery_RankedByTextSearch = 11,
-		k_EUGCQuery_RankedByTotalUniqueSubscriptions = 12,
-		k_EUGCQuery_RankedByPlaytimeTrend = 13,
-		k_EUGCQuery_RankedByTotalPlaytime = 14,
-		k_EUGCQuery_RankedByAveragePlaytimeTrend = 15,
-		k_EUGCQuery_RankedByLifetimeAveragePlaytime = 16,
-		k_EUGCQuery_RankedByPlaytimeSessionsTrend = 17,
-		k_EUGCQuery_RankedByLifetimePlaytimeSessions = 18,
-		k_EUGCQuery_RankedByLastUpdatedDate = 19,
-	}
-
-	public enum EUGCMatchingUGCType
-	{
-		k_EUGCMatchingUGCType_Items = 0,
-		k_EUGCMatchingUGCType_Items_Mtx = 1,
-		k_EUGCMatchingUGCType_Items_ReadyToUse = 2,
-		k_EUGCMatchingUGCType_Collections = 3,
-		k_EUGCMatchingUGCType_Artwork = 4,
-		k_EUGCMatchingUGCType_Videos = 5,
-		k_EUGCMatchingUGCType_Screenshots = 6,
-		k_EUGCMatchingUGCType_AllGuides = 7,
-		k_EUGCMatchingUGCType_WebGuides = 8,
-		k_EUGCMatchingUGCType_IntegratedGuides = 9,
-		k_EUGCMatchingUGCType_UsableInGame = 10,
-		k_EUGCMatchingUGCType_ControllerBindings = 11,
-		k_EUGCMatchingUGCType_GameManagedItems = 12,
-		k_EUGCMatchingUGCType_All = ~0,
-	}
-
-	public enum EUserUGCList
-	{
-		k_EUserUGCList_Published = 0,
-		k_EUserUGCList_VotedOn = 1,
-		k_EUserUGCList_VotedUp = 2,
-		k_EUserUGCList_VotedDown = 3,
-		k_EUserUGCList_WillVoteLater = 4,
-		k_EUserUGCList_Favorited = 5,
-		k_EUserUGCList_Subscribed = 6,
-		k_EUserUGCList_UsedOrPlayed = 7,
-		k_EUserUGCList_Followed = 8,
-	}
-
-	public enum EUserUGCListSortOrder
-	{
-		k_EUserUGCListSortOrder_CreationOrderDesc = 0,
-		k_EUserUGCListSortOrder_CreationOrderAsc = 1,
-		k_EUserUGCListSortOrder_TitleAsc = 2,
-		k_EUserUGCListSortOrder_LastUpdatedDesc = 3,
-		k_EUserUGCListSortOrder_SubscriptionDateDesc = 4,
-		k_EUserUGCListSortOrder_VoteScoreDesc = 5,
-		k_EUserUGCListSortOrder_ForModeration = 6,
 	}
 }

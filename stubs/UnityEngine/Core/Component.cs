@@ -18,8 +18,6 @@ namespace UnityEngine
 			set { gameObjectValue.tag = value; }
 		}
 
-		public bool CompareTag(string tag) => gameObjectValue.CompareTag(tag);
-
 		public Component GetComponent(Type type) => gameObjectValue.GetComponent(type);
 
 		public T GetComponent<T>() => gameObjectValue.GetComponent<T>();

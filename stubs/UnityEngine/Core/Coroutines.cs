@@ -34,18 +34,6 @@ namespace UnityEngine
 		}
 	}
 
-	public class WaitForSecondsRealtime : CustomYieldInstruction
-	{
-		readonly double until;
-
-		public WaitForSecondsRealtime(float time)
-		{
-			until = Time.unscaled + time;
-		}
-
-		public override bool keepWaiting => Time.unscaled < until;
-	}
-
 	public sealed class WaitForEndOfFrame : YieldInstruction
 	{
 	}

@@ -27,10 +27,6 @@ namespace UnityEngine
 				LogError("Assertion failed: " + Text(message));
 		}
 
-		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration)
-		{
-		}
-
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration)
 		{
 		}

@@ -56,8 +56,6 @@ namespace UnityEngine
 			set { tagValue = value ?? "Untagged"; }
 		}
 
-		public bool CompareTag(string tag) => tagValue == tag;
-
 		public void SetActive(bool value)
 		{
 			if (activeSelfValue == value)
@@ -258,12 +256,6 @@ namespace UnityEngine
 					found.Add(go);
 			}
 			return found.ToArray();
-		}
-
-		public static GameObject FindWithTag(string tag)
-		{
-			GameObject[] found = FindGameObjectsWithTag(tag);
-			return found.Length > 0 ? found[0] : null;
 		}
 	}
 }

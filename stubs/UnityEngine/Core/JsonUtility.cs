@@ -24,13 +24,5 @@ namespace UnityEngine
 			using JsonDocument document = JsonDocument.Parse(json, Serialization.documentOptions);
 			return (T)Serialization.FromElement(document.RootElement, typeof(T), null, false);
 		}
-
-		public static void FromJsonOverwrite(string json, object objectToOverwrite)
-		{
-			if (string.IsNullOrEmpty(json) || objectToOverwrite == null)
-				return;
-			using JsonDocument document = JsonDocument.Parse(json, Serialization.documentOptions);
-			Serialization.Populate(objectToOverwrite, document.RootElement, false);
-		}
 	}
 }

@@ -13,8 +13,6 @@ namespace UnityEngine
 
 		public static float unscaledTime => (float)unscaled;
 
-		public static float realtimeSinceStartup => (float)unscaled;
-
 		public static float fixedTime => (float)fixedScaled;
 
 		public static float deltaTime => inFixedStep ? fixedDeltaTime : delta;

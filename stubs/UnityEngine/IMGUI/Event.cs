@@ -5,17 +5,14 @@ namespace UnityEngine
 	{
 		static Event s_Current = new Event(EventType.Layout, default);
 
-		internal EventType rawType;
 		internal Vector2 screenMouse;
 		internal KeyCode keyCode;
 		internal char character;
 		internal Vector2 delta;
-		internal int clickCount;
-		internal bool shift, control, alt, command;
 
 		internal Event(EventType type, Vector2 screenMouse)
 		{
-			this.type = rawType = type;
+			this.type = type;
 			this.screenMouse = screenMouse;
 		}
 

@@ -34,7 +34,6 @@ namespace UnityEngine
 		static readonly List<ScrollViewState> s_ScrollViews = new List<ScrollViewState>();
 		static GUISkin s_Skin;
 		static GUISkin s_DefaultSkin;
-		internal static Color contentColor = Color.white;
 		internal static bool enabled = true;
 
 		public static Color backgroundColor { get; set; } = Color.white;
@@ -152,7 +151,6 @@ namespace UnityEngine
 		{
 			color = Color.white;
 			backgroundColor = Color.white;
-			contentColor = Color.white;
 			matrix = Matrix4x4.identity;
 			enabled = true;
 			changed = false;

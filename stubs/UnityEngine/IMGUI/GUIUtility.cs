@@ -67,18 +67,6 @@ namespace UnityEngine
 			return state;
 		}
 
-		internal static string GetNameOfFocusedControl()
-		{
-			foreach (KeyValuePair<string, int> pair in s_Names)
-			{
-				if (pair.Value == keyboardControl && keyboardControl != 0)
-				{
-					return pair.Key;
-				}
-			}
-			return "";
-		}
-
 		internal static void BeginPass(object owner)
 		{
 			s_Current = owner == null ? s_Default : s_Lists.GetValue(owner, _ => new IdList());

@@ -73,17 +73,6 @@ namespace UnityEngine
 			pixels[y * width + x] = ToColor32(color);
 		}
 
-		internal Color GetPixel(int x, int y)
-		{
-			if (width == 0 || height == 0)
-			{
-				return new Color(0f, 0f, 0f, 0f);
-			}
-			x = Math.Clamp(x, 0, width - 1);
-			y = Math.Clamp(y, 0, height - 1);
-			return pixels[y * width + x];
-		}
-
 		internal void SetSize(int w, int h)
 		{
 			width = Math.Max(0, w);

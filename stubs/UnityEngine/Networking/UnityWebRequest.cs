@@ -23,7 +23,6 @@ namespace UnityEngine.Networking
 
 		internal string url;
 		internal string method;
-		internal int timeout;
 		internal long responseCode;
 		volatile bool m_Done;
 		Result m_Result;
@@ -56,10 +55,6 @@ namespace UnityEngine.Networking
 			}
 			m_Operation = new UnityWebRequestAsyncOperation(this);
 			m_Cancel = new CancellationTokenSource();
-			if (timeout > 0)
-			{
-				m_Cancel.CancelAfter(TimeSpan.FromSeconds(timeout));
-			}
 			DownloadHandler handler = downloadHandler;
 			CancellationToken token = m_Cancel.Token;
 			// The host runs frames faster than real time: a request gets up to 5 s of real time to finish before

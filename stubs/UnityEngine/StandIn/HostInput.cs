@@ -27,8 +27,6 @@ namespace UnityEngine.StandIn
 			public KeyCode keyCode;
 			public char character;
 			public Vector2 delta;
-			public int clickCount;
-			public bool shift, control, alt, command;
 		}
 
 		static readonly List<Entry> pending = new List<Entry>();
@@ -251,7 +249,6 @@ namespace UnityEngine.StandIn
 			}
 			GuiInput e = AddEvent(EventType.MouseDown, KeyCode.None, '\0');
 			e.button = k - KeyCode.Mouse0;
-			e.clickCount = 1;
 		}
 
 		static void ApplyMouseUp(KeyCode k)
@@ -261,7 +258,6 @@ namespace UnityEngine.StandIn
 				up.Add(k);
 				GuiInput e = AddEvent(EventType.MouseUp, KeyCode.None, '\0');
 				e.button = k - KeyCode.Mouse0;
-				e.clickCount = 1;
 			}
 		}
 
@@ -272,11 +268,7 @@ namespace UnityEngine.StandIn
 				type = type,
 				mouse = mouse,
 				keyCode = key,
-				character = c,
-				shift = held.Contains(KeyCode.LeftShift) || held.Contains(KeyCode.RightShift),
-				control = held.Contains(KeyCode.LeftControl) || held.Contains(KeyCode.RightControl),
-				alt = held.Contains(KeyCode.LeftAlt) || held.Contains(KeyCode.RightAlt),
-				command = held.Contains(KeyCode.LeftCommand) || held.Contains(KeyCode.RightCommand)
+				character = c
 			};
 			FrameEvents.Add(e);
 			return e;

@@ -29,12 +29,7 @@ namespace UnityEngine.StandIn
 						button = input.button,
 						keyCode = input.keyCode,
 						character = input.character,
-						delta = input.delta,
-						clickCount = input.clickCount,
-						shift = input.shift,
-						control = input.control,
-						alt = input.alt,
-						command = input.command
+						delta = input.delta
 					};
 					foreach (MonoBehaviour b in list)
 					{
