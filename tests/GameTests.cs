@@ -1,4 +1,8 @@
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
+using Steamworks;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -82,5 +86,40 @@ public class GameTests
 		Frames(4);
 		Assert.Equal(State.START_LEVEL_AIM, manager.gameplayState);
 		Assert.Equal(Spawn(), manager.transform.position);
+	}
+
+	// A finish within the level's uber time: the account's record of the level is updated and saved, and
+	// the board entry the game's download request reads back carries the run's replay summary in its
+	// details, as the game encodes it for the player (the replay file beside it: LeaderboardTests).
+	[Fact]
+	public void AFinishSavesTheLevelsRecordAndPutsTheRunsSummaryOnTheBoard()
+	{
+		GameManager manager = LeaderboardTests.OpenLevel();
+		Hold("Aim", 1);
+		Frames(60);
+		LeaderboardTests.Finish(manager);
+		Frames(240);
+
+		int score = (int)Game.thisLevelPreviousTimes[0];
+		LevelData level = Accounts.current.levels[61];
+		Assert.True(level.finished);
+		Assert.Equal(new[] { score, score, 2 }, new[] { level.score, level.lastScore, level.skullWonTier });
+		Assert.Equal(new[] { 1, 1 }, new[] { Accounts.current.skullsNormal, Accounts.current.skullsUber });
+		string save = (string)typeof(Accounts).GetField("saveDataPathNeo", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		GameData saved;
+		using (FileStream file = File.OpenRead(save))
+			saved = (GameData)new BinaryFormatter().Deserialize(file);
+		LevelData savedLevel = saved.accounts.Single(a => a.name == Accounts.current.name).levels[61];
+		Assert.True(savedLevel.finished);
+		Assert.Equal(new[] { score, 2 }, new[] { savedLevel.score, savedLevel.skullWonTier });
+
+		SteamDownloadRequest download = new SteamDownloadRequest(61, LeaderboardsBackend.LEADERBOARD_TYPE_LEVEL, LeaderboardsBackend.LEADERBOARDS_TYPE_GLOBAL, LeaderboardType.Regular);
+		for (int i = 0; i < 5 && !download.finished; i++)
+			SteamAPI.RunCallbacks();
+		SteamScore entry = download.downloadedScores.Take(download.scoreCount).Single(s => s.id == SteamUser.GetSteamID());
+		Assert.Equal(score, entry.time);
+		byte[] summary = SteamUploadRequest.convertSteamFormatToBytesNoEncoding(SteamUploadRequest.convertBytesToSteamFormat(
+			Replay.replaySummary(Replay.replay), System.BitConverter.GetBytes(SteamUser.GetSteamID().m_SteamID)));
+		Assert.Equal(summary, entry.info.Take(summary.Length));
 	}
 }

@@ -98,7 +98,7 @@ public class MapTests
 	}
 
 	// A DLC's floors: its elevator goes down only once the floor's boss is beaten; and without the
-	// DLC its button on the Play panel opens the store, not the map.
+	// DLCs their buttons on the Play panel show Get DLC and open their store pages, not the map.
 	[Fact]
 	public void DlcFloorsNeedTheBossBeatenAndTheDlc()
 	{
@@ -119,8 +119,11 @@ public class MapTests
 			LevelSelector.selectorDlc = -1;
 		}
 
-		string output = HostRun.Run("MainMenu", "40 click 1660 196\n65 click 1158 471\n200 screen\n", 201);
+		string output = HostRun.RunProcess("MainMenu", "40 click 1660 196\n65 click 1158 471\n80 click 1500 471\n200 screen\n", 201, HostRun.NewDataDir());
 		Assert.Contains("Single player", output);
+		Assert.Contains("Get DLC", output);
+		foreach (uint dlc in new[] { Game.dlcSteamIds[0], Game.dlcSteamIds[1] })
+			Assert.Contains("Steam overlay: https://store.steampowered.com/app/" + dlc + "/", output);
 		Assert.DoesNotContain("Labyrinth", output);
 	}
 
