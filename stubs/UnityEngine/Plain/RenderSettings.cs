@@ -9,71 +9,29 @@ namespace UnityEngine
 
 	public static class RenderSettings
 	{
-		private static bool s_Fog;
-		private static Color s_FogColor;
-		private static FogMode s_FogMode;
-		private static float s_FogDensity;
-		private static float s_FogStartDistance;
-		private static float s_FogEndDistance;
-		private static Material s_Skybox;
-
 		static RenderSettings()
 		{
 			Reset();
 		}
 
-		public static bool fog
-		{
-			get => s_Fog;
-			set => s_Fog = value;
-		}
-
-		public static Color fogColor
-		{
-			get => s_FogColor;
-			set => s_FogColor = value;
-		}
-
-		public static FogMode fogMode
-		{
-			get => s_FogMode;
-			set => s_FogMode = value;
-		}
-
-		public static float fogDensity
-		{
-			get => s_FogDensity;
-			set => s_FogDensity = value;
-		}
-
-		public static float fogStartDistance
-		{
-			get => s_FogStartDistance;
-			set => s_FogStartDistance = value;
-		}
-
-		public static float fogEndDistance
-		{
-			get => s_FogEndDistance;
-			set => s_FogEndDistance = value;
-		}
-
-		public static Material skybox
-		{
-			get => s_Skybox;
-			set => s_Skybox = value;
-		}
+		public static bool fog { get; set; }
+		public static Color fogColor { get; set; }
+		public static FogMode fogMode { get; set; }
+		public static float fogDensity { get; set; }
+		public static float fogStartDistance { get; set; }
+		public static float fogEndDistance { get; set; }
+		public static Material skybox { get; set; }
 
 		// Unity's defaults for a new scene.
 		internal static void Reset()
 		{
-			s_Fog = false;
-			s_FogColor = new Color(0.5f, 0.5f, 0.5f, 1f);
-			s_FogMode = FogMode.ExponentialSquared;
-			s_FogDensity = 0.01f;
-			s_FogStartDistance = 0f;
-			s_FogEndDistance = 300f;
-			s_Skybox = null;
+			fog = false;
+			fogColor = new Color(0.5f, 0.5f, 0.5f, 1f);
+			fogMode = FogMode.ExponentialSquared;
+			fogDensity = 0.01f;
+			fogStartDistance = 0f;
+			fogEndDistance = 300f;
+			skybox = null;
 		}
 	}
 }
