@@ -130,6 +130,10 @@ public class Hud : MonoBehaviour
 	/// A score picked on the result screen's board: its replay is downloaded, then watched.
 	/// </summary>
 	Score replayScore = null;
+	/// <summary>
+	/// Name shown on the replay bar: the picked score's player, or the player's own.
+	/// </summary>
+	string replayName = "";
 	GameManager.GameplayState replayReturnState = GameManager.GameplayState.FINISH_LEVEL;
 
 	/// <summary>
@@ -521,9 +525,10 @@ public class Hud : MonoBehaviour
 			drawPowers(controller);
 			drawEdgeProximity(manager.GetComponent<CharacterMotor>());
 			drawMessages(manager);
-			if (player.GetButton(RewiredActions.ShowScores) && currentScores() != null)
+			LeaderboardCollection scores = player.GetButton(RewiredActions.ShowScores) ? currentScores() : null;
+			if (scores != null)
 			{
-				drawScores(currentScores(), "", levelName(Game.currentLevel), 0f, 0f, Game.isEndless() ? ScoreFormat.Distance : ScoreFormat.Time, SeumUI.responsiveMiddleRight);
+				drawScores(scores, "", levelName(Game.currentLevel), 0f, 0f, Game.isEndless() ? ScoreFormat.Distance : ScoreFormat.Time, SeumUI.responsiveMiddleRight);
 			}
 		}
 
@@ -1073,8 +1078,6 @@ public class Hud : MonoBehaviour
 		}
 	}
 
-	string replayName = "";
-
 	void drawReplay(GameManager manager)
 	{
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveBottomCenter);
@@ -1269,19 +1272,13 @@ public class Hud : MonoBehaviour
 	/// </summary>
 	static int levelNumber(int level)
 	{
-		for (int zone = 0; zone < LevelSelector.levelMapping.Length; zone++)
+		// The story maps first, then the DLC maps.
+		for (int map = -1; map < LevelSelector.dlcLevels.Length; map++)
 		{
-			int slot = System.Array.IndexOf(LevelSelector.levelMapping[zone], level);
-			if (slot != -1)
+			int[][] zones = map < 0 ? LevelSelector.levelMapping : LevelSelector.dlcLevels[map];
+			for (int zone = 0; zone < zones.Length; zone++)
 			{
-				return slot < LevelSelector.SLOT_TAUNT ? zone * 10 + slot + 1 : -1;
-			}
-		}
-		foreach (int[][] dlc in LevelSelector.dlcLevels)
-		{
-			for (int zone = 0; zone < dlc.Length; zone++)
-			{
-				int slot = System.Array.IndexOf(dlc[zone], level);
+				int slot = System.Array.IndexOf(zones[zone], level);
 				if (slot != -1)
 				{
 					return slot < LevelSelector.SLOT_TAUNT ? zone * 10 + slot + 1 : -1;
@@ -1365,7 +1362,7 @@ public class Hud : MonoBehaviour
 		else if (scoresTab == LeaderboardsBackend.LEADERBOARDS_TYPE_GLOBAL)
 		{
 			int shown = drawScoreRows(board, 0, TOP_ROWS, 0f, format, offsetX, offsetY, highlight);
-			if (!containsCurrentUser(board, 0, shown))
+			if (indexOfCurrentUser(board, shown) == -1)
 			{
 				drawAroundRows(scores.leaderboards[LeaderboardsBackend.LEADERBOARDS_TYPE_GLOBAL_AROUND], format, offsetX, offsetY, highlight);
 			}
@@ -1485,16 +1482,19 @@ public class Hud : MonoBehaviour
 		}
 	}
 
-	static bool containsCurrentUser(Leaderboard board, int first, int count)
+	/// <summary>
+	/// Index of the player's entry among the board's first count entries, -1 when not there.
+	/// </summary>
+	static int indexOfCurrentUser(Leaderboard board, int count)
 	{
-		for (int i = first; i < first + count && i < board.count; i++)
+		for (int i = 0; i < count && i < board.count; i++)
 		{
 			if (board.scores[i] != null && LeaderboardsBackend.isScoreCurrentUser(board.scores[i]))
 			{
-				return true;
+				return i;
 			}
 		}
-		return false;
+		return -1;
 	}
 
 	/// <summary>
@@ -1502,14 +1502,7 @@ public class Hud : MonoBehaviour
 	/// </summary>
 	static void drawAroundRows(Leaderboard around, ScoreFormat format, float offsetX, float offsetY, Score highlight)
 	{
-		int player = -1;
-		for (int i = 0; i < around.count && player == -1; i++)
-		{
-			if (around.scores[i] != null && LeaderboardsBackend.isScoreCurrentUser(around.scores[i]))
-			{
-				player = i;
-			}
-		}
+		int player = indexOfCurrentUser(around, around.count);
 		if (player == -1)
 		{
 			return;
