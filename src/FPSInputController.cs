@@ -957,7 +957,7 @@ public class FPSInputController : MonoBehaviour
 
             bool teleportHasEnoughCharges = true;
 
-            if (power == PowerupType.TELEPORT && player.GetButton("Use Power Up"))
+            if (power == PowerupType.TELEPORT && player.GetButton(RewiredActions.Fire2))
             {
                 // This preview matches the speed used by shootTeleportProjectileInAir: 1x, 0.67x
                 // and 0.5x after 0, 1 and 2 teleports used in the air.
@@ -970,7 +970,7 @@ public class FPSInputController : MonoBehaviour
             }
 
             float modifier = 1f;
-            if (power == PowerupType.SPAWNING_PLATFORM && player.GetButton("Use Power Up"))
+            if (power == PowerupType.SPAWNING_PLATFORM && player.GetButton(RewiredActions.Fire2))
             {
                 modifier = 0.75f;
             }
@@ -1798,23 +1798,23 @@ public class FPSInputController : MonoBehaviour
         bool fireIsHoldSlowTime = false;
         if (Game.isGamepad() && fireIsHoldSlowTime)
         {
-            if (!player.GetButton("Aim") && !player.GetButton("Use Power Up") && player.GetButtonDown("Shoot Rapid"))
+            if (!player.GetButton(RewiredActions.Fire1) && !player.GetButton(RewiredActions.Fire2) && player.GetButtonDown(RewiredActions.Fire1Alt))
             {
                 slowTimeTimestamp = -1f;
                 Replay.reportEvent(ReplayEvent.FIRE1);
                 shootFireball();
             }
-            else if (player.GetButton("Aim"))
+            else if (player.GetButton(RewiredActions.Fire1))
             {
                 slowTimeTimestamp = Time.unscaledTime;
             }
-            else if (player.GetButtonUp("Aim"))
+            else if (player.GetButtonUp(RewiredActions.Fire1))
             {
                 Replay.reportEvent(ReplayEvent.FIRE1);
                 shootFireball();
                 slowTimeTimestamp = -1f;
             }
-            else if (!player.GetButton("Use Power Up"))
+            else if (!player.GetButton(RewiredActions.Fire2))
             {
                 slowTimeTimestamp = -1f;
             }
@@ -1822,7 +1822,7 @@ public class FPSInputController : MonoBehaviour
         else
         {
             slowTimeTimestamp = -1f;
-            if (player.GetButtonDown("Aim") || player.GetButtonDown("Shoot Rapid"))
+            if (player.GetButtonDown(RewiredActions.Fire1) || player.GetButtonDown(RewiredActions.Fire1Alt))
             {
                 Replay.reportEvent(ReplayEvent.FIRE1);
                 shootFireball();
@@ -1831,7 +1831,7 @@ public class FPSInputController : MonoBehaviour
 
         if (Game.isGamepad() && fireIsHoldSlowTime)
         {
-            if (!player.GetButton("Aim") && !player.GetButton("Use Power Up") && player.GetButtonDown("Use Power Up Down"))
+            if (!player.GetButton(RewiredActions.Fire1) && !player.GetButton(RewiredActions.Fire2) && player.GetButtonDown(RewiredActions.Fire2Alt))
             {
                 slowTimeTimestamp = -1f;
 
@@ -1844,18 +1844,18 @@ public class FPSInputController : MonoBehaviour
                 {
                     bool fire2Available = waitForNextCycleTimestamp < 0f || Time.unscaledTime - waitForNextCycleTimestamp > 0.5f;
                     fire2Available = true;
-                    if (player.GetButton("Use Power Up") && fire2Available)
+                    if (player.GetButton(RewiredActions.Fire2) && fire2Available)
                     {
                         slowTimeTimestamp = Time.unscaledTime;
                     }
-                    else if (player.GetButtonUp("Use Power Up") && fire2Available)
+                    else if (player.GetButtonUp(RewiredActions.Fire2) && fire2Available)
                     {
                         Replay.reportEvent(ReplayEvent.FIRE2);
                         doFire2();
                         slowTimeTimestamp = -1f;
                         waitForNextCycleTimestamp = Time.unscaledTime;
                     }
-                    else if (!player.GetButton("Aim") && fire2Available)
+                    else if (!player.GetButton(RewiredActions.Fire1) && fire2Available)
                     {
                         slowTimeTimestamp = -1f;
                         waitForNextCycleTimestamp = -1f;
@@ -1864,18 +1864,18 @@ public class FPSInputController : MonoBehaviour
                 else
                 {
                     bool fire2Available = true;
-                    if (player.GetButton("Use Power Up") && fire2Available)
+                    if (player.GetButton(RewiredActions.Fire2) && fire2Available)
                     {
                         slowTimeTimestamp = Time.unscaledTime;
                     }
-                    else if (player.GetButtonUp("Use Power Up") && fire2Available)
+                    else if (player.GetButtonUp(RewiredActions.Fire2) && fire2Available)
                     {
                         Replay.reportEvent(ReplayEvent.FIRE2);
                         doFire2();
                         slowTimeTimestamp = -1f;
                         waitForNextCycleTimestamp = Time.unscaledTime;
                     }
-                    else if (!player.GetButton("Aim") && fire2Available)
+                    else if (!player.GetButton(RewiredActions.Fire1) && fire2Available)
                     {
                         slowTimeTimestamp = -1f;
                         waitForNextCycleTimestamp = -1f;
@@ -1887,18 +1887,18 @@ public class FPSInputController : MonoBehaviour
                 if (activeTeleportProjectile == null && power == PowerupType.TELEPORT && motor.teleportsUsedInAir < 3)
                 {
                     bool fire2Available = waitForNextCycleTimestamp < 0f || Time.unscaledTime - waitForNextCycleTimestamp > helperYAxisMovingDelayDuration;
-                    if (player.GetButton("Use Power Up") && fire2Available)
+                    if (player.GetButton(RewiredActions.Fire2) && fire2Available)
                     {
                         slowTimeTimestamp = Time.unscaledTime;
                     }
-                    else if (player.GetButtonUp("Use Power Up") && fire2Available)
+                    else if (player.GetButtonUp(RewiredActions.Fire2) && fire2Available)
                     {
                         Replay.reportEvent(ReplayEvent.FIRE2);
                         doFire2();
                         slowTimeTimestamp = -1f;
                         waitForNextCycleTimestamp = Time.unscaledTime;
                     }
-                    else if (!player.GetButton("Aim") && fire2Available)
+                    else if (!player.GetButton(RewiredActions.Fire1) && fire2Available)
                     {
                         slowTimeTimestamp = -1f;
                         waitForNextCycleTimestamp = -1f;
@@ -1906,7 +1906,7 @@ public class FPSInputController : MonoBehaviour
                 }
                 else
                 {
-                    if (player.GetButtonDown("Use Power Up"))
+                    if (player.GetButtonDown(RewiredActions.Fire2))
                     {
                         Replay.reportEvent(ReplayEvent.FIRE2);
                         doFire2();
@@ -1916,7 +1916,7 @@ public class FPSInputController : MonoBehaviour
             }
             else
             {
-                if (player.GetButtonDown("Use Power Up"))
+                if (player.GetButtonDown(RewiredActions.Fire2))
                 {
                     Replay.reportEvent(ReplayEvent.FIRE2);
                     doFire2();
@@ -1926,7 +1926,7 @@ public class FPSInputController : MonoBehaviour
         else
         {
             slowTimeTimestamp = -1f;
-            if (player.GetButtonDown("Use Power Up") || player.GetButtonDown("Use Power Up Down"))
+            if (player.GetButtonDown(RewiredActions.Fire2) || player.GetButtonDown(RewiredActions.Fire2Alt))
             {
                 Replay.reportEvent(ReplayEvent.FIRE2);
                 doFire2();
@@ -1939,7 +1939,7 @@ public class FPSInputController : MonoBehaviour
             // were gained.
             if (roarTimestamp < 0f || Time.time - roarTimestamp > 0.01f)
             {
-                if (power == PowerupType.ROAR && !player.GetButton("Use Power Up"))
+                if (power == PowerupType.ROAR && !player.GetButton(RewiredActions.Fire2))
                 {
                     Replay.reportEvent(ReplayEvent.ROAR, 3);
                     roarPower(RoarEvent.GROUNDED);
@@ -1953,7 +1953,7 @@ public class FPSInputController : MonoBehaviour
             // While roar is active for 0.5 s, the vector is pushed toward 70 units along the view.
             // Afterward it decays at 200 units a second.
             motor.roarVector = Vector3.MoveTowards(motor.roarVector, 1f * cameraRoot.transform.forward * 70, Time.deltaTime * 300f);
-            if (player.GetButtonUp("Use Power Up"))
+            if (player.GetButtonUp(RewiredActions.Fire2))
             {
                 Replay.reportEvent(ReplayEvent.ROAR, 1);
                 roarPower(RoarEvent.DEACTIVATE);
@@ -1962,7 +1962,7 @@ public class FPSInputController : MonoBehaviour
         else
         {
             motor.roarVector = Vector3.MoveTowards(motor.roarVector, Vector3.zero, Time.deltaTime * 200f);
-            if (power == PowerupType.ROAR && player.GetButtonDown("Use Power Up") && roarChargeCount < 3)
+            if (power == PowerupType.ROAR && player.GetButtonDown(RewiredActions.Fire2) && roarChargeCount < 3)
             {
                 Replay.reportEvent(ReplayEvent.ROAR, 0);
                 roarPower(RoarEvent.ACTIVATE);
@@ -1986,7 +1986,7 @@ public class FPSInputController : MonoBehaviour
             }
         }
 
-        if (power == PowerupType.ROCKET && player.GetButtonDown("Use Power Up"))
+        if (power == PowerupType.ROCKET && player.GetButtonDown(RewiredActions.Fire2))
         {
             if (lastRocketTimestamp < 0f || Time.time - lastRocketTimestamp > 0.15f)
             {
@@ -1995,7 +1995,7 @@ public class FPSInputController : MonoBehaviour
             }
         }
 
-        if (power == PowerupType.FLIP && player.GetButtonDown("Use Power Up"))
+        if (power == PowerupType.FLIP && player.GetButtonDown(RewiredActions.Fire2))
         {
             bool isShadowWorldActive = !inShadowWorld;
             Replay.reportEvent(ReplayEvent.FLIP, isShadowWorldActive ? 1 : 0);
@@ -2004,7 +2004,7 @@ public class FPSInputController : MonoBehaviour
 
         if (power == PowerupType.GRAVITY)
         {
-            if (player.GetButton("Use Power Up"))
+            if (player.GetButton(RewiredActions.Fire2))
             {
                 Replay.reportEvent(ReplayEvent.GRAVITY_POWER, 1);
                 gravityPower(true);
@@ -2018,7 +2018,7 @@ public class FPSInputController : MonoBehaviour
 
         if (power == PowerupType.ACROBATICS)
         {
-            if (player.GetButton("Use Power Up"))
+            if (player.GetButton(RewiredActions.Fire2))
             {
                 if (!motor.grounded)
                 {
@@ -2056,8 +2056,7 @@ public class FPSInputController : MonoBehaviour
             }
         }
 
-        if (player.GetButtonDown("Metal0") ||
-            player.GetButtonDown("Metal1"))
+        if (player.GetButtonDown(RewiredActions.MetalFingers))
         {
             characterView.handAnimations[CharacterView.selectedHand].Stop();
             characterView.handAnimations[CharacterView.selectedHand].Play("Metal", PlayMode.StopAll);

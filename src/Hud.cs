@@ -238,12 +238,13 @@ public class Hud : MonoBehaviour
 			replayScore = null;
 		}
 
+		bool fire = player.GetButtonDown(RewiredActions.Fire1) || player.GetButtonDown(RewiredActions.Fire1Alt);
 		bool hardcoreEnd = Game.isSpeedrun() && Speedrun.settings.hardcore && state == GameManager.GameplayState.FAIL_LEVEL;
-		if (state == GameManager.GameplayState.START_LEVEL_AIM && player.GetButtonDown("Aim"))
+		if (state == GameManager.GameplayState.START_LEVEL_AIM && fire)
 		{
 			manager.changeStateNextFrame(GameManager.GameplayState.IN_GAME);
 		}
-		else if (state == GameManager.GameplayState.FAIL_LEVEL && !hardcoreEnd && player.GetButtonDown("Aim"))
+		else if (state == GameManager.GameplayState.FAIL_LEVEL && !hardcoreEnd && fire)
 		{
 			// A click on the death screen goes straight back into play.
 			manager.startGameFromAimBuffer = true;

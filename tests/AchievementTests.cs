@@ -50,11 +50,11 @@ public class AchievementTests
 	{
 		GameTests.OpenLevel();
 		Assert.Equal(new[] { "#Level", "Labyrinth", "1" }, new[] { presence("steam_display"), presence("level"), presence("count") });
-		GameTests.Hold("Aim", 1);
+		GameTests.Hold("Fire1", 1);
 		GameTests.Frames(3);
 		GameTests.Hold("Restart", 1);
 		GameTests.Frames(3);
-		GameTests.Hold("Aim", 1);
+		GameTests.Hold("Fire1", 1);
 		GameTests.Frames(3);
 		Assert.Equal("2", presence("count"));
 

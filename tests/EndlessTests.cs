@@ -21,7 +21,7 @@ public class EndlessTests
 		Accounts.current = Accounts.createAccount("endless " + System.Guid.NewGuid().ToString("N"));
 		Engine.LoadScene("EndlessMode");
 		Frames(3);
-		Frames(1, "Aim");
+		Frames(1, "Fire1");
 		Frames(2);
 		return Object.FindObjectOfType<GameManager>();
 	}
@@ -43,7 +43,7 @@ public class EndlessTests
 	[Fact]
 	public void EndlessModeFromTheGameModesPanelCountsTheMetresRun()
 	{
-		string input = ToEndless + "300 screen\n310 action Aim\n" + string.Concat(Enumerable.Range(320, 40).Select(f => f + " action 1\n"));
+		string input = ToEndless + "300 screen\n310 action Fire1\n" + string.Concat(Enumerable.Range(320, 40).Select(f => f + " action 1\n"));
 		string[] screens = HostRun.Run("MainMenu", input, 361).Split("--- screen at frame ");
 
 		Assert.Contains("Endless Mode\nAim and click to start", screens[1]);

@@ -58,7 +58,7 @@ public class GameTests
 		Assert.Equal(State.START_LEVEL_AIM, manager.gameplayState);
 		Assert.Equal(Spawn(), manager.transform.position);
 
-		Hold("Aim", 1);
+		Hold("Fire1", 1);
 		Frames(2);
 		Assert.Equal(State.IN_GAME, manager.gameplayState);
 		Vector3 start = manager.transform.position;
@@ -67,17 +67,51 @@ public class GameTests
 
 		Hold("Jump", 1);
 		Assert.Equal(Time.time, motor.inputJumpDownTimestamp);
-		Hold("Aim", 1);
+		Hold("Fire1", 1);
 		Frames(2);
 		Assert.Single(Game.transientLevelContainer.GetComponentsInChildren<Projectile>());
 		Assert.Equal(1, Accounts.current.fireballsShotCount);
+	}
+
+	// Keys bound in Options (from the escape menu) drive the level with no action of the host: the fire key
+	// starts the run and fires, the power-up key reaches the power-up code, the hand key plays the hand.
+	[Fact]
+	public void KeysBoundInOptionsFireUseThePowerupAndPlayTheHand()
+	{
+		GameManager manager = OpenLevel();
+		Hold("MenuBuild", 1);
+		foreach (string step in new[] { "802 769", "650 166", "1266 654", "F", "1266 765", "G", "1266 543", "H", "338 902", "803 287" })
+		{
+			string[] xy = step.Split(' ');
+			if (xy.Length == 1)
+				HostInput.Key(System.Enum.Parse<KeyCode>(step));
+			else
+				HostInput.Click(float.Parse(xy[0]), float.Parse(xy[1]));
+			Frames(10);
+		}
+		Assert.False(Hud.showMenu);
+
+		HostInput.Key(KeyCode.F);
+		Frames(3);
+		Assert.Equal(State.IN_GAME, manager.gameplayState);
+		HostInput.Key(KeyCode.F);
+		HostInput.Key(KeyCode.G);
+		Frames(2);
+		Assert.Equal(1, Accounts.current.fireballsShotCount);
+		Assert.Contains(Replay.replay.events.SelectMany(e => e).Take(Replay.replay.eventCount), e => e.type == (int)ReplayEvent.FIRE2);
+
+		Game.currentLevel = 90;
+		HostInput.Key(KeyCode.H);
+		Frames(2);
+		SteamUserStats.GetAchievement("HailSatan", out bool hand);
+		Assert.True(hand);
 	}
 
 	[Fact]
 	public void RestartPutsThePlayerBackAtTheSpawnToAimAgain()
 	{
 		GameManager manager = OpenLevel();
-		Hold("Aim", 1);
+		Hold("Fire1", 1);
 		Frames(2);
 		Hold("Move Vertical", 30);
 		Assert.NotEqual(Spawn(), manager.transform.position);
@@ -95,7 +129,7 @@ public class GameTests
 	public void AFinishSavesTheLevelsRecordAndPutsTheRunsSummaryOnTheBoard()
 	{
 		GameManager manager = LeaderboardTests.OpenLevel();
-		Hold("Aim", 1);
+		Hold("Fire1", 1);
 		Frames(60);
 		LeaderboardTests.Finish(manager);
 		Frames(240);

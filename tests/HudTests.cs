@@ -22,7 +22,7 @@ public class HudTests
 	[Fact]
 	public void TheEscapeMenuOpensInALevelAndItsMainMenuEntryLeavesIt()
 	{
-		string output = HostRun.Run("Game", "30 action Aim\n40 action MenuBuild\n50 screen\n60 click " + MainMenu + "\n200 screen\n", 201);
+		string output = HostRun.Run("Game", "30 action Fire1\n40 action MenuBuild\n50 screen\n60 click " + MainMenu + "\n200 screen\n", 201);
 		string[] screens = output.Split("--- screen at frame ");
 		foreach (string entry in new[] { "Resume", "Restart", "Previous level", "Next level", "Go to map", "More options", "Main menu", "Quit" })
 			Assert.Contains(entry, screens[1]);
@@ -54,7 +54,7 @@ public class HudTests
 	public void ResumeAndRestartStayInTheLevel()
 	{
 		GameManager manager = GameTests.OpenLevel();
-		GameTests.Hold("Aim", 1);
+		GameTests.Hold("Fire1", 1);
 		GameTests.Frames(2);
 		GameTests.Hold("Move Vertical", 20);
 
@@ -86,7 +86,7 @@ public class HudTests
 	public void TheFinishPredictsThePlaceFromTheLevelsBoard(int prediction, int[] board, int mine)
 	{
 		GameManager manager = GameTests.OpenLevel();
-		GameTests.Hold("Aim", 1);
+		GameTests.Hold("Fire1", 1);
 		GameTests.Frames(12);
 		int run = (int)(manager.calculateCurrentLevelTime() * 1000f);
 		Leaderboard scores = LeaderboardsBackend.leaderboardForLevel(61, 0).leaderboards[LeaderboardsBackend.LEADERBOARDS_TYPE_GLOBAL];

@@ -177,11 +177,11 @@ public class LeaderboardTests
 	public void ARunsReplayGoesUpWithItsEntryAndComesBackFromTheBoardToBeWatched()
 	{
 		GameManager manager = OpenLevel();
-		GameTests.Hold("Aim", 1);
+		GameTests.Hold("Fire1", 1);
 		for (int shot = 0; shot < 2; shot++)
 		{
 			GameTests.Frames(20);
-			GameTests.Hold("Aim", 1);
+			GameTests.Hold("Fire1", 1);
 		}
 		GameTests.Frames(20);
 		Finish(manager);

@@ -35,7 +35,7 @@ public class NotificationTests
 	public void AnotherEntryBeatingThePlayersGivesAPlaceDroppedNotificationWhosePlayButtonOpensTheLevel()
 	{
 		GameManager manager = LeaderboardTests.OpenLevel();
-		GameTests.Hold("Aim", 1);
+		GameTests.Hold("Fire1", 1);
 		GameTests.Frames(60);
 		LeaderboardTests.Finish(manager);
 		GameTests.Frames(240);

@@ -12,7 +12,6 @@ namespace Rewired
 		private readonly List<ControllerMap> maps = new List<ControllerMap>();
 		private HashSet<string> hostNow = new HashSet<string>();
 		private HashSet<string> hostBefore = new HashSet<string>();
-		private readonly HashSet<string> queriedNames = new HashSet<string>();
 		private int sampledFrame = int.MinValue;
 
 		internal Player(int id, string name)
@@ -30,35 +29,41 @@ namespace Rewired
 
 		public bool GetButton(int actionId)
 		{
-			return State(ReInput.MappingHelper.GetAction(actionId), null).now != 0f;
+			return State(ReInput.MappingHelper.GetAction(actionId)).now != 0f;
 		}
 
 		public bool GetButton(string actionName)
 		{
-			return State(ReInput.MappingHelper.GetAction(actionName), actionName).now != 0f;
+			return State(ReInput.MappingHelper.GetAction(actionName)).now != 0f;
 		}
 
 		public bool GetButtonDown(int actionId)
 		{
-			var state = State(ReInput.MappingHelper.GetAction(actionId), null);
+			var state = State(ReInput.MappingHelper.GetAction(actionId));
 			return state.now != 0f && state.before == 0f;
 		}
 
 		public bool GetButtonDown(string actionName)
 		{
-			var state = State(ReInput.MappingHelper.GetAction(actionName), actionName);
+			var state = State(ReInput.MappingHelper.GetAction(actionName));
 			return state.now != 0f && state.before == 0f;
+		}
+
+		public bool GetButtonUp(int actionId)
+		{
+			var state = State(ReInput.MappingHelper.GetAction(actionId));
+			return state.now == 0f && state.before != 0f;
 		}
 
 		public bool GetButtonUp(string actionName)
 		{
-			var state = State(ReInput.MappingHelper.GetAction(actionName), actionName);
+			var state = State(ReInput.MappingHelper.GetAction(actionName));
 			return state.now == 0f && state.before != 0f;
 		}
 
 		public float GetAxis(string actionName)
 		{
-			return State(ReInput.MappingHelper.GetAction(actionName), actionName).now;
+			return State(ReInput.MappingHelper.GetAction(actionName)).now;
 		}
 
 		public PlayerSaveData GetSaveData(bool userAssignableMapsOnly)
@@ -115,21 +120,10 @@ namespace Rewired
 					}
 				}
 			}
-			foreach (string queried in queriedNames)
-			{
-				if (HostInput.IsActionActive(-1, queried))
-				{
-					hostNow.Add(queried);
-				}
-			}
 		}
 
-		private (float now, float before) State(InputAction action, string actionName)
+		private (float now, float before) State(InputAction action)
 		{
-			if (action == null && actionName != null && queriedNames.Add(actionName) && sampledFrame == Time.frameCount && HostInput.IsActionActive(-1, actionName))
-			{
-				hostNow.Add(actionName);
-			}
 			SampleHost();
 			float now = 0f;
 			float before = 0f;
@@ -140,10 +134,6 @@ namespace Rewired
 			}
 			if (action == null)
 			{
-				if (actionName != null)
-				{
-					Add(hostNow.Contains(actionName), hostBefore.Contains(actionName), 1f);
-				}
 				return (now, before);
 			}
 			string key = "#" + action.id;
