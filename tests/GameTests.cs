@@ -47,6 +47,25 @@ public class GameTests
 		}
 	}
 
+	// Centres of the escape menu's and Options' buttons (screen pixels).
+	const string MoreOptions = "802 769", OptionsBack = "338 902", Resume = "803 287";
+
+	// Each step is a click at "x y", a key or an action, then ten frames.
+	static void Steps(params string[] steps)
+	{
+		foreach (string step in steps)
+		{
+			string[] xy = step.Split(' ');
+			if (xy.Length == 2)
+				HostInput.Click(float.Parse(xy[0]), float.Parse(xy[1]));
+			else if (System.Enum.TryParse(step, out KeyCode key))
+				HostInput.Key(key);
+			else
+				HostInput.Action(step);
+			Frames(10);
+		}
+	}
+
 	static Vector3 Spawn() => Game.levelData.spawnPointPositions[0] + Game.level.transform.position;
 
 	[Fact]
@@ -79,16 +98,7 @@ public class GameTests
 	public void KeysBoundInOptionsFireUseThePowerupAndPlayTheHand()
 	{
 		GameManager manager = OpenLevel();
-		Hold("MenuBuild", 1);
-		foreach (string step in new[] { "802 769", "650 166", "1266 654", "F", "1266 765", "G", "1266 543", "H", "338 902", "803 287" })
-		{
-			string[] xy = step.Split(' ');
-			if (xy.Length == 1)
-				HostInput.Key(System.Enum.Parse<KeyCode>(step));
-			else
-				HostInput.Click(float.Parse(xy[0]), float.Parse(xy[1]));
-			Frames(10);
-		}
+		Steps("MenuBuild", MoreOptions, "650 166", "1266 654", "F", "1266 765", "G", "1266 543", "H", OptionsBack, Resume);
 		Assert.False(Hud.showMenu);
 
 		HostInput.Key(KeyCode.F);
@@ -105,6 +115,28 @@ public class GameTests
 		Frames(2);
 		SteamUserStats.GetAchievement("HailSatan", out bool hand);
 		Assert.True(hand);
+	}
+
+	// Options' Quality (the Graphics tab's list, from the escape menu) switches the level's effects, the
+	// player camera's SMAA and SSAO and the map camera's: the lowest picks the environment's low effects with
+	// both off, the highest its usual effects with both on. The list's arrow (at the first or last entry
+	// it does nothing) is clicked as often as the list is long.
+	[Theory]
+	[InlineData("497 439", "EffectsHell1Low(Clone)", false)]
+	[InlineData("854 439", "EffectsHell1(Clone)", true)]
+	public void TheQualityOptionSwitchesTheEffectsAndTheCamerasAntiAliasingAndOcclusion(string arrow, string effects, bool on)
+	{
+		GameManager manager = OpenLevel();
+		Steps("MenuBuild", MoreOptions, "952 166", arrow, arrow, arrow, arrow);
+		Steps(OptionsBack, Resume);
+		Assert.NotNull(GameObject.Find(effects));
+		GameObject camera = manager.GetComponent<FPSInputController>().characterView.playerCamera;
+		Assert.Equal(new[] { on, on }, new[] { camera.GetComponent<Smaa.SMAA>().enabled, camera.GetComponent<SSAOPro>().enabled });
+
+		Steps("MenuBuild", "956 536");
+		Frames(120);
+		GameObject map = Object.FindObjectOfType<LevelSelector>().selectorCamera;
+		Assert.Equal(new[] { on, on }, new[] { map.GetComponent<Smaa.SMAA>().enabled, map.GetComponent<SSAOPro>().enabled });
 	}
 
 	[Fact]

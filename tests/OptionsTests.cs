@@ -71,7 +71,7 @@ public class OptionsTests
 		string next = Run(Open + "50 screen\n55 click 650 166\n60 screen\n65 click 952 166\n70 screen\n75 click 1557 166\n80 screen\n", 81, dir, out Assembly game, out Assembly stubs);
 		Assert.Contains("4.56\nMouse sensitivity", Screen(next, 50));
 		Assert.Contains("Space", Screen(next, 60));
-		Assert.Contains("Windowed\nQuality\nHigh\n", Screen(next, 70));
+		Assert.Contains("Windowed\nQuality\nUltra\n", Screen(next, 70));
 		Assert.Contains("Language\nHrvatski\n", Screen(next, 80));
 		Assert.Equal("SPACE", Value(game, "Options.elementMapNameHint", "Jump"));
 		Assert.Equal(-1f, Value(game, "GameSettings.settings.mouseLookModifierY"));

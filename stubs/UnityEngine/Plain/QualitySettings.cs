@@ -1,12 +1,12 @@
-// Stand-in for UnityEngine.QualitySettings: plain, Unity's default quality levels; the level and vSync are kept.
+// Stand-in for UnityEngine.QualitySettings: plain, the project's own quality levels (those the game names, lowest first); the level and vSync are kept.
 using System;
 
 namespace UnityEngine
 {
 	public static class QualitySettings
 	{
-		private static readonly string[] s_Names = { "Very Low", "Low", "Medium", "High", "Very High", "Ultra" };
-		private const int DefaultLevel = 5;
+		private static readonly string[] s_Names = { "SeumLowest", "SeumLow", "SeumNormal", "SeumUltra" };
+		private const int DefaultLevel = 2;
 		private static int s_Level = DefaultLevel;
 		private static int s_VSyncCount = 1;
 
