@@ -270,6 +270,7 @@ public class GameManager : MonoBehaviour
 				// Passes the next session id, since gameSessionId is only raised when this run
 				// ends.
 				SeumRichPresence.getInstance().setRichPressenceIncreaseRun(this.gameSessionId + 1);
+				SeumStats.increaseTries();
 			}
 		}
 		if (this.gameplayState == GameManager.GameplayState.FAIL_LEVEL)
@@ -310,6 +311,10 @@ public class GameManager : MonoBehaviour
 		}
 		if (this.gameplayState == GameManager.GameplayState.RESTART)
 		{
+			if (Game.startedFrom != StartedFrom.LEVEL_EDITOR)
+			{
+				SeumStats.increaseRestarts();
+			}
 			this.changeStateNextFrame(GameManager.GameplayState.START_LEVEL_AIM_BUFFER);
 		}
 		if (Hud.showMenu)

@@ -806,6 +806,18 @@ public class Hud : MonoBehaviour
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopRight);
 		SpeedrunHudPsd.draw_levelBackground();
 		SeumUI.label(SpeedrunHudPsd.levelText_area_rect, (System.Array.IndexOf(levels, Game.currentLevel) + 1) + "/" + levels.Length, 26, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
+		// The split being run (a level, or a zone in a full game): the best run's split and how far
+		// this run's time is from it.
+		int split = Speedrun.settings.fullGame ? zone : System.Array.IndexOf(levels, Game.currentLevel);
+		List<int> best = Speedrun.getSpeedrunSubscores().scores;
+		if (split < best.Count)
+		{
+			int diff = (int)(time * 1000f) - best[split];
+			SpeedrunHudPsd.draw_scoreSelection(0f, 0f, 1f, 1f, 1f, 1f);
+			SeumUI.label(SpeedrunHudPsd.scoreName_area_rect, Speedrun.settings.fullGame ? Strings.UI.zone + " -" + (zone + 1) : levelName(Game.currentLevel), 20, TextAnchor.MiddleLeft, SeumUI.ColorStandard);
+			SeumUI.label(SpeedrunHudPsd.scoreTimeDiff_area_rect, (diff > 0 ? "+" : "-") + formatScore(Mathf.Abs(diff), ScoreFormat.Time), 20, TextAnchor.MiddleCenter, diff > 0 ? SeumUI.ColorStandardNegative : SeumUI.ColorStandardPositive);
+			SeumUI.label(SpeedrunHudPsd.scoreTime_area_rect, formatScore(best[split], ScoreFormat.Time), 20, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
+		}
 		SeumUI.unstashMatrix();
 
 		// Reaching the portal without the beer counts once the beer is required.

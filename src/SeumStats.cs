@@ -12,6 +12,19 @@ public static class SeumStats
 		SeumSteam.increaseStat(SeumSteam.STAT_DEATHS);
 	}
 
+	public static void increaseTries()
+	{
+		Game.getCurrentLevelData().timesStarted++;
+		SeumSteam.increaseStat(SeumSteam.STAT_TRIES);
+		SeumSteam.increaseStat(SeumSteam.STAT_GLOBAL_TRIES);
+	}
+
+	public static void increaseRestarts()
+	{
+		Game.getCurrentLevelData().timesReset++;
+		SeumSteam.increaseStat(SeumSteam.STAT_RESTARTS);
+	}
+
 	/// <summary>
 	/// Local count only: every caller adds SeumSteam.STAT_FINISHES itself right after.
 	/// </summary>

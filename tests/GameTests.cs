@@ -154,6 +154,18 @@ public class GameTests
 		Assert.Equal(Spawn(), manager.transform.position);
 	}
 
+	// Each run started is a try and each restart a restart: the map's level panel shows them, and Extras
+	// at the next start.
+	[Fact]
+	public void TriesAndRestartsAreCountedAndKept()
+	{
+		string dir = HostRun.NewDataDir();
+		string map = HostRun.Run("Game", "30 action Fire1\n60 action Restart\n90 action Fire1\n120 action Restart\n150 action Fire1\n180 action MenuBuild\n190 click 956 536\n400 screen\n", 401, dir);
+		Assert.Contains("Restarts\n2\nTries\n3\nLabyrinth", map);
+		string extras = HostRun.RunProcess("MainMenu", "70 click 1660 778\n90 screen\n", 91, dir).Replace("\r", "");
+		Assert.Contains("Game stats\nFinishes\n0\nDeaths\n0\nRestarts\n2\nTries\n3\n", extras);
+	}
+
 	// A finish within the level's uber time: the account's record of the level is updated and saved, and
 	// the board entry the game's download request reads back carries the run's replay summary in its
 	// details, as the game encodes it for the player (the replay file beside it: LeaderboardTests).

@@ -133,6 +133,21 @@ public class SpeedrunTests
 		Speedrun.settings = new Speedrun.SpeedrunSettings();
 	}
 
+	// A second run of the zone shows, beside the level counter, the level's split of the best run and how
+	// far this run's time is from it.
+	[Fact]
+	public void ASecondRunShowsTheBestRunsSplitAndTheDifference()
+	{
+		newAccount();
+		Speedrun.settings = new Speedrun.SpeedrunSettings { zone = 0 };
+		finishRun(10);
+		Engine.LoadScene("Speedrun");
+		EndlessTests.Frames(3);
+
+		Assert.Contains("0:00.000\n1/11\nLabyrinth\n-0:10.000\n0:10.000\n", string.Join("\n", Imgui.ScreenTexts));
+		Speedrun.settings = new Speedrun.SpeedrunSettings();
+	}
+
 	// Only the twentieth click on the selector's title clears every stored split.
 	[Fact]
 	public void TwentyClicksOnTheSelectorsTitleClearTheSplits()
