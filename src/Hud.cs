@@ -1029,7 +1029,7 @@ public class Hud : MonoBehaviour
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopLeft);
 		if (HudPsd.button_watchReplay(0f, 0f, alpha) && Replay.replay != null)
 		{
-			replayName = Accounts.getPlayerName();
+			replayName = SeumSteam.playerName;
 			watchReplay(Replay.replay, GameManager.GameplayState.FINISH_LEVEL);
 		}
 		SeumUI.label(HudPsd.watchReplay_rect, Strings.UI.watchReplay, 24, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
@@ -1522,6 +1522,11 @@ public class Hud : MonoBehaviour
 		}
 
 		int first = Mathf.Max(0, Mathf.Min(player - AROUND_ROWS / 2, around.count - AROUND_ROWS));
+		// Places that the top rows show already are not drawn again.
+		while (first < player && around.scores[first].place <= TOP_ROWS)
+		{
+			first++;
+		}
 		LeaderboardPsd.draw_lameBelow(offsetX, offsetY, 1f, 1f, 1f, 1f);
 		drawScoreRows(around, first, AROUND_ROWS, AROUND_FIRST_ROW, format, offsetX, offsetY, highlight);
 	}

@@ -17,8 +17,6 @@ public partial class LevelSelector
 		DailyLevelSelectorPsd.init();
 		GameCursor.show = true;
 
-		DailyLevel.DailyLevelData daily = DailyLevel.getCurrentDayOffsetLevel();
-
 		SeumUI.stashAndReplaceMatrix(SeumUI.stretch);
 		DailyLevelSelectorPsd.draw_darkBackground(0f, 0f, 1f, 1f, 1f, 1f);
 		SeumUI.unstashMatrix();
@@ -28,6 +26,8 @@ public partial class LevelSelector
 		bool overBoard = DailyLevelSelectorPsd.weekLb_rect.Contains(SeumUI.responsiveMiddleLeft.inverse.MultiplyPoint3x4(device))
 			|| DailyLevelSelectorPsd.dayLb_rect.Contains(SeumUI.responsiveMiddleRight.inverse.MultiplyPoint3x4(device));
 		bool hoverPlayLevel = drawHighlights(!overBoard && DailyLevel.canMove(1), !overBoard && DailyLevel.canMove(-1));
+		// Read after the turn, so that the frame draws the day it turned to.
+		DailyLevel.DailyLevelData daily = DailyLevel.getCurrentDayOffsetLevel();
 
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveBottomLeft);
 		if (SeumUI.button(LevelSelectorPsd.buttonBack_rect, Strings.UI.mainMenu, ButtonType.Normal, 26))

@@ -1863,6 +1863,7 @@ public static class Workshop {
             Debug.Log("Error: Level name is undefined.");
             currentlyPublishingMapInfo.publishError = true;
             currentlyPublishingMapInfo.isCurrentlyPublishing = false;
+            currentlyPublishingMapInfo = null;
             return;
         }
 

@@ -134,20 +134,36 @@ public class DailyTests
 		Assert.DoesNotContain("Daily level", output);
 	}
 
+	// The map shows the day; a click on its left edge turns a day back, and the frame that turns draws the
+	// day it turned to (loading at first), never the new day's mutator before it has come.
 	[Fact]
-	public void DailyButtonOpensTheDailyMapWithTheServerUp()
+	public void DailyButtonOpensTheDailyMapWithTheServerUpAndItsLeftEdgeTurnsADayBack()
 	{
 		using (DailyServer server = DailyServer.Start(0))
 		{
-			string output = RunMenu(server.Address, OpenModes + "60 click 965 470\n240 screen\n", 241);
+			TextWriter errors = Console.Error;
+			var log = new StringWriter();
+			Console.SetError(log);
+			string output;
+			try
+			{
+				output = RunMenu(server.Address, OpenModes + "60 click 965 470\n240 screen\n260 click 150 60\n280 screen\n", 281);
+			}
+			finally
+			{
+				Console.SetError(errors);
+			}
 			string modes = output.Substring(output.IndexOf("--- screen at frame 40"));
 			Assert.Contains("Daily level", modes.Substring(0, modes.IndexOf("--- screen at frame 240")));
 			string map = output.Substring(output.IndexOf("--- screen at frame 240"));
+			map = map.Substring(0, map.IndexOf("--- screen at frame 280"));
 			Assert.Contains("Daily level: 1. Labyrinth", map);
 			Assert.Contains("Teleport", map);
 			Assert.Contains("Mirror ◆ Blind", map);
 			Assert.Contains(DateTime.UtcNow.ToString("yyyy-MM-dd"), map);
 			Assert.Contains("Current week", map);
+			Assert.Contains("Daily level: 2. Follow Me\n" + DateTime.UtcNow.AddDays(-1).ToString("yyyy-MM-dd"), output.Substring(output.IndexOf("--- screen at frame 280")));
+			Assert.DoesNotContain("Exception", log.ToString());
 		}
 	}
 }

@@ -74,6 +74,22 @@ public class HudTests
 		Assert.Equal("Game", SceneManager.GetActiveScene().name);
 	}
 
+	// Watch replay on the finish screen plays the run in the replay viewer, under the player's name.
+	[Fact]
+	public void WatchReplayShowsTheRunUnderThePlayersName()
+	{
+		GameManager manager = LeaderboardTests.OpenLevel();
+		GameTests.Hold("Fire1", 1);
+		GameTests.Frames(12);
+		LeaderboardTests.Finish(manager);
+		GameTests.Frames(240);
+		Click("165 70");
+
+		Assert.Equal(State.REPLAY, manager.gameplayState);
+		Assert.Contains(SeumSteam.playerName, Imgui.ScreenTexts);
+		Assert.DoesNotContain(Accounts.getPlayerName(), Imgui.ScreenTexts);
+	}
+
 	// Board times are milliseconds relative to the run's own time (about 0.2 s), mine marks the
 	// player's own entry. Podium places, a new or a better top-ten place, else the uber skull.
 	[Theory]

@@ -43,22 +43,25 @@ public class LeaderboardTests
 	// then the board's friends tab.
 	const string ToMapThenFriends = "40 click 1660 196\n55 click 395 471\n195 down Tab\n260 up Tab\n560 screen\n565 click 1557 285\n580 screen\n";
 
-	// Nine other players ahead of the player on level 61: the world tab shows the top seven, then the
-	// player's neighbourhood (places 8 to 10); the friends tab shows the player alone.
-	[Fact]
-	public void TheMapsLevelPanelShowsTheBoardsWorldAroundMeAndFriendsViews()
+	// Other players ahead of the player on level 61: the world tab shows the top seven, then the player's
+	// neighbourhood, each place once (places 8 to 10 behind nine players, the player's 8th alone behind
+	// seven); the friends tab shows the player alone.
+	[Theory]
+	[InlineData(9, "8\nRival 8\n0:28.000\n9\nRival 9\n0:29.000\n10\nPlayer")]
+	[InlineData(7, "8\nPlayer")]
+	public void TheMapsLevelPanelShowsTheBoardsWorldAroundMeAndFriendsViews(int rivals, string around)
 	{
 		string[] screens = HostRun.Run("MainMenu", ToMapThenFriends, 581, null, stubs =>
 		{
 			MethodInfo upload = stubs.GetType("Steamworks.SteamStandIn").GetMethod("UploadScoreAs");
-			for (int i = 1; i <= 9; i++)
+			for (int i = 1; i <= rivals; i++)
 				upload.Invoke(null, new object[] { 1000UL + (ulong)i, "Rival " + i, "level61_v9d", 20000 + i * 1000 });
 			upload.Invoke(null, new object[] { 76561198000000001UL, "Player", "level61_v9d", 40000 });
 		}).Replace("\r", "").Split("--- screen at frame ");
 
 		Assert.Contains("Labyrinth\nRival 1\n0:21.000\nRival 2\n0:22.000\nRival 3\n0:23.000\n4\nRival 4\n0:24.000\n5\nRival 5\n0:25.000\n"
-			+ "6\nRival 6\n0:26.000\n7\nRival 7\n0:27.000\n8\nRival 8\n0:28.000\n9\nRival 9\n0:29.000\n10\nPlayer\n0:40.000\n#1\n", screens[1]);
-		Assert.Contains("Labyrinth\n10\nPlayer\n0:40.000\n#1\n", screens[2]);
+			+ "6\nRival 6\n0:26.000\n7\nRival 7\n0:27.000\n" + around + "\n0:40.000\n#1\n", screens[1]);
+		Assert.Contains("Labyrinth\n" + (rivals + 1) + "\nPlayer\n0:40.000\n#1\n", screens[2]);
 	}
 
 	// Each mode names its board as SteamUploadRequest and SteamDownloadRequest both name it, and what is

@@ -148,6 +148,22 @@ public class SpeedrunTests
 		Speedrun.settings = new Speedrun.SpeedrunSettings();
 	}
 
+	// Ticking Hardcore has Satan speak the selector's line.
+	[Fact]
+	public void TickingHardcoreHasSatanSpeak()
+	{
+		newAccount();
+		SpeedrunSelector.active = true;
+		EndlessTests.Frames(27);
+		HostInput.Click(781, 633);
+		EndlessTests.Frames(1);
+
+		Assert.True(Speedrun.settings.hardcore);
+		Assert.Contains(OneLiners.satan.itsAGoodDayToDieSpeedrunSelector.id, Accounts.current.oneLinersPerAccount);
+		SpeedrunSelector.close();
+		Speedrun.settings = new Speedrun.SpeedrunSettings();
+	}
+
 	// Only the twentieth click on the selector's title clears every stored split.
 	[Fact]
 	public void TwentyClicksOnTheSelectorsTitleClearTheSplits()

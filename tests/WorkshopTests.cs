@@ -14,14 +14,14 @@ public class WorkshopTests
 	const string Publish = "260 click 882 932\n";
 
 	// A saved editor level (a player, a portal and a beer) with its preview, as Your levels lists it.
-	static string SavedLevel(string dataDir)
+	static string SavedLevel(string dataDir, int number = 1, string name = "Lava Run")
 	{
-		string levelDir = Path.Combine(dataDir, "UGC", "Level_1");
+		string levelDir = Path.Combine(dataDir, "UGC", "Level_" + number);
 		Directory.CreateDirectory(Path.Combine(levelDir, "Content"));
 		var objects = new List<LevelEditor.EdObjectData>();
 		foreach (string prefab in new[] { "ED_Character", "ED_Gate", "ED_Taunt" })
 			objects.Add(new LevelEditor.EdObjectData { name = prefab + objects.Count, prefab = prefab, position = new Vector3(objects.Count * 4, 1f, 0f), rotation = Quaternion.identity });
-		var level = new LevelEditor.LevelData { levelName = "Lava Run", levelDescription = "Jump.", skullTime = 30, uberTime = 20, edObjectsData = objects, environment = "Hell1", version = 1 };
+		var level = new LevelEditor.LevelData { levelName = name, levelDescription = "Jump.", skullTime = 30, uberTime = 20, edObjectsData = objects, environment = "Hell1", version = 1 };
 		LevelEditor.saveLevelData(level, Path.Combine(levelDir, "Content", "Level.sap"));
 		File.WriteAllBytes(Path.Combine(levelDir, "Preview.jpg"), new Texture2D(4, 4).EncodeToJPG(75));
 		return levelDir;
@@ -52,6 +52,19 @@ public class WorkshopTests
 		Assert.Equal(PublishedId(output), Workshop.readIdFromDisk(levelDir));
 		// The level has no DLC objects, so both DLC dependencies are removed.
 		Assert.Equal(2, Regex.Matches(output, "Removed app dependency").Count);
+	}
+
+	// Publishing a level without a name fails, and the next level's publish still goes through.
+	[Fact]
+	public void ANamelessLevelFailsToPublishAndTheNextOnePublishes()
+	{
+		string dir = HostRun.NewDataDir();
+		SavedLevel(dir, 1, "");
+		SavedLevel(dir, 2);
+		string output = HostRun.RunProcess("MainMenu", YourLevels + Publish + "265 screen\n270 click 462 336\n280 click 882 932\n290 screen\n", 291, dir);
+
+		Assert.Contains("Level name is undefined", output);
+		Assert.Contains("Lava Run\nPublished", Screen(output, 290));
 	}
 
 	// The publisher's item counts as subscribed: Workshop levels lists it, and Play level loads its
