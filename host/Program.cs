@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.StandIn;
 
@@ -8,6 +9,8 @@ using UnityEngine.StandIn;
 // frame by frame, and prints the texts of the screen.
 public static class Program
 {
+	const string LocalDailyServer = "http://127.0.0.1:8642/";
+
 	public static int Main(string[] args)
 	{
 		string scene = "IntroSplash", inputFile = null, dataDir = Path.Combine(Directory.GetCurrentDirectory(), "host-data");
@@ -32,10 +35,17 @@ public static class Program
 	{
 		Engine.SceneBuilder = SceneTable.Build;
 		Engine.Reset(dataDir);
-		// The daily-level server is the stand-in on this machine (stubs/DailyServer) unless Config.yaml names one.
+		// The daily-level server is the stand-in on this machine (stubs/DailyServer): the game's address
+		// until DebugHud.init reads Config.yaml, and there a server the game's parser reads that isn't on
+		// this machine is pointed at it.
+		DailyLevel.seumDailyLevelServer = LocalDailyServer;
 		string config = Path.Combine(dataDir, "Config.yaml");
-		if (!File.Exists(config) || !File.ReadAllText(config).Contains("dailyServer:"))
-			File.AppendAllText(config, "\ndailyServer: \"http://127.0.0.1:8642/\"\n");
+		Dictionary<string, string> settings = File.Exists(config) ? DebugHud.parseYaml(File.ReadAllText(config), Path.Combine(dataDir, "Config")) : null;
+		if (settings != null && settings.TryGetValue("dailyServer", out string server) && !(Uri.TryCreate(server, UriKind.Absolute, out Uri uri) && uri.IsLoopback))
+		{
+			settings["dailyServer"] = LocalDailyServer;
+			File.WriteAllLines(config, settings.Select(s => s.Key + ": \"" + s.Value.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "\\n") + "\""));
+		}
 		started?.Invoke();
 		Engine.LoadScene(scene);
 		int frame = 0;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Loader;
 using UnityEngine.StandIn;
 using Xunit;
 
@@ -132,6 +133,20 @@ public class DailyTests
 		string output = RunMenu(address, OpenModes, 45);
 		Assert.Contains("Endless mode", output);
 		Assert.DoesNotContain("Daily level", output);
+	}
+
+	// Whatever Config.yaml holds, a host run asks this machine: an unquoted address, which the game's parser
+	// skips, or a quoted one elsewhere leaves the game on the local stand-in's address.
+	[Theory]
+	[InlineData("dailyServer: http://203.0.113.10:1234/\n")]
+	[InlineData("autoUnlockSave: \"true\"\ndailyServer: \"http://203.0.113.10:1234/\"\n")]
+	public void AHostRunAsksThisMachineWhateverConfigYamlHolds(string config)
+	{
+		string dir = HostRun.NewDataDir();
+		File.WriteAllText(Path.Combine(dir, "Config.yaml"), config);
+		Assembly game = null;
+		HostRun.Run("MainMenu", "", 2, dir, stubs => game = AssemblyLoadContext.GetLoadContext(stubs).LoadFromAssemblyName(new AssemblyName("Assembly-CSharp")));
+		Assert.Equal("http://127.0.0.1:8642/", game.GetType("DailyLevel").GetField("seumDailyLevelServer").GetValue(null));
 	}
 
 	// The map shows the day; a click on its left edge turns a day back, and the frame that turns draws the

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -119,7 +120,19 @@ public class MapTests
 			LevelSelector.selectorDlc = -1;
 		}
 
-		string output = HostRun.RunProcess("MainMenu", "40 click 1660 196\n65 click 1158 471\n80 click 1500 471\n200 screen\n", 201, HostRun.NewDataDir());
+		// An empty file where a DLC's bundle would be isn't one.
+		string dlcs = Path.Combine(System.AppContext.BaseDirectory, "DLC");
+		Directory.CreateDirectory(dlcs);
+		File.WriteAllText(Path.Combine(dlcs, "dlc1"), "");
+		string output;
+		try
+		{
+			output = HostRun.RunProcess("MainMenu", "40 click 1660 196\n65 click 1158 471\n80 click 1500 471\n200 screen\n", 201, HostRun.NewDataDir());
+		}
+		finally
+		{
+			Directory.Delete(dlcs, true);
+		}
 		Assert.Contains("Single player", output);
 		Assert.Contains("Get DLC", output);
 		foreach (uint dlc in new[] { Game.dlcSteamIds[0], Game.dlcSteamIds[1] })

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Resources, TextAsset and AssetBundle: assets are files under Assets/Resources, prefabs are .prefab.json.
+// Stand-in for UnityEngine.Resources, TextAsset and AssetBundle: assets are files under Assets/Resources, prefabs are .prefab.json; no file is a bundle.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -334,14 +334,11 @@ namespace UnityEngine
 		{
 		}
 
+		// No real bundle exists here, so a file at the path is not one the stand-in can read.
 		public static AssetBundle LoadFromFile(string path)
 		{
-			if (!File.Exists(path))
-			{
-				Debug.LogError("Unable to open archive file: " + path);
-				return null;
-			}
-			return new AssetBundle { nameValue = Path.GetFileName(path) };
+			Debug.LogError((File.Exists(path) ? "Unable to read header from archive file: " : "Unable to open archive file: ") + path);
+			return null;
 		}
 
 		public T LoadAsset<T>(string name) where T : Object => null;
