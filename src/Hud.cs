@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using Rewired;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -76,9 +75,7 @@ public class Hud : MonoBehaviour
 	public static int lastKilledBy = -1;
 
 	public static float skullWonTimestamp = -100f;
-	public static int skullWonPreviousTier = -1;
 	public static int skullWonNewTier = -1;
-	public static bool skullWonFirstTime = false;
 
 	static string announcement = "";
 	static float announcementTimestamp = -100f;
@@ -444,8 +441,8 @@ public class Hud : MonoBehaviour
 	void drawEscapeMenu()
 	{
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
-		EscapeMenuPsd.draw_background();
-		EscapeMenuPsd.draw_box();
+		EscapeMenuPsd.draw_background(0f, 0f, 1f, 1f, 1f, 1f);
+		EscapeMenuPsd.draw_box(0f, 0f, 1f, 1f, 1f, 1f);
 
 		if (SeumUI.button(EscapeMenuPsd.resume_rect, Strings.UI.resume))
 		{
@@ -488,11 +485,6 @@ public class Hud : MonoBehaviour
 		if (SeumUI.button(EscapeMenuPsd.menu_rect, Strings.UI.mainMenu))
 		{
 			leave("MainMenu");
-		}
-		// Quit sits under the box, in the column of the map button.
-		if (SeumUI.button(UnityUtils.moveRect(EscapeMenuPsd.map_rect, 0f, EscapeMenuPsd.box_y + EscapeMenuPsd.box_height - EscapeMenuPsd.map_y), Strings.UI.quit))
-		{
-			Application.Quit();
 		}
 
 		GameCursor.draw();
@@ -571,13 +563,13 @@ public class Hud : MonoBehaviour
 	void drawAim()
 	{
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
-		HudPsd.draw_titleOverlay();
+		HudPsd.draw_titleOverlay(0f, 0f, 1f, 1f, 1f, 1f);
 		drawLevelInfoContent(HudPsd.titleOverlay_rect, Game.currentLevel);
 		SeumUI.unstashMatrix();
 
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveBottomCenter);
-		HudPsd.draw_aimOverlay();
-		HudPsd.draw_aimTextSlot();
+		HudPsd.draw_aimOverlay(0f, 0f, 1f, 1f, 1f, 1f);
+		HudPsd.draw_aimTextSlot(0f, 0f, 1f, 1f, 1f, 1f);
 		string text = Game.isGamepad() ? Strings.UI.aimAndClickToStartGamepad : Strings.UI.aimAndClickToStart;
 		SeumUI.label(HudPsd.aimTextSlot_rect, text, SeumUI.fontSize(text, 36, 30), TextAnchor.MiddleCenter, SeumUI.ColorHighlight);
 		SeumUI.unstashMatrix();
@@ -592,7 +584,7 @@ public class Hud : MonoBehaviour
 		int time = manager.gameplayState == GameManager.GameplayState.IN_GAME && GameManager.firstInputReceived ? (int)(manager.calculateCurrentLevelTime() * 1000f) : 0;
 
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveBottomLeft);
-		HudPsd.draw_timerBackground();
+		HudPsd.draw_timerBackground(0f, 0f, 1f, 1f, 1f, 1f);
 		SeumUI.label(HudPsd.timerText_area_rect, formatScore(time, ScoreFormat.Time), 30, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
 		SeumUI.unstashMatrix();
 
@@ -602,35 +594,35 @@ public class Hud : MonoBehaviour
 		}
 
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopLeft);
-		HudPsd.draw_infoUber();
+		HudPsd.draw_infoUber(0f, 0f, 1f, 1f, 1f, 1f);
 		SeumUI.label(HudPsd.infoUber_rect, formatScore(record.uberTime, ScoreFormat.Time), 22, TextAnchor.MiddleRight, SeumUI.ColorHighlight);
-		HudPsd.draw_infoNormal();
+		HudPsd.draw_infoNormal(0f, 0f, 1f, 1f, 1f, 1f);
 		SeumUI.label(HudPsd.infoNormal_rect, formatScore(record.normalTime, ScoreFormat.Time), 22, TextAnchor.MiddleRight, SeumUI.ColorStandard);
 		SeumUI.unstashMatrix();
 
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopCenter);
-		TimerNeoPsd.draw_backgroundTimer();
+		TimerNeoPsd.draw_backgroundTimer(0f, 0f, 1f, 1f, 1f, 1f);
 		float left = 1f - Mathf.Clamp01((float)time / record.normalTime);
 		draw(TimerNeoPsd.full, TimerNeoPsd.full_rect, 0f, left, 1f, 0f, 0f, 1f, 1f, 1f, 1f);
 		if (time <= record.uberTime)
 		{
 			draw(TimerNeoPsd.fullUber, TimerNeoPsd.full_rect, 0f, 1f - (float)time / record.uberTime, 1f, 0f, 0f, 1f, 1f, 1f, 1f);
 		}
-		TimerNeoPsd.draw_timeUber(TimerNeoPsd.full_width * ((float)record.uberTime / record.normalTime - 1f));
-		TimerNeoPsd.draw_timeEnd();
-		TimerNeoPsd.draw_foregroundTimer();
-		TimerNeoPsd.draw_saw(TimerNeoPsd.full_x + TimerNeoPsd.full_width * left - TimerNeoPsd.saw_x - TimerNeoPsd.saw_width / 2f);
+		TimerNeoPsd.draw_timeUber(TimerNeoPsd.full_width * ((float)record.uberTime / record.normalTime - 1f), 0f, 1f, 1f, 1f, 1f);
+		TimerNeoPsd.draw_timeEnd(0f, 0f, 1f, 1f, 1f, 1f);
+		TimerNeoPsd.draw_foregroundTimer(0f, 0f, 1f, 1f, 1f, 1f);
+		TimerNeoPsd.draw_saw(TimerNeoPsd.full_x + TimerNeoPsd.full_width * left - TimerNeoPsd.saw_x - TimerNeoPsd.saw_width / 2f, 0f, 1f, 1f, 1f, 1f);
 		if (time <= record.uberTime)
 		{
-			TimerNeoPsd.draw_skullUber();
+			TimerNeoPsd.draw_skullUber(0f, 0f, 1f, 1f, 1f, 1f);
 		}
 		else if (time <= record.normalTime)
 		{
-			TimerNeoPsd.draw_skullNormal();
+			TimerNeoPsd.draw_skullNormal(0f, 0f, 1f, 1f, 1f, 1f);
 		}
 		else
 		{
-			TimerNeoPsd.draw_fractures();
+			TimerNeoPsd.draw_fractures(0f, 0f, 1f, 1f, 1f, 1f);
 		}
 		SeumUI.unstashMatrix();
 	}
@@ -646,30 +638,30 @@ public class Hud : MonoBehaviour
 		switch (controller.power)
 		{
 			case PowerupType.TELEPORT:
-				PowersPsd.draw_powerupTeleport();
+				PowersPsd.draw_powerupTeleport(0f, 0f, 1f, 1f, 1f, 1f);
 				charges = controller.characterView.chargesActive;
 				break;
 			case PowerupType.GRAVITY:
-				PowersPsd.draw_powerupGravity();
+				PowersPsd.draw_powerupGravity(0f, 0f, 1f, 1f, 1f, 1f);
 				break;
 			case PowerupType.SPAWNING_PLATFORM:
-				PowersPsd.draw_powerupSpawn();
+				PowersPsd.draw_powerupSpawn(0f, 0f, 1f, 1f, 1f, 1f);
 				break;
 			case PowerupType.SPLIT:
-				PowersPsd.draw_powerupSplit();
+				PowersPsd.draw_powerupSplit(0f, 0f, 1f, 1f, 1f, 1f);
 				break;
 			case PowerupType.ROCKET:
-				PowersPsd.draw_powerupRocket();
+				PowersPsd.draw_powerupRocket(0f, 0f, 1f, 1f, 1f, 1f);
 				break;
 			case PowerupType.ROAR:
-				PowersPsd.draw_powerupRoar();
+				PowersPsd.draw_powerupRoar(0f, 0f, 1f, 1f, 1f, 1f);
 				charges = 3 - controller.roarChargeCount;
 				break;
 			case PowerupType.FLIP:
-				PowersPsd.draw_powerupFlip();
+				PowersPsd.draw_powerupFlip(0f, 0f, 1f, 1f, 1f, 1f);
 				break;
 			case PowerupType.ACROBATICS:
-				PowersPsd.draw_powerupAcrobatics();
+				PowersPsd.draw_powerupAcrobatics(0f, 0f, 1f, 1f, 1f, 1f);
 				break;
 		}
 		if (charges >= 0)
@@ -692,15 +684,15 @@ public class Hud : MonoBehaviour
 		}
 		float fill = goodJump ? motor.goodJumpValue : motor.currentEdgeProximityAlpha;
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveBottomCenter);
-		EdgeProximityPsd.draw_bar();
-		EdgeProximityPsd.draw_leftDark();
-		EdgeProximityPsd.draw_rightDark();
+		EdgeProximityPsd.draw_bar(0f, 0f, 1f, 1f, 1f, 1f);
+		EdgeProximityPsd.draw_leftDark(0f, 0f, 1f, 1f, 1f, 1f);
+		EdgeProximityPsd.draw_rightDark(0f, 0f, 1f, 1f, 1f, 1f);
 		draw(EdgeProximityPsd.left, EdgeProximityPsd.left_rect, 0f, fill, 1f, EdgeProximityPsd.left_rect.width, 0f, 1f, 1f, 1f, 1f);
 		draw(EdgeProximityPsd.right, EdgeProximityPsd.right_rect, 0f, fill, 1f, 0f, 0f, 1f, 1f, 1f, 1f);
 		if (goodJump)
 		{
-			EdgeProximityPsd.draw_shineSlot();
-			EdgeProximityPsd.draw_shine();
+			EdgeProximityPsd.draw_shineSlot(0f, 0f, 1f, 1f, 1f, 1f);
+			EdgeProximityPsd.draw_shine(0f, 0f, 1f, 1f, 1f, 1f);
 			SeumUI.label(EdgeProximityPsd.textSlot_area_rect, (int)(motor.goodJumpValue * 100f) + "%", 18, TextAnchor.MiddleCenter, SeumUI.ColorHighlight);
 		}
 		SeumUI.unstashMatrix();
@@ -722,7 +714,7 @@ public class Hud : MonoBehaviour
 		if (message != "")
 		{
 			SeumUI.stashAndReplaceMatrix(SeumUI.responsiveBottomCenter);
-			HudPsd.draw_aimTextSlot();
+			HudPsd.draw_aimTextSlot(0f, 0f, 1f, 1f, 1f, 1f);
 			SeumUI.label(HudPsd.aimTextSlot_rect, message, SeumUI.fontSize(message, 32, 40), TextAnchor.MiddleCenter, SeumUI.ColorStandard);
 			SeumUI.unstashMatrix();
 		}
@@ -733,15 +725,15 @@ public class Hud : MonoBehaviour
 			SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
 			if (bacon)
 			{
-				ResourcesPsd.draw_baconAnimation(0f, 0f, alpha);
+				ResourcesPsd.draw_baconAnimation(0f, 0f, alpha, 1f, 1f, 1f);
 			}
 			else if (Taunt.isPresent(Game.currentLevel))
 			{
-				ResourcesPsd.draw_presentAnimation(0f, 0f, alpha);
+				ResourcesPsd.draw_presentAnimation(0f, 0f, alpha, 1f, 1f, 1f);
 			}
 			else
 			{
-				ResourcesPsd.draw_tauntBig(0f, 0f, alpha);
+				ResourcesPsd.draw_tauntBig(0f, 0f, alpha, 1f, 1f, 1f);
 			}
 			SeumUI.unstashMatrix();
 			drawCounters(true);
@@ -754,38 +746,38 @@ public class Hud : MonoBehaviour
 	static void drawCounters(bool highlightTaunt)
 	{
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopRight);
-		ResourcesPsd.draw_skullCountSlot();
-		ResourcesPsd.draw_skullCountNormal();
+		ResourcesPsd.draw_skullCountSlot(0f, 0f, 1f, 1f, 1f, 1f);
+		ResourcesPsd.draw_skullCountNormal(0f, 0f, 1f, 1f, 1f, 1f);
 		SeumUI.label(ResourcesPsd.skullCountSlot_rect, Accounts.current.skullsNormal.ToString(), 24, TextAnchor.LowerCenter, SeumUI.ColorStandard);
-		ResourcesPsd.draw_skullUberCountSlot();
-		ResourcesPsd.draw_skullCountUber();
+		ResourcesPsd.draw_skullUberCountSlot(0f, 0f, 1f, 1f, 1f, 1f);
+		ResourcesPsd.draw_skullCountUber(0f, 0f, 1f, 1f, 1f, 1f);
 		SeumUI.label(ResourcesPsd.skullUberCountSlot_rect, Accounts.current.skullsUber.ToString(), 24, TextAnchor.LowerCenter, SeumUI.ColorStandard);
 		if (Taunt.isBacon(Game.currentLevel))
 		{
-			ResourcesPsd.draw_baconCountSlot();
-			ResourcesPsd.draw_baconSmall();
+			ResourcesPsd.draw_baconCountSlot(0f, 0f, 1f, 1f, 1f, 1f);
+			ResourcesPsd.draw_baconSmall(0f, 0f, 1f, 1f, 1f, 1f);
 			if (highlightTaunt)
 			{
-				ResourcesPsd.draw_baconSmallHighlight();
+				ResourcesPsd.draw_baconSmallHighlight(0f, 0f, 1f, 1f, 1f, 1f);
 			}
 			SeumUI.label(ResourcesPsd.baconCountSlot_rect, LevelSelector.baconStripsFound().ToString(), 24, TextAnchor.LowerCenter, SeumUI.ColorStandard);
 		}
 		else if (Taunt.isPresent(Game.currentLevel))
 		{
-			ResourcesPsd.draw_presentCountSlot();
-			ResourcesPsd.draw_presentSmall();
+			ResourcesPsd.draw_presentCountSlot(0f, 0f, 1f, 1f, 1f, 1f);
+			ResourcesPsd.draw_presentSmall(0f, 0f, 1f, 1f, 1f, 1f);
 			if (highlightTaunt)
 			{
-				ResourcesPsd.draw_presentSmallHighlight();
+				ResourcesPsd.draw_presentSmallHighlight(0f, 0f, 1f, 1f, 1f, 1f);
 			}
 		}
 		else
 		{
-			ResourcesPsd.draw_tauntCountSlot();
-			ResourcesPsd.draw_tauntSmall();
+			ResourcesPsd.draw_tauntCountSlot(0f, 0f, 1f, 1f, 1f, 1f);
+			ResourcesPsd.draw_tauntSmall(0f, 0f, 1f, 1f, 1f, 1f);
 			if (highlightTaunt)
 			{
-				ResourcesPsd.draw_tauntSmallHighlight();
+				ResourcesPsd.draw_tauntSmallHighlight(0f, 0f, 1f, 1f, 1f, 1f);
 			}
 			SeumUI.label(ResourcesPsd.tauntCountSlot_rect, Accounts.current.taunts.ToString(), 24, TextAnchor.LowerCenter, SeumUI.ColorStandard);
 		}
@@ -797,14 +789,14 @@ public class Hud : MonoBehaviour
 		float time = manager.gameplayState == GameManager.GameplayState.IN_GAME && GameManager.firstInputReceived ? manager.calculateCurrentSpeedrunTime() : Speedrun.progress.overallTime;
 
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopCenter);
-		SpeedrunHudPsd.draw_timerBackground();
+		SpeedrunHudPsd.draw_timerBackground(0f, 0f, 1f, 1f, 1f, 1f);
 		SeumUI.label(SpeedrunHudPsd.timerText_area_rect, formatScore((int)(time * 1000f), ScoreFormat.Time), 30, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
 		SeumUI.unstashMatrix();
 
 		int zone = Speedrun.settings.fullGame ? LevelMetadata.levels[Game.currentLevel].zone - 1 : Speedrun.settings.zone;
 		int[] levels = Speedrun.getZoneLevels(zone);
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopRight);
-		SpeedrunHudPsd.draw_levelBackground();
+		SpeedrunHudPsd.draw_levelBackground(0f, 0f, 1f, 1f, 1f, 1f);
 		SeumUI.label(SpeedrunHudPsd.levelText_area_rect, (System.Array.IndexOf(levels, Game.currentLevel) + 1) + "/" + levels.Length, 26, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
 		// The split being run (a level, or a zone in a full game): the best run's split and how far
 		// this run's time is from it.
@@ -823,21 +815,21 @@ public class Hud : MonoBehaviour
 		// Reaching the portal without the beer counts once the beer is required.
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopLeft);
 		float flash = portalReachedTimer < 1f ? Mathf.PingPong(portalReachedTimer * 4f, 1f) : 1f;
-		SpeedrunHudPsd.draw_reachPortalOverlay();
-		SpeedrunHudPsd.draw_reachPortalTextSlot();
+		SpeedrunHudPsd.draw_reachPortalOverlay(0f, 0f, 1f, 1f, 1f, 1f);
+		SpeedrunHudPsd.draw_reachPortalTextSlot(0f, 0f, 1f, 1f, 1f, 1f);
 		SeumUI.label(SpeedrunHudPsd.reachPortalTextSlot_rect, Strings.UI.reachPortal, 22, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
 		if (Speedrun.progress.finishedWithoutBeer)
 		{
-			SpeedrunHudPsd.draw_reachPortalCompleted(0f, 0f, flash);
+			SpeedrunHudPsd.draw_reachPortalCompleted(0f, 0f, flash, 1f, 1f, 1f);
 		}
 		if (Speedrun.settings.beersRequired)
 		{
-			SpeedrunHudPsd.draw_collectBeerOverlay();
-			SpeedrunHudPsd.draw_collectBeerTextSlot();
+			SpeedrunHudPsd.draw_collectBeerOverlay(0f, 0f, 1f, 1f, 1f, 1f);
+			SpeedrunHudPsd.draw_collectBeerTextSlot(0f, 0f, 1f, 1f, 1f, 1f);
 			SeumUI.label(SpeedrunHudPsd.collectBeerTextSlot_rect, Strings.UI.collectBeer, 22, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
 			if (!GameManager.speedrunBeerNotPickedUp())
 			{
-				SpeedrunHudPsd.draw_collectBeerCompleted();
+				SpeedrunHudPsd.draw_collectBeerCompleted(0f, 0f, 1f, 1f, 1f, 1f);
 			}
 		}
 		SeumUI.unstashMatrix();
@@ -852,30 +844,30 @@ public class Hud : MonoBehaviour
 		SeumUI.stashAndReplaceMatrix(SeumUI.stretch);
 		if (controller.speedUpSeconds > 0f)
 		{
-			EndlessModePsd.draw_speedOverlay(0f, 0f, Mathf.Clamp01(controller.speedUpSeconds));
+			EndlessModePsd.draw_speedOverlay(0f, 0f, Mathf.Clamp01(controller.speedUpSeconds), 1f, 1f, 1f);
 		}
 		float edgeJump = Time.time - controller.edgeJumpTimestamp;
 		if (controller.edgeJumpTimestamp > 0f && edgeJump < 0.5f)
 		{
-			EndlessModePsd.draw_edgeJumpOverlay(0f, 0f, 1f - edgeJump * 2f);
+			EndlessModePsd.draw_edgeJumpOverlay(0f, 0f, 1f - edgeJump * 2f, 1f, 1f, 1f);
 		}
 		SeumUI.unstashMatrix();
 
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopCenter);
-		EndlessModePsd.draw_background();
-		EndlessModePsd.draw_icon();
+		EndlessModePsd.draw_background(0f, 0f, 1f, 1f, 1f, 1f);
+		EndlessModePsd.draw_icon(0f, 0f, 1f, 1f, 1f, 1f);
 		SeumUI.label(EndlessModePsd.distance_area_rect, formatScore((int)FPSInputController.metersRunned, ScoreFormat.Distance), 26, TextAnchor.MiddleLeft, SeumUI.ColorStandard);
 		if (Crusher.distanceFromCharacter < 30f)
 		{
-			EndlessModePsd.draw_saw1();
+			EndlessModePsd.draw_saw1(0f, 0f, 1f, 1f, 1f, 1f);
 		}
 		if (Crusher.distanceFromCharacter < 20f)
 		{
-			EndlessModePsd.draw_saw2();
+			EndlessModePsd.draw_saw2(0f, 0f, 1f, 1f, 1f, 1f);
 		}
 		if (Crusher.distanceFromCharacter < 10f)
 		{
-			EndlessModePsd.draw_saw3();
+			EndlessModePsd.draw_saw3(0f, 0f, 1f, 1f, 1f, 1f);
 		}
 		SeumUI.unstashMatrix();
 	}
@@ -892,31 +884,31 @@ public class Hud : MonoBehaviour
 	{
 		float alpha = Mathf.Clamp01(deathTimer * 4f);
 		SeumUI.stashAndReplaceMatrix(SeumUI.stretch);
-		HudPsd.draw_deathOverlay(0f, 0f, alpha);
-		HudPsd.draw_deathSplatter(0f, 0f, alpha);
+		HudPsd.draw_deathOverlay(0f, 0f, alpha, 1f, 1f, 1f);
+		HudPsd.draw_deathSplatter(0f, 0f, alpha, 1f, 1f, 1f);
 		SeumUI.unstashMatrix();
 
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
 		if (Game.isEndless())
 		{
-			MessagePsd.draw_endless(0f, 0f, alpha);
-			MessagePsd.draw_scoreMiddle(0f, 0f, alpha);
+			MessagePsd.draw_endless(0f, 0f, alpha, 1f, 1f, 1f);
+			MessagePsd.draw_scoreMiddle(0f, 0f, alpha, 1f, 1f, 1f);
 			SeumUI.label(MessagePsd.scoreMiddle_rect, formatScore((int)FPSInputController.metersRunned, ScoreFormat.Distance), 48, TextAnchor.MiddleCenter, SeumUI.ColorHighlight);
 		}
 		else
 		{
-			MessagePsd.draw_youDied(0f, 0f, alpha);
+			MessagePsd.draw_youDied(0f, 0f, alpha, 1f, 1f, 1f);
 		}
 		if (lastKilledBy != -1)
 		{
-			MessagePsd.draw_killedBy(0f, 0f, alpha);
+			MessagePsd.draw_killedBy(0f, 0f, alpha, 1f, 1f, 1f);
 			int times = killedByAmount.ContainsKey(lastKilledBy) ? killedByAmount[lastKilledBy] : 0;
 			SeumUI.label(MessagePsd.killedBylbl_area_rect, Strings.UI.killedBy + "\n" + killedByName(lastKilledBy) + (times > 1 ? " x" + times : ""), 24, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
 		}
 		SeumUI.unstashMatrix();
 
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopLeft);
-		HudPsd.draw_restartLevel();
+		HudPsd.draw_restartLevel(0f, 0f, 1f, 1f, 1f, 1f);
 		SeumUI.label(HudPsd.restartLevel_rect, Strings.UI.restartLevel + " [" + Options.elementMapNameHint("Restart") + "]", 20, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
 		SeumUI.unstashMatrix();
 
@@ -954,30 +946,30 @@ public class Hud : MonoBehaviour
 		bool tooSlow = record.normalTime > 0 && score > record.normalTime;
 
 		SeumUI.stashAndReplaceMatrix(SeumUI.stretch);
-		HudPsd.draw_winLayer(0f, 0f, alpha);
+		HudPsd.draw_winLayer(0f, 0f, alpha, 1f, 1f, 1f);
 		if (tooSlow)
 		{
-			HudPsd.draw_tooSlowLayer(0f, 0f, alpha);
-			HudPsd.draw_tooSlowOverlay(0f, 0f, alpha);
+			HudPsd.draw_tooSlowLayer(0f, 0f, alpha, 1f, 1f, 1f);
+			HudPsd.draw_tooSlowOverlay(0f, 0f, alpha, 1f, 1f, 1f);
 		}
 		SeumUI.unstashMatrix();
 
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
-		HudPsd.draw_titleOverlay(0f, 0f, alpha);
+		HudPsd.draw_titleOverlay(0f, 0f, alpha, 1f, 1f, 1f);
 		drawLevelInfoContent(HudPsd.titleOverlay_rect, Game.currentLevel);
 		if (tooSlow)
 		{
-			MessagePsd.draw_tooSlow(0f, 0f, alpha);
+			MessagePsd.draw_tooSlow(0f, 0f, alpha, 1f, 1f, 1f);
 		}
 		drawPlacePrediction(score, record, alpha);
 
-		MessagePsd.draw_scoreMiddle(0f, 0f, alpha);
+		MessagePsd.draw_scoreMiddle(0f, 0f, alpha, 1f, 1f, 1f);
 		SeumUI.label(MessagePsd.scoreMiddle_rect, formatScore(score, ScoreFormat.Time), 48, TextAnchor.MiddleCenter, SeumUI.ColorHighlight);
 		if (firstPlaceTime >= 0)
 		{
 			int distance = score - firstPlaceTime;
-			MessagePsd.draw_scoreDistance_background(0f, 0f, alpha);
-			MessagePsd.draw_scoreDistance_firstPlace(0f, 0f, alpha);
+			MessagePsd.draw_scoreDistance_background(0f, 0f, alpha, 1f, 1f, 1f);
+			MessagePsd.draw_scoreDistance_firstPlace(0f, 0f, alpha, 1f, 1f, 1f);
 			SeumUI.label(MessagePsd.scoreDistance_text_area_rect, (distance > 0 ? "+" : "-") + formatScore(Mathf.Abs(distance), ScoreFormat.Time), 20, TextAnchor.MiddleCenter, distance > 0 ? SeumUI.ColorStandardNegative : SeumUI.ColorStandardPositive);
 		}
 		// The runs before this one, newest first.
@@ -993,11 +985,11 @@ public class Hud : MonoBehaviour
 			float skullAlpha = Mathf.Clamp01((TAUNT_GET_TIME - skullTime) * 2f);
 			if (skullWonNewTier >= 2)
 			{
-				ResourcesPsd.draw_skullAnimationUber(0f, 0f, skullAlpha);
+				ResourcesPsd.draw_skullAnimationUber(0f, 0f, skullAlpha, 1f, 1f, 1f);
 			}
 			else
 			{
-				ResourcesPsd.draw_skullAnimationNormal(0f, 0f, skullAlpha);
+				ResourcesPsd.draw_skullAnimationNormal(0f, 0f, skullAlpha, 1f, 1f, 1f);
 			}
 		}
 		SeumUI.unstashMatrix();
@@ -1021,7 +1013,7 @@ public class Hud : MonoBehaviour
 		if (replayScore != null)
 		{
 			SeumUI.stashAndReplaceMatrix(SeumUI.responsiveMiddleCenter);
-			ReplayPsd.draw_loadingBackground();
+			ReplayPsd.draw_loadingBackground(0f, 0f, 1f, 1f, 1f, 1f);
 			SeumUI.label(ReplayPsd.message_rect, Strings.UI.loading, 26, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
 			SeumUI.unstashMatrix();
 		}
@@ -1059,33 +1051,38 @@ public class Hud : MonoBehaviour
 	/// </summary>
 	static void drawPlacePrediction(int score, LevelMetadata.Record record, float alpha)
 	{
-		MessagePsd.draw_dominated(0f, 0f, alpha);
+		float best = float.MaxValue;
+		foreach (float time in Game.thisLevelPreviousTimes)
+		{
+			best = Mathf.Min(best, time);
+		}
+		MessagePsd.draw_dominated(0f, 0f, alpha, 1f, 1f, 1f);
 		switch (finishedPlacePrediction)
 		{
 			case 0:
-				MessagePsd.draw_dominatedPlace1(0f, 0f, alpha);
+				MessagePsd.draw_dominatedPlace1(0f, 0f, alpha, 1f, 1f, 1f);
 				break;
 			case 1:
-				MessagePsd.draw_dominatedPlace2(0f, 0f, alpha);
+				MessagePsd.draw_dominatedPlace2(0f, 0f, alpha, 1f, 1f, 1f);
 				break;
 			case 2:
-				MessagePsd.draw_dominatedPlace3(0f, 0f, alpha);
+				MessagePsd.draw_dominatedPlace3(0f, 0f, alpha, 1f, 1f, 1f);
 				break;
 			case 3:
 			case 4:
-				MessagePsd.draw_dominatedTopTen(0f, 0f, alpha);
+				MessagePsd.draw_dominatedTopTen(0f, 0f, alpha, 1f, 1f, 1f);
 				break;
 			case 5:
-				MessagePsd.draw_dominatedUber(0f, 0f, alpha);
+				MessagePsd.draw_dominatedUber(0f, 0f, alpha, 1f, 1f, 1f);
 				break;
 			default:
 				if (record.normalTime > 0 && score <= record.normalTime)
 				{
-					MessagePsd.draw_dominatedNormal(0f, 0f, alpha);
+					MessagePsd.draw_dominatedNormal(0f, 0f, alpha, 1f, 1f, 1f);
 				}
-				else if (Game.thisLevelPreviousTimes.Count > 1 && score > Game.thisLevelPreviousTimes.Min())
+				else if (Game.thisLevelPreviousTimes.Count > 1 && score > best)
 				{
-					MessagePsd.draw_dominatedWorse1(0f, 0f, alpha);
+					MessagePsd.draw_dominatedWorse1(0f, 0f, alpha, 1f, 1f, 1f);
 				}
 				break;
 		}
@@ -1094,7 +1091,7 @@ public class Hud : MonoBehaviour
 	void drawReplay(GameManager manager)
 	{
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveBottomCenter);
-		ReplayPsd.draw_background();
+		ReplayPsd.draw_background(0f, 0f, 1f, 1f, 1f, 1f);
 		SeumUI.label(ReplayPsd.playerName_rect, replayName, 26, TextAnchor.MiddleLeft, SeumUI.ColorHighlight);
 		SeumUI.slider(ReplayPsd.playbackSpeed_area_rect, ref Replay.replaySpeed, 0.1f, 2f, "", ButtonType.Normal, "0.0");
 		if (SeumUI.button(ReplayPsd.back_rect, Strings.UI.back))
@@ -1116,13 +1113,13 @@ public class Hud : MonoBehaviour
 	void drawSpeedrunEnd(string title)
 	{
 		SeumUI.stashAndReplaceMatrix(SeumUI.stretch);
-		SpeedrunEndPsd.draw_portalBackground();
+		SpeedrunEndPsd.draw_portalBackground(0f, 0f, 1f, 1f, 1f, 1f);
 		SeumUI.unstashMatrix();
 
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopCenter);
-		SpeedrunEndPsd.draw_titleOverlay();
+		SpeedrunEndPsd.draw_titleOverlay(0f, 0f, 1f, 1f, 1f, 1f);
 		SeumUI.label(SpeedrunEndPsd.titleOverlay_rect, title, SeumUI.fontSize(title, 40, 26), TextAnchor.MiddleCenter, "#f7af6a");
-		SpeedrunEndPsd.draw_timerBackground();
+		SpeedrunEndPsd.draw_timerBackground(0f, 0f, 1f, 1f, 1f, 1f);
 		SeumUI.label(SpeedrunEndPsd.timerText_area_rect, formatScore((int)(Speedrun.progress.overallTime * 1000f), ScoreFormat.Time), 30, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
 		SeumUI.unstashMatrix();
 
@@ -1150,33 +1147,83 @@ public class Hud : MonoBehaviour
 		if (isBallerinaOverlayVisible)
 		{
 			float alpha = Mathf.Clamp01((BALLERINA_TIME - ballerinaOverlayTime) * 2f);
-			EasterEggsPsd.draw_ballerina_background(0f, 0f, alpha);
+			EasterEggsPsd.draw_ballerina_background(0f, 0f, alpha, 1f, 1f, 1f);
 			switch ((int)(ballerinaOverlayTime * 8f) % 4)
 			{
 				case 0:
-					EasterEggsPsd.draw_ballerina_ballerina1(0f, 0f, alpha);
+					EasterEggsPsd.draw_ballerina_ballerina1(0f, 0f, alpha, 1f, 1f, 1f);
 					break;
 				case 1:
-					EasterEggsPsd.draw_ballerina_ballerina2(0f, 0f, alpha);
+					EasterEggsPsd.draw_ballerina_ballerina2(0f, 0f, alpha, 1f, 1f, 1f);
 					break;
 				case 2:
-					EasterEggsPsd.draw_ballerina_ballerina3(0f, 0f, alpha);
+					EasterEggsPsd.draw_ballerina_ballerina3(0f, 0f, alpha, 1f, 1f, 1f);
 					break;
 				default:
-					EasterEggsPsd.draw_ballerina_ballerina4(0f, 0f, alpha);
+					EasterEggsPsd.draw_ballerina_ballerina4(0f, 0f, alpha, 1f, 1f, 1f);
 					break;
 			}
 		}
 		if (isHeadbangOverlayVisible)
 		{
-			System.Action<float, float, float, float, float, float>[] hands = { EasterEggsPsd.draw_headbang_hand1, EasterEggsPsd.draw_headbang_hand2, EasterEggsPsd.draw_headbang_hand3, EasterEggsPsd.draw_headbang_hand4, EasterEggsPsd.draw_headbang_hand5, EasterEggsPsd.draw_headbang_hand6, EasterEggsPsd.draw_headbang_hand7, EasterEggsPsd.draw_headbang_hand8, EasterEggsPsd.draw_headbang_hand9, EasterEggsPsd.draw_headbang_hand10, EasterEggsPsd.draw_headbang_hand11 };
-			hands[Mathf.Min((int)(headbangTime / HEADBANG_TIME * hands.Length), hands.Length - 1)](0f, 0f, 1f, 1f, 1f, 1f);
+			switch (Mathf.Min((int)(headbangTime / HEADBANG_TIME * 11f), 10))
+			{
+				case 0:
+					EasterEggsPsd.draw_headbang_hand1(0f, 0f, 1f, 1f, 1f, 1f);
+					break;
+				case 1:
+					EasterEggsPsd.draw_headbang_hand2(0f, 0f, 1f, 1f, 1f, 1f);
+					break;
+				case 2:
+					EasterEggsPsd.draw_headbang_hand3(0f, 0f, 1f, 1f, 1f, 1f);
+					break;
+				case 3:
+					EasterEggsPsd.draw_headbang_hand4(0f, 0f, 1f, 1f, 1f, 1f);
+					break;
+				case 4:
+					EasterEggsPsd.draw_headbang_hand5(0f, 0f, 1f, 1f, 1f, 1f);
+					break;
+				case 5:
+					EasterEggsPsd.draw_headbang_hand6(0f, 0f, 1f, 1f, 1f, 1f);
+					break;
+				case 6:
+					EasterEggsPsd.draw_headbang_hand7(0f, 0f, 1f, 1f, 1f, 1f);
+					break;
+				case 7:
+					EasterEggsPsd.draw_headbang_hand8(0f, 0f, 1f, 1f, 1f, 1f);
+					break;
+				case 8:
+					EasterEggsPsd.draw_headbang_hand9(0f, 0f, 1f, 1f, 1f, 1f);
+					break;
+				case 9:
+					EasterEggsPsd.draw_headbang_hand10(0f, 0f, 1f, 1f, 1f, 1f);
+					break;
+				default:
+					EasterEggsPsd.draw_headbang_hand11(0f, 0f, 1f, 1f, 1f, 1f);
+					break;
+			}
 		}
 		if (isSwimLikeFishOverlayVisible)
 		{
-			EasterEggsPsd.draw_swim_background();
-			System.Action<float, float, float, float, float, float>[] bubbles = { EasterEggsPsd.draw_swim_bubble1, EasterEggsPsd.draw_swim_bubble2, EasterEggsPsd.draw_swim_bubble3, EasterEggsPsd.draw_swim_bubble4, EasterEggsPsd.draw_swim_bubble5 };
-			bubbles[(int)(Time.unscaledTime * 4f) % bubbles.Length](0f, 0f, 1f, 1f, 1f, 1f);
+			EasterEggsPsd.draw_swim_background(0f, 0f, 1f, 1f, 1f, 1f);
+			switch ((int)(Time.unscaledTime * 4f) % 5)
+			{
+				case 0:
+					EasterEggsPsd.draw_swim_bubble1(0f, 0f, 1f, 1f, 1f, 1f);
+					break;
+				case 1:
+					EasterEggsPsd.draw_swim_bubble2(0f, 0f, 1f, 1f, 1f, 1f);
+					break;
+				case 2:
+					EasterEggsPsd.draw_swim_bubble3(0f, 0f, 1f, 1f, 1f, 1f);
+					break;
+				case 3:
+					EasterEggsPsd.draw_swim_bubble4(0f, 0f, 1f, 1f, 1f, 1f);
+					break;
+				default:
+					EasterEggsPsd.draw_swim_bubble5(0f, 0f, 1f, 1f, 1f, 1f);
+					break;
+			}
 		}
 		SeumUI.unstashMatrix();
 	}
@@ -1240,9 +1287,7 @@ public class Hud : MonoBehaviour
 	/// </summary>
 	public static void startSkullWonAnimation(int previousSkullTier, int newSkullTier, bool firstTime)
 	{
-		skullWonPreviousTier = previousSkullTier;
 		skullWonNewTier = newSkullTier;
-		skullWonFirstTime = firstTime;
 		skullWonTimestamp = Time.unscaledTime;
 	}
 

@@ -30,8 +30,6 @@ public class LevelMetadata
 
 		public int nextLevelToSelect;
 
-		public bool canUseOtherZonesMutators;
-
 		/// <summary>
 		/// New records start with every zone field at -1. They keep these values unless a zone
 		/// table lists the record's id.
@@ -71,7 +69,6 @@ public class LevelMetadata
 			}
 			this.position = position;
 			this.environmentRotation = environmentRotation;
-			this.canUseOtherZonesMutators = canUseOtherZonesMutators;
 		}
 	}
 

@@ -4,14 +4,7 @@
 /// </summary>
 public static class ModLoader
 {
-	static bool initialized = false;
-
 	public static void Initialize()
 	{
-		if (initialized)
-		{
-			return;
-		}
-		initialized = true;
 	}
 }

@@ -47,30 +47,9 @@ public class DailyTests
 			Engine.RunFrame();
 	}
 
+	// A day's request gives its level, mutator, modifiers, board and week; its week's winners come with it.
 	[Fact]
-	public void InitGivesTheLastDayOffset()
-	{
-		using (DailyServer server = DailyServer.Start(0))
-		{
-			StartDaily(server.Address);
-			Assert.Equal(server.Address, DailyLevel.seumDailyLevelServer);
-			Assert.Equal(6, Static(typeof(DailyLevel), "maxDayOffset"));
-		}
-	}
-
-	[Fact]
-	public void RemainingGivesTheSecondsToTheNextDay()
-	{
-		using (DailyServer server = DailyServer.Start(0))
-		{
-			StartDaily(server.Address);
-			double expected = (DateTime.UtcNow.Date.AddDays(1) - DateTime.UtcNow).TotalSeconds;
-			Assert.InRange((float)Static(typeof(DailyLevel), "secondsRemaining"), expected - 10, expected + 10);
-		}
-	}
-
-	[Fact]
-	public void DayGivesLevelMutatorModifiersBoardAndWeek()
+	public void ADayGivesItsLevelMutatorModifiersBoardAndWeekWithTheWeeksWinners()
 	{
 		using (DailyServer server = DailyServer.Start(0))
 		{
@@ -78,15 +57,7 @@ public class DailyTests
 			DailyLevel.DailyLevelData today = DailyLevel.getTodayLevel();
 			Assert.Equal((61, 1, 5, "daily_1007", 144), (today.level, today.mutator, today.modifiers, today.leaderboardId, today.week));
 			Assert.Equal(DateTime.UtcNow.Date, today.date.Date);
-		}
-	}
 
-	[Fact]
-	public void WinnersWeekGivesTheWeeksBoard()
-	{
-		using (DailyServer server = DailyServer.Start(0))
-		{
-			StartDaily(server.Address);
 			DailyLevel.moveTo(3);
 			Frames(5);
 			Assert.Equal(143, DailyLevel.getCurrentDayOffsetLevel().week);

@@ -172,11 +172,7 @@ public class GameTests
 	[Fact]
 	public void AFinishSavesTheLevelsRecordAndPutsTheRunsSummaryOnTheBoard()
 	{
-		GameManager manager = LeaderboardTests.OpenLevel();
-		Hold("Fire1", 1);
-		Frames(60);
-		LeaderboardTests.Finish(manager);
-		Frames(240);
+		LeaderboardTests.FinishedRun(60);
 
 		int score = (int)Game.thisLevelPreviousTimes[0];
 		LevelData level = Accounts.current.levels[61];

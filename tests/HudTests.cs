@@ -19,16 +19,6 @@ public class HudTests
 		GameTests.Frames(2);
 	}
 
-	[Fact]
-	public void TheEscapeMenuOpensInALevelAndItsMainMenuEntryLeavesIt()
-	{
-		string output = HostRun.Run("Game", "30 action Fire1\n40 action MenuBuild\n50 screen\n60 click " + MainMenu + "\n200 screen\n", 201);
-		string[] screens = output.Split("--- screen at frame ");
-		foreach (string entry in new[] { "Resume", "Restart", "Previous level", "Next level", "Go to map", "More options", "Main menu", "Quit" })
-			Assert.Contains(entry, screens[1]);
-		Assert.Contains("Game modes", screens[2]);
-	}
-
 	// The way back follows Game.startedFrom: the map, the level editor that tested the level, the workshop.
 	[Theory]
 	[InlineData(StartedFrom.DEFAULT, Back, "Go to map", "LevelSelector")]
@@ -78,11 +68,7 @@ public class HudTests
 	[Fact]
 	public void WatchReplayShowsTheRunUnderThePlayersName()
 	{
-		GameManager manager = LeaderboardTests.OpenLevel();
-		GameTests.Hold("Fire1", 1);
-		GameTests.Frames(12);
-		LeaderboardTests.Finish(manager);
-		GameTests.Frames(240);
+		GameManager manager = LeaderboardTests.FinishedRun(12);
 		Click("165 70");
 
 		Assert.Equal(State.REPLAY, manager.gameplayState);

@@ -39,6 +39,17 @@ public class LeaderboardTests
 		CollisionRule.reportCollision("test", manager.gameObject, gate, manager.transform.position, Vector3.up);
 	}
 
+	// A run on level 61 that reaches the exit after the given frames, with its finish screen up.
+	internal static GameManager FinishedRun(int frames)
+	{
+		GameManager manager = OpenLevel();
+		GameTests.Hold("Fire1", 1);
+		GameTests.Frames(frames);
+		Finish(manager);
+		GameTests.Frames(240);
+		return manager;
+	}
+
 	// Main menu -> Play -> Single player -> the comic, skipped -> the map at floor 1's first gate (level 61),
 	// then the board's friends tab.
 	const string ToMapThenFriends = "40 click 1660 196\n55 click 395 471\n195 down Tab\n260 up Tab\n560 screen\n565 click 1557 285\n580 screen\n";

@@ -34,11 +34,7 @@ public class NotificationTests
 	[Fact]
 	public void AnotherEntryBeatingThePlayersGivesAPlaceDroppedNotificationWhosePlayButtonOpensTheLevel()
 	{
-		GameManager manager = LeaderboardTests.OpenLevel();
-		GameTests.Hold("Fire1", 1);
-		GameTests.Frames(60);
-		LeaderboardTests.Finish(manager);
-		GameTests.Frames(240);
+		LeaderboardTests.FinishedRun(60);
 		Assert.Equal(1, Accounts.current.leaderboardsToWatch.Single(w => w.levelId == 61).playerPlace);
 
 		LeaderboardTests.NextStart.Begin();

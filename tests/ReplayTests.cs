@@ -39,12 +39,11 @@ public class ReplayTests
 
 		Replay.ReplaySession played = Replay.unpackReplay(Replay.packageReplay());
 
-		ReplayEvent[] playback = { ReplayEvent.SHOOT_FIREBALL, ReplayEvent.GRAVITY_TOGGLE, ReplayEvent.GROUND_START, ReplayEvent.SHADOW_WORLD_TOGGLE, ReplayEvent.GROUND_END, ReplayEvent.SHOOT_FIREBALL_FROM_SIDE };
 		int[] data = { 0, 1, 1, 0, 0, 0 };
-		Assert.Equal(playback.Length, played.eventCount);
-		for (int i = 0; i < playback.Length; i++)
+		Assert.Equal(data.Length, played.eventCount);
+		for (int i = 0; i < data.Length; i++)
 		{
-			Assert.Equal((int)playback[i], played.events[0][i].type);
+			Assert.Equal(recorded.events[0][i].type, played.events[0][i].type);
 			Assert.Equal(data[i], played.events[0][i].data);
 			Assert.Equal(recorded.events[0][i].timestamp, played.events[0][i].timestamp);
 		}

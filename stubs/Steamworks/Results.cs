@@ -5,14 +5,12 @@ namespace Steamworks
 	{
 		public EResult m_eResult;
 		public PublishedFileId_t m_nPublishedFileId;
-		public AppId_t m_nAppID;
 	}
 
 	public struct RemoveAppDependencyResult_t
 	{
 		public EResult m_eResult;
 		public PublishedFileId_t m_nPublishedFileId;
-		public AppId_t m_nAppID;
 	}
 
 	public struct GetAppDependenciesResult_t
@@ -58,13 +56,6 @@ namespace Steamworks
 		public bool m_bVoteSkipped;
 	}
 
-	public struct SetUserItemVoteResult_t
-	{
-		public PublishedFileId_t m_nPublishedFileId;
-		public EResult m_eResult;
-		public bool m_bVoteUp;
-	}
-
 	public struct ItemInstalled_t
 	{
 		public PublishedFileId_t m_nPublishedFileId;
@@ -95,15 +86,10 @@ namespace Steamworks
 	{
 		public PublishedFileId_t m_nPublishedFileId;
 		public EResult m_eResult;
-		public EWorkshopFileType m_eFileType;
-		public AppId_t m_nConsumerAppID;
 		public string m_rgchTitle;
 		public string m_rgchDescription;
 		public ulong m_ulSteamIDOwner;
-		public uint m_rtimeCreated;
 		public uint m_rtimeUpdated;
-		public ERemoteStoragePublishedFileVisibility m_eVisibility;
-		public string m_rgchTags;
 		public uint m_unVotesUp;
 		public uint m_unVotesDown;
 	}
@@ -113,7 +99,6 @@ namespace Steamworks
 		public UGCQueryHandle_t m_handle;
 		public EResult m_eResult;
 		public uint m_unNumResultsReturned;
-		public uint m_unTotalMatchingResults;
 	}
 
 	public struct LeaderboardEntry_t
@@ -121,7 +106,6 @@ namespace Steamworks
 		public CSteamID m_steamIDUser;
 		public int m_nGlobalRank;
 		public int m_nScore;
-		public int m_cDetails;
 		public UGCHandle_t m_hUGC;
 	}
 
@@ -144,8 +128,6 @@ namespace Steamworks
 		public SteamLeaderboard_t m_hSteamLeaderboard;
 		public int m_nScore;
 		public byte m_bScoreChanged;
-		public int m_nGlobalRankNew;
-		public int m_nGlobalRankPrevious;
 	}
 
 	public struct LeaderboardUGCSet_t
@@ -158,7 +140,6 @@ namespace Steamworks
 	{
 		public EResult m_eResult;
 		public UGCHandle_t m_hFile;
-		public string m_rgchFilename;
 	}
 
 	public struct RemoteStorageDownloadUGCResult_t
@@ -166,7 +147,6 @@ namespace Steamworks
 		public EResult m_eResult;
 		public UGCHandle_t m_hFile;
 		public int m_nSizeInBytes;
-		public string m_pchFileName;
 		public ulong m_ulSteamIDOwner;
 	}
 }

@@ -8,7 +8,6 @@ namespace Steamworks
 	{
 		private sealed class Shared
 		{
-			public string Name;
 			public byte[] Data;
 		}
 
@@ -42,12 +41,12 @@ namespace Steamworks
 		// Each share gives a new handle to the file's content as it is now.
 		public static SteamAPICall_t FileShare(string pchFile)
 		{
-			RemoteStorageFileShareResult_t result = new RemoteStorageFileShareResult_t { m_eResult = EResult.k_EResultFileNotFound, m_hFile = UGCHandle_t.Invalid, m_rgchFilename = pchFile };
+			RemoteStorageFileShareResult_t result = new RemoteStorageFileShareResult_t { m_eResult = EResult.k_EResultFileNotFound, m_hFile = UGCHandle_t.Invalid };
 			if (pchFile != null && files.TryGetValue(pchFile, out byte[] data))
 			{
 				result.m_eResult = EResult.k_EResultOK;
 				result.m_hFile = new UGCHandle_t(++lastUgc);
-				shared[result.m_hFile.m_UGCHandle] = new Shared { Name = pchFile, Data = data };
+				shared[result.m_hFile.m_UGCHandle] = new Shared { Data = data };
 			}
 			return SteamStandIn.Post(result);
 		}
@@ -59,7 +58,6 @@ namespace Steamworks
 			{
 				result.m_eResult = EResult.k_EResultOK;
 				result.m_nSizeInBytes = file.Data.Length;
-				result.m_pchFileName = file.Name;
 				result.m_ulSteamIDOwner = SteamUser.User.m_SteamID;
 				downloaded.Add(hContent.m_UGCHandle);
 			}

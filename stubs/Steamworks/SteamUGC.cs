@@ -11,17 +11,12 @@ namespace Steamworks
 		private sealed class Item
 		{
 			public PublishedFileId_t Id;
-			public AppId_t ConsumerApp;
-			public EWorkshopFileType Type;
 			public CSteamID Owner;
 			public string Title = "";
 			public string Description = "";
 			public string Content;
 			public string Preview;
-			public List<string> Tags = new List<string>();
-			public ERemoteStoragePublishedFileVisibility Visibility = ERemoteStoragePublishedFileVisibility.k_ERemoteStoragePublishedFileVisibilityPrivate;
 			public readonly List<AppId_t> Dependencies = new List<AppId_t>();
-			public uint Created;
 			public uint Updated;
 			public bool Submitted;
 		}
@@ -33,13 +28,11 @@ namespace Steamworks
 			public string Description;
 			public string Content;
 			public string Preview;
-			public ERemoteStoragePublishedFileVisibility? Visibility;
 		}
 
 		private sealed class Query
 		{
 			public PublishedFileId_t[] Ids;
-			public uint Total;
 			public SteamUGCDetails_t[] Results;
 			public string[] Previews;
 		}
@@ -84,8 +77,8 @@ namespace Steamworks
 
 		public static SteamAPICall_t CreateItem(AppId_t nConsumerAppId, EWorkshopFileType eFileType)
 		{
-			Item item = new Item { Id = new PublishedFileId_t(++lastItem), ConsumerApp = nConsumerAppId, Type = eFileType, Owner = SteamUser.User };
-			item.Created = item.Updated = Stamp();
+			Item item = new Item { Id = new PublishedFileId_t(++lastItem), Owner = SteamUser.User };
+			item.Updated = Stamp();
 			items[item.Id.m_PublishedFileId] = item;
 			return SteamStandIn.Post(new CreateItemResult_t { m_eResult = EResult.k_EResultOK, m_nPublishedFileId = item.Id });
 		}
@@ -127,7 +120,7 @@ namespace Steamworks
 
 		public static bool SetItemVisibility(UGCUpdateHandle_t handle, ERemoteStoragePublishedFileVisibility eVisibility)
 		{
-			return Change(handle, u => u.Visibility = eVisibility);
+			return updates.ContainsKey(handle.m_UGCUpdateHandle);
 		}
 
 		// As Steam: k_EResultFileNotFound when the item is gone or the content folder or preview file can't be read.
@@ -158,7 +151,6 @@ namespace Steamworks
 				item.Description = update.Description ?? item.Description;
 				item.Content = update.Content ?? item.Content;
 				item.Preview = update.Preview ?? item.Preview;
-				item.Visibility = update.Visibility ?? item.Visibility;
 				item.Updated = Stamp();
 				bool first = !item.Submitted;
 				item.Submitted = true;
@@ -177,7 +169,7 @@ namespace Steamworks
 
 		public static SteamAPICall_t AddAppDependency(PublishedFileId_t nPublishedFileID, AppId_t nAppID)
 		{
-			AddAppDependencyResult_t result = new AddAppDependencyResult_t { m_eResult = EResult.k_EResultFileNotFound, m_nPublishedFileId = nPublishedFileID, m_nAppID = nAppID };
+			AddAppDependencyResult_t result = new AddAppDependencyResult_t { m_eResult = EResult.k_EResultFileNotFound, m_nPublishedFileId = nPublishedFileID };
 			if (items.TryGetValue(nPublishedFileID.m_PublishedFileId, out Item item))
 			{
 				if (!item.Dependencies.Contains(nAppID))
@@ -189,7 +181,7 @@ namespace Steamworks
 
 		public static SteamAPICall_t RemoveAppDependency(PublishedFileId_t nPublishedFileID, AppId_t nAppID)
 		{
-			RemoveAppDependencyResult_t result = new RemoveAppDependencyResult_t { m_eResult = EResult.k_EResultFileNotFound, m_nPublishedFileId = nPublishedFileID, m_nAppID = nAppID };
+			RemoveAppDependencyResult_t result = new RemoveAppDependencyResult_t { m_eResult = EResult.k_EResultFileNotFound, m_nPublishedFileId = nPublishedFileID };
 			if (items.TryGetValue(nPublishedFileID.m_PublishedFileId, out Item item))
 			{
 				item.Dependencies.Remove(nAppID);
@@ -282,13 +274,10 @@ namespace Steamworks
 
 		public static SteamAPICall_t SetUserItemVote(PublishedFileId_t nPublishedFileID, bool bVoteUp)
 		{
-			SetUserItemVoteResult_t result = new SetUserItemVoteResult_t { m_eResult = EResult.k_EResultFileNotFound, m_nPublishedFileId = nPublishedFileID, m_bVoteUp = bVoteUp };
+			// The game reads no result of a vote.
 			if (items.ContainsKey(nPublishedFileID.m_PublishedFileId))
-			{
 				votes[nPublishedFileID.m_PublishedFileId] = bVoteUp;
-				result.m_eResult = EResult.k_EResultOK;
-			}
-			return SteamStandIn.Post(result);
+			return SteamAPICall_t.Invalid;
 		}
 
 		public static SteamAPICall_t GetUserItemVote(PublishedFileId_t nPublishedFileID)
@@ -306,17 +295,17 @@ namespace Steamworks
 			return SteamStandIn.Post(result);
 		}
 
-		private static UGCQueryHandle_t NewQuery(IEnumerable<PublishedFileId_t> ids, uint total)
+		private static UGCQueryHandle_t NewQuery(IEnumerable<PublishedFileId_t> ids)
 		{
 			UGCQueryHandle_t handle = new UGCQueryHandle_t(++lastQuery);
-			queries[handle.m_UGCQueryHandle] = new Query { Ids = ids.ToArray(), Total = total };
+			queries[handle.m_UGCQueryHandle] = new Query { Ids = ids.ToArray() };
 			return handle;
 		}
 
 		public static UGCQueryHandle_t CreateQueryUGCDetailsRequest(PublishedFileId_t[] pvecPublishedFileID, uint unNumPublishedFileIDs)
 		{
 			PublishedFileId_t[] ids = pvecPublishedFileID == null ? new PublishedFileId_t[0] : pvecPublishedFileID.Take((int)Math.Min(unNumPublishedFileIDs, (uint)pvecPublishedFileID.Length)).ToArray();
-			return NewQuery(ids, (uint)ids.Length);
+			return NewQuery(ids);
 		}
 
 		public static bool SetReturnMetadata(UGCQueryHandle_t handle, bool bReturnMetadata)
@@ -333,27 +322,22 @@ namespace Steamworks
 			for (int i = 0; i < query.Ids.Length; i++)
 			{
 				PublishedFileId_t id = query.Ids[i];
-				SteamUGCDetails_t details = new SteamUGCDetails_t { m_nPublishedFileId = id, m_eResult = EResult.k_EResultFileNotFound, m_rgchTitle = "", m_rgchDescription = "", m_rgchTags = "" };
+				SteamUGCDetails_t details = new SteamUGCDetails_t { m_nPublishedFileId = id, m_eResult = EResult.k_EResultFileNotFound, m_rgchTitle = "", m_rgchDescription = "" };
 				if (items.TryGetValue(id.m_PublishedFileId, out Item item))
 				{
 					int vote = VoteScore(item);
 					details.m_eResult = EResult.k_EResultOK;
-					details.m_eFileType = item.Type;
-					details.m_nConsumerAppID = item.ConsumerApp;
 					details.m_rgchTitle = item.Title;
 					details.m_rgchDescription = item.Description;
 					details.m_ulSteamIDOwner = item.Owner.m_SteamID;
-					details.m_rtimeCreated = item.Created;
 					details.m_rtimeUpdated = item.Updated;
-					details.m_eVisibility = item.Visibility;
-					details.m_rgchTags = string.Join(",", item.Tags);
 					details.m_unVotesUp = vote > 0 ? 1u : 0u;
 					details.m_unVotesDown = vote < 0 ? 1u : 0u;
 					query.Previews[i] = item.Preview;
 				}
 				query.Results[i] = details;
 			}
-			return SteamStandIn.Post(new SteamUGCQueryCompleted_t { m_handle = handle, m_eResult = EResult.k_EResultOK, m_unNumResultsReturned = (uint)query.Ids.Length, m_unTotalMatchingResults = query.Total });
+			return SteamStandIn.Post(new SteamUGCQueryCompleted_t { m_handle = handle, m_eResult = EResult.k_EResultOK, m_unNumResultsReturned = (uint)query.Ids.Length });
 		}
 
 		public static bool GetQueryUGCResult(UGCQueryHandle_t handle, uint index, out SteamUGCDetails_t pDetails)

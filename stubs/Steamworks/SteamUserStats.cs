@@ -94,7 +94,6 @@ namespace Steamworks
 			{
 				result.m_bSuccess = 1;
 				Entry entry = board.Entries.Find(e => e.User == user);
-				result.m_nGlobalRankPrevious = entry == null ? 0 : board.Entries.IndexOf(entry) + 1;
 				bool keepBest = eLeaderboardUploadScoreMethod == ELeaderboardUploadScoreMethod.k_ELeaderboardUploadScoreMethodKeepBest;
 				if (entry == null || !keepBest || Better(board.Sort, nScore, entry.Score))
 				{
@@ -116,7 +115,6 @@ namespace Steamworks
 					}
 					result.m_bScoreChanged = (byte)(changed ? 1 : 0);
 				}
-				result.m_nGlobalRankNew = board.Entries.IndexOf(entry) + 1;
 			}
 			return result;
 		}
@@ -200,7 +198,6 @@ namespace Steamworks
 			pLeaderboardEntry.m_steamIDUser = entry.User;
 			pLeaderboardEntry.m_nGlobalRank = entry.Rank;
 			pLeaderboardEntry.m_nScore = entry.Score;
-			pLeaderboardEntry.m_cDetails = entry.Details.Length;
 			pLeaderboardEntry.m_hUGC = entry.Ugc;
 			if (pDetails != null)
 				Array.Copy(entry.Details, pDetails, Math.Max(0, Math.Min(entry.Details.Length, Math.Min(cDetailsMax, pDetails.Length))));

@@ -40,8 +40,6 @@ namespace UnityEngine.StandIn
 
 		public static bool QuitRequested { get; private set; }
 
-		public static int FrameCount => Time.frameCount;
-
 		public static void Reset(string persistentDataPath)
 		{
 			foreach (GameObject go in objects)
