@@ -797,17 +797,17 @@ public class Hud : MonoBehaviour
 		int[] levels = Speedrun.getZoneLevels(zone);
 		SeumUI.stashAndReplaceMatrix(SeumUI.responsiveTopRight);
 		SpeedrunHudPsd.draw_levelBackground(0f, 0f, 1f, 1f, 1f, 1f);
-		SeumUI.label(SpeedrunHudPsd.levelText_area_rect, (System.Array.IndexOf(levels, Game.currentLevel) + 1) + "/" + levels.Length, 26, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
+		int index = System.Array.IndexOf(levels, Game.currentLevel);
+		SeumUI.label(SpeedrunHudPsd.levelText_area_rect, (index + 1) + "/" + levels.Length, 26, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
 		// The split being run (a level, or a zone in a full game): the best run's split and how far
 		// this run's time is from it.
-		int split = Speedrun.settings.fullGame ? zone : System.Array.IndexOf(levels, Game.currentLevel);
+		int split = Speedrun.settings.fullGame ? zone : index;
 		List<int> best = Speedrun.getSpeedrunSubscores().scores;
 		if (split < best.Count)
 		{
-			int diff = (int)(time * 1000f) - best[split];
 			SpeedrunHudPsd.draw_scoreSelection(0f, 0f, 1f, 1f, 1f, 1f);
 			SeumUI.label(SpeedrunHudPsd.scoreName_area_rect, Speedrun.settings.fullGame ? Strings.UI.zone + " -" + (zone + 1) : levelName(Game.currentLevel), 20, TextAnchor.MiddleLeft, SeumUI.ColorStandard);
-			SeumUI.label(SpeedrunHudPsd.scoreTimeDiff_area_rect, (diff > 0 ? "+" : "-") + formatScore(Mathf.Abs(diff), ScoreFormat.Time), 20, TextAnchor.MiddleCenter, diff > 0 ? SeumUI.ColorStandardNegative : SeumUI.ColorStandardPositive);
+			drawTimeDifference(SpeedrunHudPsd.scoreTimeDiff_area_rect, (int)(time * 1000f) - best[split]);
 			SeumUI.label(SpeedrunHudPsd.scoreTime_area_rect, formatScore(best[split], ScoreFormat.Time), 20, TextAnchor.MiddleCenter, SeumUI.ColorStandard);
 		}
 		SeumUI.unstashMatrix();
@@ -970,7 +970,7 @@ public class Hud : MonoBehaviour
 			int distance = score - firstPlaceTime;
 			MessagePsd.draw_scoreDistance_background(0f, 0f, alpha, 1f, 1f, 1f);
 			MessagePsd.draw_scoreDistance_firstPlace(0f, 0f, alpha, 1f, 1f, 1f);
-			SeumUI.label(MessagePsd.scoreDistance_text_area_rect, (distance > 0 ? "+" : "-") + formatScore(Mathf.Abs(distance), ScoreFormat.Time), 20, TextAnchor.MiddleCenter, distance > 0 ? SeumUI.ColorStandardNegative : SeumUI.ColorStandardPositive);
+			drawTimeDifference(MessagePsd.scoreDistance_text_area_rect, distance);
 		}
 		// The runs before this one, newest first.
 		Rect[] previous = { MessagePsd.scoreMySmall1_rect, MessagePsd.scoreMySmall2_rect, MessagePsd.scoreMySmall3_rect };
@@ -1051,11 +1051,6 @@ public class Hud : MonoBehaviour
 	/// </summary>
 	static void drawPlacePrediction(int score, LevelMetadata.Record record, float alpha)
 	{
-		float best = float.MaxValue;
-		foreach (float time in Game.thisLevelPreviousTimes)
-		{
-			best = Mathf.Min(best, time);
-		}
 		MessagePsd.draw_dominated(0f, 0f, alpha, 1f, 1f, 1f);
 		switch (finishedPlacePrediction)
 		{
@@ -1076,6 +1071,11 @@ public class Hud : MonoBehaviour
 				MessagePsd.draw_dominatedUber(0f, 0f, alpha, 1f, 1f, 1f);
 				break;
 			default:
+				float best = float.MaxValue;
+				foreach (float time in Game.thisLevelPreviousTimes)
+				{
+					best = Mathf.Min(best, time);
+				}
 				if (record.normalTime > 0 && score <= record.normalTime)
 				{
 					MessagePsd.draw_dominatedNormal(0f, 0f, alpha, 1f, 1f, 1f);
@@ -1379,6 +1379,14 @@ public class Hud : MonoBehaviour
 		{
 			SeumUI.label(rect, name, SeumUI.fontSize(name, 40, 26), TextAnchor.MiddleCenter, "#f7af6a");
 		}
+	}
+
+	/// <summary>
+	/// A time difference in milliseconds with its sign: red when behind, green otherwise.
+	/// </summary>
+	static void drawTimeDifference(Rect rect, int difference)
+	{
+		SeumUI.label(rect, (difference > 0 ? "+" : "-") + formatScore(Mathf.Abs(difference), ScoreFormat.Time), 20, TextAnchor.MiddleCenter, difference > 0 ? SeumUI.ColorStandardNegative : SeumUI.ColorStandardPositive);
 	}
 
 	public static string formatScore(int value, ScoreFormat format)
