@@ -271,6 +271,7 @@ public class GameManager : MonoBehaviour
 				// ends.
 				SeumRichPresence.getInstance().setRichPressenceIncreaseRun(this.gameSessionId + 1);
 				SeumStats.increaseTries();
+				Accounts.flushGameData();
 			}
 		}
 		if (this.gameplayState == GameManager.GameplayState.FAIL_LEVEL)

@@ -154,16 +154,15 @@ public class GameTests
 		Assert.Equal(Spawn(), manager.transform.position);
 	}
 
-	// Each run started is a try and each restart a restart: the map's level panel shows them, and Extras
-	// at the next start.
+	// Each run started is a try and each restart a restart, saved as they are counted: Extras shows them
+	// after leaving through the escape menu, and again at the next start.
 	[Fact]
 	public void TriesAndRestartsAreCountedAndKept()
 	{
 		string dir = HostRun.NewDataDir();
-		string map = HostRun.Run("Game", "30 action Fire1\n60 action Restart\n90 action Fire1\n120 action Restart\n150 action Fire1\n180 action MenuBuild\n190 click 956 536\n400 screen\n", 401, dir);
-		Assert.Contains("Restarts\n2\nTries\n3\nLabyrinth", map);
-		string extras = HostRun.RunProcess("MainMenu", "70 click 1660 778\n90 screen\n", 91, dir).Replace("\r", "");
-		Assert.Contains("Game stats\nFinishes\n0\nDeaths\n0\nRestarts\n2\nTries\n3\n", extras);
+		string stats = "Game stats\nFinishes\n0\nDeaths\n0\nRestarts\n2\nTries\n3\n";
+		Assert.Contains(stats, HostRun.Run("Game", "30 action Fire1\n60 action Restart\n90 action Fire1\n120 action Restart\n150 action Fire1\n170 action MenuBuild\n180 click 1111 752\n300 click 1660 778\n330 screen\n", 331, dir));
+		Assert.Contains(stats, HostRun.RunProcess("MainMenu", "70 click 1660 778\n90 screen\n", 91, dir).Replace("\r", ""));
 	}
 
 	// A finish within the level's uber time: the account's record of the level is updated and saved, and
