@@ -64,6 +64,13 @@ public class Accounts : MonoBehaviour
 
         foreach (AccountData data in _result.accounts)
         {
+            if (data.leaderboardsToWatch == null)
+                data.leaderboardsToWatch = new List<WatchLeaderboard>();
+            if (data.dailyLevelsToWatch == null)
+                data.dailyLevelsToWatch = new List<WatchDaily>();
+            if (data.remoteConfigViewedNews == null)
+                data.remoteConfigViewedNews = new List<int>();
+
             if (data.levels.Count < 500)
             {
                 int _diff = 500 - data.levels.Count;
