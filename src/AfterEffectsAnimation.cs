@@ -28,12 +28,15 @@ public class AfterEffectsAnimation : MonoBehaviour
             ++pos;
         }
 
+        int _pos_end = pos;
         ++pos;
-        if (pos >= data.Length)
+        if (_pos_end < data.Length && data[_pos_end] == '\r' && pos < data.Length && data[pos] == '\n')
+            ++pos;
+        if (_pos_start >= data.Length)
             return null;
 
-        Debug.Log(data.Substring(_pos_start, pos - 1 - _pos_start));
-        return data.Substring(_pos_start, pos - 1 - _pos_start);
+        Debug.Log(data.Substring(_pos_start, _pos_end - _pos_start));
+        return data.Substring(_pos_start, _pos_end - _pos_start);
     }
 
     private static int readInt(string data, ref int pos)
@@ -43,7 +46,7 @@ public class AfterEffectsAnimation : MonoBehaviour
 
     private static float readFloat(string data, ref int pos)
     {
-        return float.Parse(readWord(data, ref pos));
+        return float.Parse(readWord(data, ref pos), System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static AnimationAE[] parseAnimation(string data)
