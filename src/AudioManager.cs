@@ -1057,6 +1057,7 @@ public class AudioManager : MonoBehaviour
         }
         else
         {
+            instance.nextMusicSource.Stop();
             playNewSoundtrack(firstTrack);
         }
     }
