@@ -156,16 +156,19 @@ public class AudioVisualEditor : MonoBehaviour
             // + 50, and seek to the new position.
             zoomSelectLineX = checkLeftBorder(zoomSelectLineX, 2.5f, 50);
             audioSource.timeSamples = getSelectedZoomSample();
+            eventTestMode = false;
         }
         if (Input.GetKey(KeyCode.D))
         {
             zoomSelectLineX = checkRightBorder(zoomSelectLineX, 2.5f, zoomRect.width + 50);
             audioSource.timeSamples = getSelectedZoomSample();
+            eventTestMode = false;
         }
 
         if (Input.GetKeyDown(KeyCode.LeftShift))
         {
             audioSource.timeSamples = getSelectedZoomSample();
+            eventTestMode = false;
         }
 
         if (Input.GetKeyDown(KeyCode.R))
@@ -280,16 +283,13 @@ public class AudioVisualEditor : MonoBehaviour
         int sampleIndex = 0;
         float average = 0;
         int averageCounter = 0;
-        for (int i = 0; i < songSamples.Length; i++)
+        for (int i = 0; i < songSamples.Length && sampleIndex < sampleSize; i++)
         {
-            // The counter runs up to calculationRate inclusive before a bin is written, and the
-            // sample seen on the writing iteration is not added to any bin.
-            if (averageCounter <= calculationRate)
-            {
-                average += Mathf.Abs(songSamples[i]);
-                averageCounter++;
-            }
-            else
+            // Every sample is added, and a bin is written once calculationRate samples are
+            // collected.
+            average += Mathf.Abs(songSamples[i]);
+            averageCounter++;
+            if (averageCounter >= calculationRate)
             {
                 float averageResult = average / averageCounter;
                 sampleArray[sampleIndex] = averageResult;
@@ -414,6 +414,7 @@ public class AudioVisualEditor : MonoBehaviour
         if (GUI.Button(new Rect(300, topMargin + 70, 150, 60), "Play from\nselected zoom"))
         {
             audioSource.timeSamples = getSelectedZoomSample();
+            eventTestMode = false;
             if (!audioSource.isPlaying)
             {
                 audioSource.UnPause();
@@ -521,6 +522,7 @@ public class AudioVisualEditor : MonoBehaviour
         float zoomPercentage = (AudioVisualisations.currentEvents.songEvents[currentEventIndex].Time * audioClip.frequency - zoomLeftSampleIndex) / (zoomRightSampleIndex - zoomLeftSampleIndex);
         zoomSelectLineX = (zoomPercentage * zoomRect.width) + zoomRect.x;
         audioSource.timeSamples = getSelectedZoomSample();
+        eventTestMode = false;
     }
 
     private void displaySongList()
@@ -794,10 +796,14 @@ public static class AudioVisualisations
         if(samplesBytes == null)
         {
             Debug.Log("Please add /Resources/Audio/Soundtracks/AudioSamplesData");
+            allSamples = new List<AudioVisualSample>();
         }
-        // Bytes are needed in both editor and build, because sampleVisualisation reads allSamples.
-        var samplesMemoryStream = new MemoryStream(samplesBytes.bytes);
-        allSamples = (List<AudioVisualSample>)new BinaryFormatter().Deserialize(samplesMemoryStream);
+        else
+        {
+            // Bytes are needed in both editor and build, because sampleVisualisation reads allSamples.
+            var samplesMemoryStream = new MemoryStream(samplesBytes.bytes);
+            allSamples = (List<AudioVisualSample>)new BinaryFormatter().Deserialize(samplesMemoryStream);
+        }
 
         MemoryStream memoryStream;
         // In the editor the events are read from the file on disk, so changes written by
