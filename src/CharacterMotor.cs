@@ -262,6 +262,7 @@ public class CharacterMotor : MonoBehaviour {
 		Vector3 mixedVelocityGravity = roarVector;
 		mixedVelocityGravity.y += calculateGravity().y * Time.deltaTime * 2f;
 		Vector3 displacement = Vector3.Lerp(velocity, mixedVelocityGravity, roarVector.magnitude / 30);
+		Vector3 intendedVelocity = displacement;
 		displacement *= Time.deltaTime;
 
 		float stepOffset = Mathf.Max(controller.stepOffset, new Vector3(displacement.x, 0, displacement.z).magnitude);
@@ -368,10 +369,10 @@ public class CharacterMotor : MonoBehaviour {
 			movement.velocity = nonVerticalDisplacement * Mathf.Clamp01(dot) + movement.velocity.y * Vector3.up;
 		}
 
-		if (movement.velocity.y < displacement.y - 0.001) {
+		if (movement.velocity.y < intendedVelocity.y - 0.001) {
 			if (movement.velocity.y < 0) {
 				// Something pushed the controller down.
-				movement.velocity.y = displacement.y;
+				movement.velocity.y = intendedVelocity.y;
 			}else {
 				// This can happen if we act on a Jump but were already moving upwards for whatever reason.
 				jumping.jumpActivatedTimestamp = -1f;

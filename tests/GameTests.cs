@@ -90,6 +90,11 @@ public class GameTests
 		Frames(2);
 		Assert.Single(Game.transientLevelContainer.GetComponentsInChildren<Projectile>());
 		Assert.Equal(1, Accounts.current.fireballsShotCount);
+
+		// Off the ground the fall speeds up with gravity, so half a second drops the player over two units.
+		float y = manager.transform.position.y;
+		Frames(30);
+		Assert.True(y - manager.transform.position.y > 2f);
 	}
 
 	// Keys bound in Options (from the escape menu) drive the level with no action of the host: the fire key
