@@ -151,7 +151,7 @@ public class CharacterView : MonoBehaviour
         trailHit = GameObject.CreatePrimitive(PrimitiveType.Sphere);
         trailHit.GetComponent<MeshRenderer>().sharedMaterial = trailHitMaterial;
         // The sphere's collider is removed so the hit marker never takes part in physics.
-        Destroy(trailHit.GetComponent<MeshCollider>());
+        Destroy(trailHit.GetComponent<SphereCollider>());
         trailHit.SetActive(false);
     }
 
