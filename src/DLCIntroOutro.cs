@@ -51,8 +51,8 @@ public class DLCIntroOutro : MonoBehaviour
       DLCIntroOutro.simpleTransitionIntroStarted = true;
     }
 
-    // Reaching the last frame count ends the intro and opens level selection.
-    if (this.player.frame == (long)this.player.frameCount)
+    // Reaching the last frame ends the intro and opens level selection.
+    if (this.player.frameCount > 0UL && this.player.frame >= (long)this.player.frameCount - 1L)
     {
       this.finish();
     }

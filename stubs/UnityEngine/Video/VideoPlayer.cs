@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.Video.VideoPlayer and VideoClip: plain, a clip has no frames, so a video ends as soon as it plays.
+// Stand-in for UnityEngine.Video.VideoPlayer and VideoClip: plain, a clip has one blank frame, so a video is on its last frame
+// (frameCount - 1) as soon as it plays.
 namespace UnityEngine.Video
 {
 	public class VideoClip : Object
@@ -37,13 +38,9 @@ namespace UnityEngine.Video
 
 		public float frameRate => m_VideoClip != null ? 30f : 0f;
 
-		public long frame
-		{
-			get => m_Frame;
-			set => m_Frame = System.Math.Clamp(value, 0L, (long)frameCount);
-		}
+		public long frame => m_Frame;
 
-		public ulong frameCount => 0;
+		public ulong frameCount => m_VideoClip != null ? 1UL : 0UL;
 
 		public void Play()
 		{
@@ -51,7 +48,7 @@ namespace UnityEngine.Video
 			{
 				return;
 			}
-			m_Frame = (long)frameCount;
+			m_Frame = (long)frameCount - 1;
 			playing = m_Looping;
 		}
 	}
