@@ -471,6 +471,7 @@ public class DartGun : MonoBehaviour {
         //restart timer to delay initial shoot
         lastShootTime = Time.time + delay;
         active = startActiveValue;
+        triggersFired = 0;
     }
 }
 public static class DebugHud {
