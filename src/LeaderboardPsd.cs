@@ -592,7 +592,7 @@ public class LeaderboardPsd
             inited = true;
             replayHintAlt = (Texture)Resources.Load("LeaderboardPsd/replayHintAlt");
             hardcore = (Texture)Resources.Load("LeaderboardPsd/hardcore");
-            leaderboardTitle = (Texture)Resources.Load("LeaderboardPsd/replayHintAlt");
+            leaderboardTitle = (Texture)Resources.Load("LeaderboardPsd/leaderboardTitle");
             replayLockSkull = (Texture)Resources.Load("LeaderboardPsd/replayLockSkull");
             replayHintLocked = (Texture)Resources.Load("LeaderboardPsd/replayHintLocked");
             tape = (Texture)Resources.Load("LeaderboardPsd/tape");
