@@ -114,9 +114,9 @@ public class LeaderboardsSteamBackend : LeaderboardsBackend {
                     leaderboard.scores[j].replayUGC = steamScore.replayUGC;
                     leaderboard.scores[j].hardcore = steamScore.speedrunHardcore;
                     leaderboard.scores[j].name = SteamFriends.GetFriendPersonaName(scoreId);
-                    // A blocked user or a name still being fetched keeps the request queued, so
-                    // names are rewritten on later passes.
-                    if (SteamFriends.HasFriend(scoreId, EFriendFlags.k_EFriendFlagBlocked) || SteamFriends.RequestUserInformation(scoreId, true)) {
+                    // A name still being fetched keeps the request queued, so names are rewritten
+                    // on later passes; blocked users are not waited for.
+                    if (!SteamFriends.HasFriend(scoreId, EFriendFlags.k_EFriendFlagBlocked) && SteamFriends.RequestUserInformation(scoreId, true)) {
                         completeInfo = false;
                     }
                 }
