@@ -1104,11 +1104,11 @@ public class LevelEditor : MonoBehaviour
                     {
                         if (Mathf.Abs(cameraDir.x) > Mathf.Abs(cameraDir.z))
                         {
-                            moveSelectedDirection.x = cameraDir.z < 0 ? 1 : -1;
+                            moveSelectedDirection.x = cameraDir.x < 0 ? -1 : 1;
                         }
                         else
                         {
-                            moveSelectedDirection.z = cameraDir.x < 0 ? -1 : 1;
+                            moveSelectedDirection.z = cameraDir.z < 0 ? -1 : 1;
                         }
                     }
                     upKeyDown = true;
@@ -1126,7 +1126,7 @@ public class LevelEditor : MonoBehaviour
 
                         if (Mathf.Abs(cameraDir.x) > Mathf.Abs(cameraDir.z))
                         {
-                            moveSelectedDirection.x = cameraDir.z < 0 ? -1 : 1;
+                            moveSelectedDirection.x = cameraDir.x < 0 ? 1 : -1;
                         }
                         else
                         {
@@ -3626,7 +3626,8 @@ public class LevelEditor : MonoBehaviour
             }
             catch
             {
-                data = createDefaultEmptyLevelData();
+                stream.Close();
+                throw;
             }
             stream.Close();
         }
@@ -3639,7 +3640,18 @@ public class LevelEditor : MonoBehaviour
 
     void LoadLevel(string path, bool binary = true)
     {
-        LevelData data = loadLevelData(path, binary);
+        LevelData data;
+        try
+        {
+            data = loadLevelData(path, binary);
+        }
+        catch (Exception e)
+        {
+            // keep the unreadable file intact by saving to a new level directory
+            Debug.LogException(e);
+            levelDirPath = "";
+            return;
+        }
         createLevelFromData(data);
     }
 

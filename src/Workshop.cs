@@ -1734,14 +1734,20 @@ public static class Workshop {
 		for (int i = 0; i < dirs.Length; ++i) {
 			string		pathToMapRoot = Path.Combine(dirs[i], "Content/Level.sap");
 
-			// Folders without Content/Level.sap are counted as bad, so the folder-count check in
-			// update stays balanced.
+			// Folders without a readable Content/Level.sap are counted as bad, so the folder-count
+			// check in update stays balanced.
 			if (!File.Exists(pathToMapRoot)) {
 				numBadMapFolders++;
 				continue;
 			}
 
-			LevelEditor.LevelData levelData = LevelEditor.loadLevelData(pathToMapRoot, true);
+			LevelEditor.LevelData levelData;
+			try {
+				levelData = LevelEditor.loadLevelData(pathToMapRoot, true);
+			} catch {
+				numBadMapFolders++;
+				continue;
+			}
 			ulong		mapId = readIdFromDisk(dirs[i]);
 
 			MapInfo info = new MapInfo();
