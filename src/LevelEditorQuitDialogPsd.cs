@@ -60,9 +60,9 @@ public class LevelEditorQuitDialogPsd
         inited = true;
         box = Resources.Load<Texture>("LevelEditorQuitDialogPsd/box");
         buttonClose = Resources.Load<Texture>("LevelEditorQuitDialogPsd/buttonClose");
-        buttonSaveAndExit = Resources.Load<Texture>("LevelEditorQuitDialogPsd/buttonClose");
-        buttonSave = Resources.Load<Texture>("LevelEditorQuitDialogPsd/buttonClose");
-        buttonDiscard = Resources.Load<Texture>("LevelEditorQuitDialogPsd/buttonClose");
+        buttonSaveAndExit = Resources.Load<Texture>("LevelEditorQuitDialogPsd/buttonSaveAndExit");
+        buttonSave = Resources.Load<Texture>("LevelEditorQuitDialogPsd/buttonSave");
+        buttonDiscard = Resources.Load<Texture>("LevelEditorQuitDialogPsd/buttonDiscard");
         }
     /// <summary>
     /// The offset shifts the element from its layout position, and its size stays fixed. r, g, b
