@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.IO;
+using System.Globalization;
 
 /// <summary>
 /// Reads a text mesh file in which each value sits on its own line and builds one GameObject per
@@ -26,14 +27,14 @@ public class LoadSap : MonoBehaviour
                 theReader.ReadLine();
 
                 int vertexCount = int.Parse(theReader.ReadLine());
-                // Each vertex takes three lines, x then y then z; float.Parse follows the current
-                // culture's decimal separator.
+                // Each vertex takes three lines, x then y then z; values are parsed with the
+                // invariant culture's dot decimal separator.
                 Vector3[] vertices = new Vector3[vertexCount*3];
                 for (int i = 0; i < vertexCount; i++)
                 {
-                    vertices[i].x = float.Parse(theReader.ReadLine());
-                    vertices[i].y = float.Parse(theReader.ReadLine());
-                    vertices[i].z = float.Parse(theReader.ReadLine());
+                    vertices[i].x = float.Parse(theReader.ReadLine(), CultureInfo.InvariantCulture);
+                    vertices[i].y = float.Parse(theReader.ReadLine(), CultureInfo.InvariantCulture);
+                    vertices[i].z = float.Parse(theReader.ReadLine(), CultureInfo.InvariantCulture);
                 }
 
                 Mesh mesh = new Mesh();
