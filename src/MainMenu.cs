@@ -1644,19 +1644,16 @@ public class MainMenu : MonoBehaviour
                             }
                         } else if (notificationObj is WatchDailyNotification dailyNotif)
                         {
-                            if (SeumUI.area(drawPlayBtn(IconButtonType.Play)))
+                            DailyLevel.DailyLevelData today = DailyLevel.getTodayLevel();
+                            if (SeumUI.area(drawPlayBtn(IconButtonType.Play)) && today != null)
                             {
                                 Accounts.removeDailyLevelToWatch(dailyNotif.leaderboard);
-
-                                DailyLevel.DailyLevelData today = DailyLevel.getTodayLevel();
                                 
                                 DateTimeOffset offset = DateTimeOffset.FromUnixTimeSeconds(dailyNotif.leaderboard.dateTime);
 
-                                // The day offset uses only the day of month, so a watched daily
-                                // from a different month gives the wrong distance. Example: today
-                                // the 2nd, watched the 30th of the previous month gives 28. Also
-                                // relies on today being non-null here.
-                                DailyLevel.moveTo(Mathf.Abs(today.date.Day - offset.Day));
+                                // The day offset is the number of whole days between today's
+                                // daily and the watched one.
+                                DailyLevel.moveTo(Mathf.Abs((today.date.Date - offset.Date).Days));
                                 this.play(PlayModeSignal.DailyLevel); // go to dailies
                             }
                         } else if (notificationObj is NewsNotification news)
