@@ -243,9 +243,9 @@ public class MessagePsd
         youDied = Resources.Load<Texture>("MessagePsd/youDied");
         scoreMyBig3 = Resources.Load<Texture>("MessagePsd/scoreMyBig3");
         scoreMySmall3 = Resources.Load<Texture>("MessagePsd/scoreMySmall3");
-        scoreMyBig2 = Resources.Load<Texture>("MessagePsd/scoreMyBig3");
-        scoreMySmall2 = Resources.Load<Texture>("MessagePsd/scoreMySmall3");
-        scoreMyBig1 = Resources.Load<Texture>("MessagePsd/scoreMyBig3");
+        scoreMyBig2 = Resources.Load<Texture>("MessagePsd/scoreMyBig2");
+        scoreMySmall2 = Resources.Load<Texture>("MessagePsd/scoreMySmall2");
+        scoreMyBig1 = Resources.Load<Texture>("MessagePsd/scoreMyBig1");
         scoreMySmall1 = Resources.Load<Texture>("MessagePsd/scoreMySmall1");
         scoreMiddle = Resources.Load<Texture>("MessagePsd/scoreMiddle");
         scoreDistance_uber = Resources.Load<Texture>("MessagePsd/scoreDistance_uber");
@@ -263,7 +263,7 @@ public class MessagePsd
         dominatedUber = Resources.Load<Texture>("MessagePsd/dominatedUber");
         dominatedWorse1 = Resources.Load<Texture>("MessagePsd/dominatedWorse1");
         dominatedWorse2 = Resources.Load<Texture>("MessagePsd/dominatedWorse2");
-        endless = Resources.Load<Texture>("MessagePsd/dominatedWorse2");
+        endless = Resources.Load<Texture>("MessagePsd/endless");
         dominated = Resources.Load<Texture>("MessagePsd/dominated");
     }
 
