@@ -192,7 +192,7 @@ namespace ProcGen
 								{
 									Algorithm.Premade statePremade = new Algorithm.Premade(4, new Vector3((float)(furthestIndex * 2 * 4), this.GetHeightOffset((float)(this.platformPositions[furthestIndex] * 4)) + 16f, (float)((this.platformPositions[furthestIndex] + 1) * 4)));
 									premades.Add(statePremade);
-									this.playerState = Algorithm.PlayerState.Teleport;
+									this.playerState = Algorithm.PlayerState.Roar;
 									this.spawnedDistance += 4;
 									this.platformPositions[furthestIndex] += 4;
 									this.globalHeightDistanceOffset += 20;
