@@ -146,4 +146,11 @@ public class ProjectileTrail : UnityEngine.MonoBehaviour
 
     }
 
+    void OnDestroy()
+    {
+        UnityEngine.MeshFilter filter = GetComponent<UnityEngine.MeshFilter>();
+        if (filter != null && filter.sharedMesh != null)
+            UnityEngine.Object.Destroy(filter.sharedMesh);
+    }
+
 }
