@@ -19,7 +19,7 @@ public class QuitDialogPsd
 		// call, so init must run before the first draw.
 		QuitDialogPsd.box = Resources.Load<Texture>("QuitDialogPsd/box");
 		QuitDialogPsd.no = Resources.Load<Texture>("QuitDialogPsd/no");
-		QuitDialogPsd.yes = Resources.Load<Texture>("QuitDialogPsd/no");
+		QuitDialogPsd.yes = Resources.Load<Texture>("QuitDialogPsd/yes");
 	}
 
 	// Token: 0x04000357 RID: 855
