@@ -15,6 +15,7 @@ public class Rotator : Platform {
     private Quaternion originalRotation;
     private bool active = false;
 	private int triggersFired = 0;
+    private float activeTime = 0f;
 
     private TransformInterpolation viewInterpolation = new TransformInterpolation();
     public GameObject view;
@@ -45,6 +46,9 @@ public class Rotator : Platform {
 
         active = startActiveValue;
         triggersFired = 0;
+        // A replay restarts with its wait time as a negative offset; a platform active from the
+        // start has turned for that time already.
+        activeTime = startActiveValue ? -Game.restartTimestampOffset : 0f;
 
         TransformInterpolation.initTo(viewInterpolation, transform);
     }
@@ -53,9 +57,10 @@ public class Rotator : Platform {
         if(active) {
             previousLocalToWorldMatrix = transform.localToWorldMatrix;
 
-            // Angle is derived from time since restart, not accumulated, so every attempt replays
-            // identically. Example: 2 s at speed 30, direction 1 gives +60 degrees.
-            float timeElapsedFromRestart = Time.time - Game.restartTimestamp;
+            // Angle is derived from fixed-step time spent active since restart, so every attempt replays
+            // identically. Example: 2 s active at speed 30, direction 1 gives +60 degrees.
+            activeTime += Time.fixedDeltaTime;
+            float timeElapsedFromRestart = activeTime;
 
             Vector3 rotation = originalRotation.eulerAngles;
             if(axis == "x") rotation.x += timeElapsedFromRestart * speed * direction;
