@@ -356,15 +356,15 @@ public class RuntimeLevelImport : MonoBehaviour
 			ChainAnimation chainAnimation = instanced.AddComponent<ChainAnimation>();
 			if (RuntimeLevelImport.hasProperty(tag, 0))
 			{
-				chainAnimation.randomOffset = float.Parse(tag.properties[0]) * 3.1415927f * 2f;
+				chainAnimation.randomOffset = float.Parse(tag.properties[0], System.Globalization.CultureInfo.InvariantCulture) * 3.1415927f * 2f;
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 1))
 			{
-				chainAnimation.speed = float.Parse(tag.properties[1]) * 0.5f + 0.5f;
+				chainAnimation.speed = float.Parse(tag.properties[1], System.Globalization.CultureInfo.InvariantCulture) * 0.5f + 0.5f;
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 2))
 			{
-				chainAnimation.angleChange = float.Parse(tag.properties[2]);
+				chainAnimation.angleChange = float.Parse(tag.properties[2], System.Globalization.CultureInfo.InvariantCulture);
 			}
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "spin")) != null)
@@ -530,7 +530,7 @@ public class RuntimeLevelImport : MonoBehaviour
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 2))
 			{
-				sound3D.maxDistance = float.Parse(tag.properties[2]);
+				sound3D.maxDistance = float.Parse(tag.properties[2], System.Globalization.CultureInfo.InvariantCulture);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 3))
 			{
@@ -835,15 +835,15 @@ public class RuntimeLevelImport : MonoBehaviour
 			AxeAnimation component3 = generatedObject.GetComponent<AxeAnimation>();
 			if (RuntimeLevelImport.hasProperty(tag, 0))
 			{
-				component3.speed = float.Parse(tag.properties[0]);
+				component3.speed = float.Parse(tag.properties[0], System.Globalization.CultureInfo.InvariantCulture);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 1))
 			{
-				component3.angleRange = float.Parse(tag.properties[1]);
+				component3.angleRange = float.Parse(tag.properties[1], System.Globalization.CultureInfo.InvariantCulture);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 2))
 			{
-				component3.offset = float.Parse(tag.properties[2]);
+				component3.offset = float.Parse(tag.properties[2], System.Globalization.CultureInfo.InvariantCulture);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 3))
 			{
@@ -860,7 +860,7 @@ public class RuntimeLevelImport : MonoBehaviour
 			Saw component4 = gameObject6.GetComponent<Saw>();
 			if (RuntimeLevelImport.hasProperty(tag, 0))
 			{
-				component4.rotationSpeed = float.Parse(tag.properties[0]);
+				component4.rotationSpeed = float.Parse(tag.properties[0], System.Globalization.CultureInfo.InvariantCulture);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 1) && bool.Parse(tag.properties[1]))
 			{
@@ -872,15 +872,15 @@ public class RuntimeLevelImport : MonoBehaviour
 			SpikesAnimated component5 = generatedObject.GetComponent<SpikesAnimated>();
 			if (RuntimeLevelImport.hasProperty(tag, 0))
 			{
-				component5.startDelay = float.Parse(tag.properties[0]) * 0.001f;
+				component5.startDelay = float.Parse(tag.properties[0], System.Globalization.CultureInfo.InvariantCulture) * 0.001f;
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 1))
 			{
-				component5.upTime = float.Parse(tag.properties[1]) * 0.001f;
+				component5.upTime = float.Parse(tag.properties[1], System.Globalization.CultureInfo.InvariantCulture) * 0.001f;
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 2))
 			{
-				component5.downTime = float.Parse(tag.properties[2]) * 0.001f;
+				component5.downTime = float.Parse(tag.properties[2], System.Globalization.CultureInfo.InvariantCulture) * 0.001f;
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 3))
 			{
@@ -951,7 +951,7 @@ public class RuntimeLevelImport : MonoBehaviour
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 2))
 			{
-				sound3D.maxDistance = float.Parse(tag.properties[2]);
+				sound3D.maxDistance = float.Parse(tag.properties[2], System.Globalization.CultureInfo.InvariantCulture);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 3))
 			{
@@ -1083,7 +1083,7 @@ public class RuntimeLevelImport : MonoBehaviour
 			RingTrigger component8 = generatedObject.GetComponent<RingTrigger>();
 			if (RuntimeLevelImport.hasProperty(tag, 0))
 			{
-				component8.soundDistance = float.Parse(tag.properties[0]);
+				component8.soundDistance = float.Parse(tag.properties[0], System.Globalization.CultureInfo.InvariantCulture);
 			}
 		}
 	}
