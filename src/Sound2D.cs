@@ -67,9 +67,9 @@ public class Sound2D : MonoBehaviour
 
 	public void setActive(bool activateState, bool force = false)
 	{
-		// Compares against an existing sound handle, so a request that is pending but not yet
-		// playing counts as inactive.
-		if (activateState == (sound != null))
+		// Compares against an existing sound handle or a pending request, so a request that is
+		// pending but not yet playing counts as active.
+		if (activateState == (sound != null || activated >= 0f))
 		{
 			return;
 		}
