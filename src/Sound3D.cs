@@ -94,7 +94,7 @@ public class Sound3D : MonoBehaviour
 	{
 		// Uses the isPlaying state of the source. During the delay the sound counts as inactive,
 		// so a second activation just resets the start time.
-		if (activateState == source.isPlaying)
+		if (activateState == source.isPlaying && (activateState || activated < 0f))
 		{
 			return;
 		}
