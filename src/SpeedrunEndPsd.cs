@@ -86,7 +86,7 @@ public class SpeedrunEndPsd
         portalBackground = Resources.Load<Texture>("SpeedrunEndPsd/portalBackground");
         titleOverlay = Resources.Load<Texture>("SpeedrunEndPsd/titleOverlay");
         button2of2 = Resources.Load<Texture>("SpeedrunEndPsd/button2of2");
-        button1of2 = Resources.Load<Texture>("SpeedrunEndPsd/button2of2");
+        button1of2 = Resources.Load<Texture>("SpeedrunEndPsd/button1of2");
         timerBackground = Resources.Load<Texture>("SpeedrunEndPsd/timerBackground");
         #endregion
     }
