@@ -128,7 +128,7 @@ public class SpeedrunSelectorPsd {
 		darkBackground = Resources.Load<Texture>("SpeedrunSelectorPsd/darkBackground");
 		box = Resources.Load<Texture>("SpeedrunSelectorPsd/box");
 		buttonPlay = Resources.Load<Texture>("SpeedrunSelectorPsd/buttonPlay");
-		buttonBack = Resources.Load<Texture>("SpeedrunSelectorPsd/buttonPlay");
+		buttonBack = Resources.Load<Texture>("SpeedrunSelectorPsd/buttonBack");
 		demoScores = Resources.Load<Texture>("SpeedrunSelectorPsd/demoScores");
 		controller_keyBackXbox = Resources.Load<Texture>("SpeedrunSelectorPsd/controller_keyBackXbox");
 		controller_keyBackPS = Resources.Load<Texture>("SpeedrunSelectorPsd/controller_keyBackPS");
