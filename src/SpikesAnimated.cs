@@ -83,6 +83,17 @@ public class SpikesAnimated : MonoBehaviour
 		// level clock.
 		float elapsedTime = Time.time - stateChangeTime - Game.restartTimestampOffset;
         Vector3 pos = spikes.transform.localPosition;
+		if (elapsedTime < 0f)
+		{
+			// Still within the start delay: hold the spikes at the start of the rise.
+			pos.z = upCurve.Evaluate(0f) * outPosition;
+			spikes.transform.localPosition = pos;
+			if (killArea.enabled)
+			{
+				killArea.enabled = false;
+			}
+			return;
+		}
 		// Each phase length is the time of the last key on its curve, so the curves' time axes
 		// define the rise and retract durations.
 		float animationTimeUp = upCurve[upCurve.length - 1].time;
@@ -153,6 +164,7 @@ public class SpikesAnimated : MonoBehaviour
 			// moving them.
 			pos.z = upCurve.Evaluate(0f) * outPosition;
 			spikes.transform.localPosition = pos;
+			killArea.enabled = false;
 		}
     }
 
