@@ -12,7 +12,7 @@ public static class StringExt
 	public static float ForceParse(this string str)
 	{
 		float value;
-		if (float.TryParse(str, out value))
+		if (float.TryParse(str, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
 		{
 			return value;
 		}
@@ -49,7 +49,7 @@ public static class StringExt
 		str = new string(arry.ToArray());
 		// If the kept prefix still fails to parse, for example ".", this logs an error and returns
 		// the 0 that TryParse left in value.
-		if (!float.TryParse(str, out value))
+		if (!float.TryParse(str, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
 		{
 			Debug.LogError("Could not parse " + str);
 		}
