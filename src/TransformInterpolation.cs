@@ -92,8 +92,8 @@ public class TransformInterpolation
 
             copyFilter.sharedMesh = originalFilter.sharedMesh;
             copyRenderer.sharedMaterials = originalRenderer.sharedMaterials;
-            // When the original is being hidden, the copy is always shown in its place.
-            copyRenderer.enabled = originalRenderer.enabled || disableOriginalRenderer;
+            // The copy keeps the original's visibility, also when the original is being hidden.
+            copyRenderer.enabled = originalRenderer.enabled;
 
             if (disableOriginalRenderer)
             {
