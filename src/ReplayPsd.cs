@@ -1,9 +1,7 @@
 using UnityEngine;
 
-// Token: 0x020006D4 RID: 1748
 public class ReplayPsd
 {
-	// Token: 0x06000F8A RID: 3978 RVA: 0x00385400 File Offset: 0x00383600
 	public static void init()
 	{
 		// Loading runs once; every call after the first returns here.
@@ -22,133 +20,90 @@ public class ReplayPsd
 		ReplayPsd.back = Resources.Load<Texture>("ReplayPsd/back");
 	}
 
-	// Token: 0x04001020 RID: 4128
 	private static bool inited = false;
 
-	// Token: 0x04001021 RID: 4129
 	public static float loadingBackground_x = 0f;
 
-	// Token: 0x04001022 RID: 4130
 	public static float loadingBackground_y = 0f;
 
-	// Token: 0x04001023 RID: 4131
 	public static float loadingBackground_width = 1920f;
 
-	// Token: 0x04001024 RID: 4132
 	public static float loadingBackground_height = 1080f;
 
-	// Token: 0x04001025 RID: 4133
 	public static string loadingBackground_value = "";
 
-	// Token: 0x04001026 RID: 4134
 	public static Rect loadingBackground_rect = new Rect(ReplayPsd.loadingBackground_x, ReplayPsd.loadingBackground_y, ReplayPsd.loadingBackground_width, ReplayPsd.loadingBackground_height);
 
-	// Token: 0x04001027 RID: 4135
 	public static Texture loadingBackground;
 
-	// Token: 0x04001028 RID: 4136
 	public static float background_x = 0f;
 
-	// Token: 0x04001029 RID: 4137
 	public static float background_y = 948f;
 
-	// Token: 0x0400102A RID: 4138
 	public static float background_width = 1920f;
 
-	// Token: 0x0400102B RID: 4139
 	public static float background_height = 132f;
 
-	// Token: 0x0400102C RID: 4140
 	public static string background_value = "";
 
-	// Token: 0x0400102D RID: 4141
 	public static Rect background_rect = new Rect(ReplayPsd.background_x, ReplayPsd.background_y, ReplayPsd.background_width, ReplayPsd.background_height);
 
-	// Token: 0x0400102E RID: 4142
 	public static Texture background;
 
-	// Token: 0x0400102F RID: 4143
 	public static float playerName_x = 551f;
 
-	// Token: 0x04001030 RID: 4144
 	public static float playerName_y = 55f;
 
-	// Token: 0x04001031 RID: 4145
 	public static float playerName_width = 818f;
 
-	// Token: 0x04001032 RID: 4146
 	public static float playerName_height = 130f;
 
-	// Token: 0x04001033 RID: 4147
 	public static string playerName_value = "";
 
-	// Token: 0x04001034 RID: 4148
 	public static Rect playerName_rect = new Rect(ReplayPsd.playerName_x, ReplayPsd.playerName_y, ReplayPsd.playerName_width, ReplayPsd.playerName_height);
 
-	// Token: 0x04001035 RID: 4149
 	public static Texture playerName;
 
-	// Token: 0x04001036 RID: 4150
 	public static float message_x = 788f;
 
-	// Token: 0x04001037 RID: 4151
 	public static float message_y = 492f;
 
-	// Token: 0x04001038 RID: 4152
 	public static float message_width = 334f;
 
-	// Token: 0x04001039 RID: 4153
 	public static float message_height = 69f;
 
-	// Token: 0x0400103A RID: 4154
 	public static string message_value = "";
 
-	// Token: 0x0400103B RID: 4155
 	public static Rect message_rect = new Rect(ReplayPsd.message_x, ReplayPsd.message_y, ReplayPsd.message_width, ReplayPsd.message_height);
 
-	// Token: 0x0400103C RID: 4156
 	public static Texture message;
 
-	// Token: 0x0400103D RID: 4157
 	public static float playbackSpeed_area_x = 1272f;
 
-	// Token: 0x0400103E RID: 4158
 	public static float playbackSpeed_area_y = 971f;
 
-	// Token: 0x0400103F RID: 4159
 	public static float playbackSpeed_area_width = 605f;
 
-	// Token: 0x04001040 RID: 4160
 	public static float playbackSpeed_area_height = 86f;
 
-	// Token: 0x04001041 RID: 4161
 	public static string playbackSpeed_area_value = "";
 
-	// Token: 0x04001042 RID: 4162
 	public static Rect playbackSpeed_area_rect = new Rect(ReplayPsd.playbackSpeed_area_x, ReplayPsd.playbackSpeed_area_y, ReplayPsd.playbackSpeed_area_width, ReplayPsd.playbackSpeed_area_height);
 
-	// Token: 0x04001043 RID: 4163
 	public static float back_x = 19f;
 
-	// Token: 0x04001044 RID: 4164
 	public static float back_y = 930f;
 
-	// Token: 0x04001045 RID: 4165
 	public static float back_width = 284f;
 
-	// Token: 0x04001046 RID: 4166
 	public static float back_height = 141f;
 
-	// Token: 0x04001047 RID: 4167
 	public static string back_value = "";
 
-	// Token: 0x04001048 RID: 4168
 	public static Rect back_rect = new Rect(ReplayPsd.back_x, ReplayPsd.back_y, ReplayPsd.back_width, ReplayPsd.back_height);
 
-	// Token: 0x04001049 RID: 4169
 	public static Texture back;
 
-	// Token: 0x06000F8B RID: 3979 RVA: 0x003854E0 File Offset: 0x003836E0
 	public static void draw_loadingBackground(float offsetX = 0f, float offsetY = 0f, float alpha = 1f, float r = 1f, float g = 1f, float b = 1f)
 	{
 		Color color = GUI.color;
@@ -161,7 +116,6 @@ public class ReplayPsd
 		GUI.color = color;
 	}
 
-	// Token: 0x06000F8C RID: 3980 RVA: 0x00385534 File Offset: 0x00383734
 	public static void draw_background(float offsetX = 0f, float offsetY = 0f, float alpha = 1f, float r = 1f, float g = 1f, float b = 1f)
 	{
 		Color color = GUI.color;
@@ -171,7 +125,6 @@ public class ReplayPsd
 		GUI.color = color;
 	}
 
-	// Token: 0x06000F8D RID: 3981 RVA: 0x00385588 File Offset: 0x00383788
 	public static void draw_playerName(float offsetX = 0f, float offsetY = 0f, float alpha = 1f, float r = 1f, float g = 1f, float b = 1f)
 	{
 		Color color = GUI.color;
@@ -182,7 +135,6 @@ public class ReplayPsd
 		GUI.color = color;
 	}
 
-	// Token: 0x06000F8E RID: 3982 RVA: 0x003855DC File Offset: 0x003837DC
 	public static void draw_message(float offsetX = 0f, float offsetY = 0f, float alpha = 1f, float r = 1f, float g = 1f, float b = 1f)
 	{
 		Color color = GUI.color;
@@ -193,7 +145,6 @@ public class ReplayPsd
 		GUI.color = color;
 	}
 
-	// Token: 0x06000F8F RID: 3983 RVA: 0x00385630 File Offset: 0x00383830
 	public static void draw_playbackSpeed_area(float offsetX = 0f, float offsetY = 0f, float alpha = 1f, float r = 1f, float g = 1f, float b = 1f)
 	{
 		Color color = GUI.color;
@@ -204,7 +155,6 @@ public class ReplayPsd
 		GUI.color = color;
 	}
 
-	// Token: 0x06000F90 RID: 3984 RVA: 0x00385688 File Offset: 0x00383888
 	public static void draw_back(float offsetX = 0f, float offsetY = 0f, float alpha = 1f, float r = 1f, float g = 1f, float b = 1f)
 	{
 		Color color = GUI.color;
@@ -215,7 +165,6 @@ public class ReplayPsd
 		GUI.color = color;
 	}
 
-	// Token: 0x06000F91 RID: 3985 RVA: 0x003856DC File Offset: 0x003838DC
 	public static void draw_document()
 	{
 		// Order is painter's order. The full-screen image goes first because anything drawn before
