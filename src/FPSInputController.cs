@@ -1216,7 +1216,7 @@ public class FPSInputController : MonoBehaviour
         rotationY += mouseY * sensitivityY * GameSettings.settings.mouseLookModifierY * canRotateY;
         rotationY = Mathf.Clamp(rotationY, minimumY, maximumY);
 
-        if (player.GetButton(25))
+        if (player.GetButton(RewiredActions.Slow_Time))
         {
             rotationY = Mathf.MoveTowards(rotationY, 0f, Time.deltaTime * 500f);
         }

@@ -253,7 +253,7 @@ public static class Options {
 
     public static void update() {
         // Back uses a different Rewired action id in the editor than in builds.
-        bool backPressed = Application.isEditor ? player.GetButtonDown(14) : player.GetButtonDown(13);
+        bool backPressed = Application.isEditor ? player.GetButtonDown(RewiredActions.Menu) : player.GetButtonDown(RewiredActions.MenuBuild);
         // While a rebind is waiting, all input goes to key polling. This stops the back action
         // from closing the menu in the middle of a rebind.
         if (rebindIndex != -1) {

@@ -31,7 +31,7 @@ public static class SpeedrunSelector
     {
         Player player = ReInput.players.GetPlayer(0);
         // The editor and the build use different Rewired actions to close the selector.
-        if (Application.isEditor ? player.GetButtonDown(14) : player.GetButtonDown(13))
+        if (Application.isEditor ? player.GetButtonDown(RewiredActions.Menu) : player.GetButtonDown(RewiredActions.MenuBuild))
         {
             speedrunModeClicks = 0;
             active = false;

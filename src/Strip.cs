@@ -117,7 +117,7 @@ public class Strip : MonoBehaviour {
             // clamp caps at 1.
             var targetAlpha = Mathf.Abs(Mathf.Sin(Time.time)) * 0.1f + 0.3f;
             // Alpha hint is very faint for most time, and brightens while the player holds the button
-            if (Rewired.ReInput.players.GetPlayer(0).GetButton(11)) {
+            if (Rewired.ReInput.players.GetPlayer(0).GetButton(RewiredActions.ShowScores)) {
                 targetAlpha = Mathf.Clamp01(targetAlpha * 3);
             }
             Color shadowColor = new Color(0, 0, 0, targetAlpha);

@@ -268,7 +268,7 @@ public static class Workshop {
 		Player input = ReInput.players.GetPlayer(0);
 
 		// The close action uses Rewired action id 14 in the editor and 13 in a build.
-		bool closeMenu = Application.isEditor ? input.GetButtonDown(14) : input.GetButtonDown(13);
+		bool closeMenu = Application.isEditor ? input.GetButtonDown(RewiredActions.Menu) : input.GetButtonDown(RewiredActions.MenuBuild);
 
 		if (closeMenu)
 			close();
