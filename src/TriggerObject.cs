@@ -65,17 +65,17 @@ public class TriggerObject : MonoBehaviour
 			pumpkin.SetActive(value: false);
 			GetComponent<MeshRenderer>().enabled = true;
 		}
-		MovingPlatform componentInParent = GetComponentInParent<MovingPlatform>();
-		if (componentInParent != null)
+		MovingPlatform movingPlatform = GetComponentInParent<MovingPlatform>();
+		if (movingPlatform != null)
 		{
 			// Lets a trigger riding on a moving platform or rotator follow that object's view
 			// hierarchy.
-			TransformInterpolation.syncDuplicatedHierarchy(componentInParent.view.transform, componentInParent.gameObject.transform);
+			TransformInterpolation.syncDuplicatedHierarchy(movingPlatform.view.transform, movingPlatform.gameObject.transform);
 		}
-		Rotator componentInParent2 = GetComponentInParent<Rotator>();
-		if (componentInParent2 != null)
+		Rotator rotator = GetComponentInParent<Rotator>();
+		if (rotator != null)
 		{
-			TransformInterpolation.syncDuplicatedHierarchy(componentInParent2.view.transform, componentInParent2.gameObject.transform);
+			TransformInterpolation.syncDuplicatedHierarchy(rotator.view.transform, rotator.gameObject.transform);
 		}
 	}
 
@@ -89,19 +89,19 @@ public class TriggerObject : MonoBehaviour
 		fireEffect.SetActive(triggeredState == TriggerState.TRIGGERED);
 		gas.SetActive(triggeredState == TriggerState.ACTIVE);
 		// With no target, or while not triggered, the arrow turns to face up.
-		Quaternion quaternion = Quaternion.LookRotation(Vector3.up);
+		Quaternion targetRotation = Quaternion.LookRotation(Vector3.up);
 		if (triggeredState == TriggerState.TRIGGERED && activateTargets.Length != 0)
 		{
 			// Only the first target steers the arrow; a missing name is looked up again every
 			// frame.
-			GameObject gameObject = lookupTargetByName(activateTargets[0], base.gameObject);
-			if ((bool)gameObject)
+			GameObject target = lookupTargetByName(activateTargets[0], base.gameObject);
+			if (target)
 			{
-				quaternion = Quaternion.LookRotation(gameObject.transform.position - arrow.transform.position);
+				targetRotation = Quaternion.LookRotation(target.transform.position - arrow.transform.position);
 			}
 		}
 		// Turns the arrow at up to 1000 degrees per second, e.g. 16.7 degrees in a 1/60 s frame.
-		arrow.transform.rotation = Quaternion.RotateTowards(arrow.transform.rotation, quaternion, Time.deltaTime * 1000f);
+		arrow.transform.rotation = Quaternion.RotateTowards(arrow.transform.rotation, targetRotation, Time.deltaTime * 1000f);
 	}
 
 	private void RestartLevelCallback()
@@ -126,16 +126,16 @@ public class TriggerObject : MonoBehaviour
 	/// </summary>
 	private static GameObject lookupTargetByName(string activateTarget, GameObject debugTriggerReference)
 	{
-		GameObject gameObject = GameObject.Find(activateTarget);
-		if (gameObject == null)
+		GameObject target = GameObject.Find(activateTarget);
+		if (target == null)
 		{
-			gameObject = GameObject.Find("zXgenX" + activateTarget);
+			target = GameObject.Find("zXgenX" + activateTarget);
 		}
-		if (gameObject == null)
+		if (target == null)
 		{
 			Debug.LogError("Can't find target for trigger: '" + debugTriggerReference.name + "' with target name: '" + activateTarget + "'");
 		}
-		return gameObject;
+		return target;
 	}
 
 	/// <summary>
@@ -146,108 +146,107 @@ public class TriggerObject : MonoBehaviour
 	{
 		foreach (string activateTarget in activateTargets)
 		{
-			GameObject gameObject = lookupTargetByName(activateTarget, debugTriggerReference);
-			if (gameObject == null)
+			GameObject target = lookupTargetByName(activateTarget, debugTriggerReference);
+			if (target == null)
 			{
 				continue;
 			}
-			MovingPlatform component = gameObject.GetComponent<MovingPlatform>();
-			if ((bool)component)
+			MovingPlatform movingPlatform = target.GetComponent<MovingPlatform>();
+			if (movingPlatform)
 			{
 				// Toggle mode ignores activateState only for handlers that have a toggle method;
 				// the others always receive activateState.
 				if (activateIsToggle)
 				{
-					component.toggle();
+					movingPlatform.toggle();
 				}
 				else
 				{
-					component.setActive(activateState, false);
+					movingPlatform.setActive(activateState, false);
 				}
 			}
-			AxeAnimation component2 = gameObject.GetComponent<AxeAnimation>();
-			if ((bool)component2)
+			AxeAnimation axeAnimation = target.GetComponent<AxeAnimation>();
+			if (axeAnimation)
 			{
-				component2.setActive(activateState);
+				axeAnimation.setActive(activateState);
 			}
-			DartGun component3 = gameObject.GetComponent<DartGun>();
-			if ((bool)component3)
+			DartGun dartGun = target.GetComponent<DartGun>();
+			if (dartGun)
 			{
 				if (activateIsToggle)
 				{
-					component3.toggle();
+					dartGun.toggle();
 				}
 				else
 				{
-					component3.setActive(activateState);
+					dartGun.setActive(activateState);
 				}
 			}
-			Lock component4 = gameObject.GetComponent<Lock>();
-			if ((bool)component4)
+			Lock lockComponent = target.GetComponent<Lock>();
+			if (lockComponent)
 			{
 				if (activateIsToggle)
 				{
-					component4.toggle();
+					lockComponent.toggle();
 				}
 				else
 				{
-					component4.setActive(activateState);
+					lockComponent.setActive(activateState);
 				}
 			}
-			Saw component5 = gameObject.GetComponent<Saw>();
-			if ((bool)component5)
+			Saw saw = target.GetComponent<Saw>();
+			if (saw)
 			{
-				component5.setActive(activateState);
+				saw.setActive(activateState);
 			}
-			SpikesAnimated component6 = gameObject.GetComponent<SpikesAnimated>();
-			if ((bool)component6)
+			SpikesAnimated spikesAnimated = target.GetComponent<SpikesAnimated>();
+			if (spikesAnimated)
 			{
-				component6.setActive(activateState, false);
+				spikesAnimated.setActive(activateState, false);
 			}
-			RingTrigger component7 = gameObject.GetComponent<RingTrigger>();
-			if ((bool)component7)
+			RingTrigger ringTrigger = target.GetComponent<RingTrigger>();
+			if (ringTrigger)
 			{
 				if (activateIsToggle)
 				{
-					component7.toggle();
+					ringTrigger.toggle();
 				}
 				else
 				{
-					component7.setActive(activateState);
+					ringTrigger.setActive(activateState);
 				}
 			}
-			TriggerObject componentInChildren = gameObject.GetComponentInChildren<TriggerObject>();
+			TriggerObject triggerObject = target.GetComponentInChildren<TriggerObject>();
 			// A nested trigger is only moved from INACTIVE to ACTIVE, which makes it lightable; it
 			// is never lit or turned off from here.
-			if ((bool)componentInChildren && componentInChildren.triggeredState == TriggerState.INACTIVE)
+			if (triggerObject && triggerObject.triggeredState == TriggerState.INACTIVE)
 			{
-				componentInChildren.triggeredState = TriggerState.ACTIVE;
+				triggerObject.triggeredState = TriggerState.ACTIVE;
 			}
-			Sound2D component8 = gameObject.GetComponent<Sound2D>();
-			if ((bool)component8)
+			Sound2D sound2D = target.GetComponent<Sound2D>();
+			if (sound2D)
 			{
-				component8.setActive(activateState, false);
+				sound2D.setActive(activateState, false);
 			}
-			Sound3D[] components = gameObject.GetComponents<Sound3D>();
-			foreach (Sound3D sound3D in components)
+			foreach (Sound3D sound3D in target.GetComponents<Sound3D>())
 			{
 				sound3D.setActive(activateState, false);
 			}
-			Rotator component9 = gameObject.GetComponent<Rotator>();
-			if ((bool)component9)
+			Rotator rotator = target.GetComponent<Rotator>();
+			if (rotator)
 			{
-				component9.activate(activateState);
+				rotator.activate(activateState);
 			}
-			Mine component10 = gameObject.GetComponent<Mine>();
-			if ((bool)component10)
+			Mine mine = target.GetComponent<Mine>();
+			if (mine)
 			{
 				// A mine is activated no matter what activateState is.
-				component10.activate();
+				mine.activate();
 			}
-			GhostPlatform component11 = gameObject.GetComponent<GhostPlatform>();
-			if ((bool)component11)
+			GhostPlatform ghostPlatform = target.GetComponent<GhostPlatform>();
+			if (ghostPlatform)
 			{
-				component11.setActive(activateState, activateState);
+				ghostPlatform.setActive(activateState, activateState);
 			}
 		}
 	}
@@ -279,7 +278,7 @@ public class TriggerObject : MonoBehaviour
 			dispatchTriggerSignal(activateTargets, activateState, activateIsToggle, base.gameObject);
 			AudioManager.play3DSoundAtPosition(AudioManager.sounds3D.ignite, base.transform.position, 1000f, 1000f);
 			AudioManager.play3DSound(bonefireAudioSource, AudioManager.sounds3D.bonefire);
-			if ((bool)GetComponentInParent<MetalSign>())
+			if (GetComponentInParent<MetalSign>())
 			{
 				MetalSign.playHandAnimation();
 			}
