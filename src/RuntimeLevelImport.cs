@@ -11,8 +11,7 @@ public class RuntimeLevelImport : MonoBehaviour
 		GameSettings.init();
 		if (AudioManager.instance == null)
 		{
-			GameObject original = Resources.Load<GameObject>("Audio/AudioManager");
-			UnityEngine.Object.Instantiate(original);
+			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Audio/AudioManager"));
 		}
 	}
 
@@ -50,15 +49,15 @@ public class RuntimeLevelImport : MonoBehaviour
 		RuntimeLevelImport.generated = null;
 		RuntimeLevelImport.waypointCollection = null;
 		BinaryReader binaryStream = new BinaryReader(new MemoryStream(File.ReadAllBytes(Path.Combine(levelName, "Level.sag"))));
-		List<GameObject> list = new List<GameObject>();
-		RuntimeLevelImport.ModLevel result = RuntimeLevelImport.loadRuntimeLevelFromStream(binaryStream, list, levelName, "");
+		List<GameObject> toActivate = new List<GameObject>();
+		RuntimeLevelImport.ModLevel result = RuntimeLevelImport.loadRuntimeLevelFromStream(binaryStream, toActivate, levelName, "");
 		binaryStream.Close();
 		if (result == null)
 		{
 			return null;
 		}
-		RuntimeLevelImport.OnPostprocessModel(result.level, levelName, list);
-		foreach (GameObject gameObject in list)
+		RuntimeLevelImport.OnPostprocessModel(result.level, levelName, toActivate);
+		foreach (GameObject gameObject in toActivate)
 		{
 			if (gameObject != null)
 			{
@@ -80,104 +79,101 @@ public class RuntimeLevelImport : MonoBehaviour
 
 	private static string readFixedSizeString(BinaryReader binaryReader, int count)
 	{
-		char[] value = binaryReader.ReadChars(count);
-		return new string(value).TrimEnd(new char[1]);
+		return new string(binaryReader.ReadChars(count)).TrimEnd(new char[1]);
 	}
 
 	private static GameObject loadObjectFromStream(BinaryReader binaryStream, GameObject parent, GameObject root, List<GameObject> toActivate, string textureDirectory)
 	{
 		GameObject gameObject = new GameObject();
 		gameObject.name = RuntimeLevelImport.readFixedSizeString(binaryStream, 64);
-		Vector3 zero = Vector3.zero;
-		Quaternion identity = Quaternion.identity;
-		Vector3 one = Vector3.one;
+		Vector3 position = Vector3.zero;
+		Quaternion rotation = Quaternion.identity;
+		Vector3 scale = Vector3.one;
 		if (parent == root)
 		{
-			zero.x = binaryStream.ReadSingle();
-			zero.z = binaryStream.ReadSingle();
-			zero.y = binaryStream.ReadSingle();
-			zero = Quaternion.Euler(180f, 0f, 0f) * Quaternion.Euler(0f, 0f, 180f) * zero;
-			identity.x = binaryStream.ReadSingle();
-			identity.z = binaryStream.ReadSingle();
-			identity.y = -binaryStream.ReadSingle();
-			identity.w = binaryStream.ReadSingle();
-			identity *= Quaternion.Euler(-90f, 0f, 0f);
-			one.x = binaryStream.ReadSingle();
-			one.y = binaryStream.ReadSingle();
-			one.z = binaryStream.ReadSingle();
+			position.x = binaryStream.ReadSingle();
+			position.z = binaryStream.ReadSingle();
+			position.y = binaryStream.ReadSingle();
+			position = Quaternion.Euler(180f, 0f, 0f) * Quaternion.Euler(0f, 0f, 180f) * position;
+			rotation.x = binaryStream.ReadSingle();
+			rotation.z = binaryStream.ReadSingle();
+			rotation.y = -binaryStream.ReadSingle();
+			rotation.w = binaryStream.ReadSingle();
+			rotation *= Quaternion.Euler(-90f, 0f, 0f);
+			scale.x = binaryStream.ReadSingle();
+			scale.y = binaryStream.ReadSingle();
+			scale.z = binaryStream.ReadSingle();
 		}
 		else
 		{
-			zero.x = binaryStream.ReadSingle();
-			zero.z = binaryStream.ReadSingle();
-			zero.y = binaryStream.ReadSingle();
-			zero = Quaternion.Euler(180f, 0f, 0f) * Quaternion.Euler(0f, 0f, 180f) * zero;
-			identity.x = binaryStream.ReadSingle();
-			identity.z = binaryStream.ReadSingle();
-			identity.y = -binaryStream.ReadSingle();
-			identity.w = binaryStream.ReadSingle();
-			one.x = binaryStream.ReadSingle();
-			one.y = binaryStream.ReadSingle();
-			one.z = binaryStream.ReadSingle();
+			position.x = binaryStream.ReadSingle();
+			position.z = binaryStream.ReadSingle();
+			position.y = binaryStream.ReadSingle();
+			position = Quaternion.Euler(180f, 0f, 0f) * Quaternion.Euler(0f, 0f, 180f) * position;
+			rotation.x = binaryStream.ReadSingle();
+			rotation.z = binaryStream.ReadSingle();
+			rotation.y = -binaryStream.ReadSingle();
+			rotation.w = binaryStream.ReadSingle();
+			scale.x = binaryStream.ReadSingle();
+			scale.y = binaryStream.ReadSingle();
+			scale.z = binaryStream.ReadSingle();
 		}
 		gameObject.transform.SetParent(parent.transform, true);
-		gameObject.transform.localPosition = zero;
-		gameObject.transform.localScale = one;
-		gameObject.transform.localRotation = identity;
-		int num = binaryStream.ReadInt32();
-		int num2 = binaryStream.ReadInt32();
-		int num3 = binaryStream.ReadInt32();
-		Material[] array = new Material[num];
+		gameObject.transform.localPosition = position;
+		gameObject.transform.localScale = scale;
+		gameObject.transform.localRotation = rotation;
+		int materialCount = binaryStream.ReadInt32();
+		int vertexCount = binaryStream.ReadInt32();
+		int uvChannelCount = binaryStream.ReadInt32();
+		Material[] materials = new Material[materialCount];
 		Mesh mesh = new Mesh();
-		mesh.subMeshCount = num;
-		Vector3[] array2 = new Vector3[num2];
-		Vector2[][] array3 = new Vector2[4][];
-		for (int i = 0; i < num2; i++)
+		mesh.subMeshCount = materialCount;
+		Vector3[] vertices = new Vector3[vertexCount];
+		Vector2[][] uvs = new Vector2[4][];
+		for (int i = 0; i < vertexCount; i++)
 		{
-			array2[i] = new Vector3(binaryStream.ReadSingle(), binaryStream.ReadSingle(), binaryStream.ReadSingle());
+			vertices[i] = new Vector3(binaryStream.ReadSingle(), binaryStream.ReadSingle(), binaryStream.ReadSingle());
 		}
-		for (int j = 0; j < num3; j++)
+		for (int j = 0; j < uvChannelCount; j++)
 		{
-			array3[j] = new Vector2[num2];
-			for (int k = 0; k < num2; k++)
+			uvs[j] = new Vector2[vertexCount];
+			for (int k = 0; k < vertexCount; k++)
 			{
-				array3[j][k] = new Vector2(binaryStream.ReadSingle(), binaryStream.ReadSingle());
+				uvs[j][k] = new Vector2(binaryStream.ReadSingle(), binaryStream.ReadSingle());
 			}
 		}
-		mesh.vertices = array2;
-		mesh.uv = array3[0];
-		mesh.uv2 = array3[1];
-		mesh.uv3 = array3[2];
-		mesh.uv4 = array3[3];
-		for (int l = 0; l < num; l++)
+		mesh.vertices = vertices;
+		mesh.uv = uvs[0];
+		mesh.uv2 = uvs[1];
+		mesh.uv3 = uvs[2];
+		mesh.uv4 = uvs[3];
+		for (int l = 0; l < materialCount; l++)
 		{
-			string path = RuntimeLevelImport.readFixedSizeString(binaryStream, 64);
-			Material material = Resources.Load<Material>("Levels/Materials/" + path);
-			array[l] = ((material != null) ? material : new Material(Shader.Find("Diffuse")));
-			string path2 = Path.Combine(textureDirectory, path.Replace("//", ""));
-			if (path.Contains("//") && RuntimeLevelImport.isInsideDirectory(textureDirectory, path2) && File.Exists(path2))
+			string materialName = RuntimeLevelImport.readFixedSizeString(binaryStream, 64);
+			Material material = Resources.Load<Material>("Levels/Materials/" + materialName);
+			materials[l] = ((material != null) ? material : new Material(Shader.Find("Diffuse")));
+			string texturePath = Path.Combine(textureDirectory, materialName.Replace("//", ""));
+			if (materialName.Contains("//") && RuntimeLevelImport.isInsideDirectory(textureDirectory, texturePath) && File.Exists(texturePath))
 			{
-				byte[] data = File.ReadAllBytes(path2);
+				byte[] data = File.ReadAllBytes(texturePath);
 				Texture2D texture2D = new Texture2D(2, 2);
 				ImageConversion.LoadImage(texture2D, data);
-				array[l].SetTexture("_MainTex", texture2D);
+				materials[l].SetTexture("_MainTex", texture2D);
 			}
-			int num4 = binaryStream.ReadInt32();
-			int[] array4 = new int[num4 * 3];
-			for (int m = 0; m < num4 * 3; m++)
+			int triangleCount = binaryStream.ReadInt32();
+			int[] triangles = new int[triangleCount * 3];
+			for (int m = 0; m < triangleCount * 3; m++)
 			{
-				array4[m] = binaryStream.ReadInt32();
+				triangles[m] = binaryStream.ReadInt32();
 			}
-			mesh.SetTriangles(array4, l);
+			mesh.SetTriangles(triangles, l);
 		}
 		mesh.RecalculateNormals();
 		mesh.UploadMeshData(false);
-		MeshFilter meshFilter = gameObject.AddComponent<MeshFilter>();
-		meshFilter.mesh = mesh;
-		MeshRenderer meshRenderer = gameObject.AddComponent<MeshRenderer>();
-		meshRenderer.materials = array;
-		int num5 = binaryStream.ReadInt32();
-		for (int n = 0; n < num5; n++)
+		gameObject.AddComponent<MeshFilter>().mesh = mesh;
+		gameObject.AddComponent<MeshRenderer>().materials = materials;
+		int childCount = binaryStream.ReadInt32();
+		for (int n = 0; n < childCount; n++)
 		{
 			RuntimeLevelImport.loadObjectFromStream(binaryStream, gameObject, root, toActivate, textureDirectory);
 		}
@@ -196,9 +192,9 @@ public class RuntimeLevelImport : MonoBehaviour
 			Debug.LogError(".sag file is not correct! for file: " + debugPath);
 			return null;
 		}
-		GameObject gameObject = new GameObject();
-		gameObject.name = RuntimeLevelImport.readFixedSizeString(binaryStream, 64);
-		modLevel.level = gameObject;
+		GameObject root = new GameObject();
+		root.name = RuntimeLevelImport.readFixedSizeString(binaryStream, 64);
+		modLevel.level = root;
 		modLevel.name = RuntimeLevelImport.readFixedSizeString(binaryStream, 64);
 		modLevel.description = RuntimeLevelImport.readFixedSizeString(binaryStream, 128);
 		modLevel.environment = binaryStream.ReadInt32();
@@ -206,10 +202,10 @@ public class RuntimeLevelImport : MonoBehaviour
 		modLevel.skullTime = binaryStream.ReadInt32();
 		modLevel.modifier = binaryStream.ReadInt32();
 		modLevel.mutator = binaryStream.ReadInt32();
-		int num = binaryStream.ReadInt32();
-		for (int i = 0; i < num; i++)
+		int objectCount = binaryStream.ReadInt32();
+		for (int i = 0; i < objectCount; i++)
 		{
-			RuntimeLevelImport.loadObjectFromStream(binaryStream, gameObject, gameObject, toActivate, textureDirectory);
+			RuntimeLevelImport.loadObjectFromStream(binaryStream, root, root, toActivate, textureDirectory);
 		}
 		return modLevel;
 	}
@@ -247,102 +243,101 @@ public class RuntimeLevelImport : MonoBehaviour
 		return null;
 	}
 
-	private static void OnPostprocessModel(GameObject gameObject, string levelName, List<GameObject> toActivate)
+	private static void OnPostprocessModel(GameObject root, string levelName, List<GameObject> toActivate)
 	{
 		Level level = Level.loadLevelFromFile(Path.Combine(levelName, "Level.sap"), 1f);
 		RuntimeLevelImport.toRemove = new List<GameObject>();
 		RuntimeLevelImport.waypointCollection = new Dictionary<string, List<MovingPlatform.Waypoint>>();
-		List<GameObject> list = new List<GameObject>();
-		RuntimeLevelImport.walkObjects(gameObject, gameObject, list);
-		RuntimeLevelImport.generated = new List<GameObject>(list);
+		List<GameObject> importedObjects = new List<GameObject>();
+		RuntimeLevelImport.walkObjects(root, root, importedObjects);
+		RuntimeLevelImport.generated = new List<GameObject>(importedObjects);
 		foreach (LevelObject levelObject in level.objects)
 		{
-			GameObject original = Resources.Load<GameObject>("Props/" + levelObject.instance);
-			if (original == null)
+			GameObject prefab = Resources.Load<GameObject>("Props/" + levelObject.instance);
+			if (prefab == null)
 			{
 				Debug.LogError("Prefab not found:" + levelObject.instance);
 				continue;
 			}
-			original.SetActive(false);
-			GameObject gameObject2 = UnityEngine.Object.Instantiate<GameObject>(original);
-			toActivate.Add(gameObject2);
-			gameObject2.transform.parent = gameObject.transform;
-			gameObject2.transform.localPosition = levelObject.position;
-			gameObject2.transform.localRotation = levelObject.rotation * gameObject2.transform.localRotation;
+			prefab.SetActive(false);
+			GameObject prop = UnityEngine.Object.Instantiate<GameObject>(prefab);
+			toActivate.Add(prop);
+			prop.transform.parent = root.transform;
+			prop.transform.localPosition = levelObject.position;
+			prop.transform.localRotation = levelObject.rotation * prop.transform.localRotation;
 			if (levelObject.instance == "ArchMiddle" || levelObject.instance == "ArchColumn" || levelObject.instance == "RoofArch" || levelObject.instance == "WallColumn" || levelObject.instance == "SupportArch" || levelObject.instance == "WallPillar1" || levelObject.instance == "WallPillar2" || levelObject.instance == "WallPillar3" || levelObject.instance == "Sign")
 			{
-				gameObject2.transform.localScale = Vector3.Scale(gameObject2.transform.localScale, levelObject.scale);
+				prop.transform.localScale = Vector3.Scale(prop.transform.localScale, levelObject.scale);
 			}
-			gameObject2.name = levelObject.originalName;
-			RuntimeLevelImport.generated.Add(gameObject2);
-			list.Add(gameObject2);
+			prop.name = levelObject.originalName;
+			RuntimeLevelImport.generated.Add(prop);
+			importedObjects.Add(prop);
 		}
-		foreach (GameObject gameObject3 in list)
+		foreach (GameObject importedObject in importedObjects)
 		{
-			Instance instance = RuntimeLevelImport.instanceByOriginalName(level, gameObject3.name);
+			Instance instance = RuntimeLevelImport.instanceByOriginalName(level, importedObject.name);
 			if (instance != null)
 			{
-				RuntimeLevelImport.processObject(instance, gameObject3, gameObject, level);
+				RuntimeLevelImport.processObject(instance, importedObject, root, level);
 			}
 		}
-		int num = 0;
-		foreach (GameObject gameObject4 in list)
+		int index = 0;
+		foreach (GameObject importedObject in importedObjects)
 		{
-			Instance instance2 = RuntimeLevelImport.instanceByOriginalName(level, gameObject4.name);
-			if (instance2 != null)
+			Instance instance = RuntimeLevelImport.instanceByOriginalName(level, importedObject.name);
+			if (instance != null)
 			{
-				RuntimeLevelImport.processObjectLinkPass(instance2, gameObject4, RuntimeLevelImport.generated[num], gameObject, level);
+				RuntimeLevelImport.processObjectLinkPass(instance, importedObject, RuntimeLevelImport.generated[index], root, level);
 			}
-			num++;
+			index++;
 		}
-		int num2 = 0;
-		foreach (GameObject gameObject5 in list)
+		int objectId = 0;
+		foreach (GameObject importedObject in importedObjects)
 		{
-			Instance instance3 = RuntimeLevelImport.instanceByOriginalName(level, gameObject5.name);
-			if (instance3 != null)
+			Instance instance = RuntimeLevelImport.instanceByOriginalName(level, importedObject.name);
+			if (instance != null)
 			{
-				gameObject5.name = instance3.identifier;
+				importedObject.name = instance.identifier;
 			}
-			LevelObjectId levelObjectId = gameObject5.AddComponent<LevelObjectId>();
-			levelObjectId.id = num2;
-			num2++;
+			importedObject.AddComponent<LevelObjectId>().id = objectId;
+			objectId++;
 		}
-		foreach (GameObject obj in RuntimeLevelImport.toRemove)
+		foreach (GameObject objectToRemove in RuntimeLevelImport.toRemove)
 		{
-			UnityEngine.Object.DestroyImmediate(obj);
+			UnityEngine.Object.DestroyImmediate(objectToRemove);
 		}
-		gameObject.transform.localScale = new Vector3(2f, 2f, 2f);
+		root.transform.localScale = new Vector3(2f, 2f, 2f);
 	}
 
 	private static void processObject(Instance instance, GameObject instanced, GameObject root, Level level)
 	{
-		bool flag = true;
+		bool isStatic = true;
 		foreach (string tagName in RuntimeLevelImport.nonStaticTags)
 		{
 			if (RuntimeLevelImport.tagByName(instance, tagName) != null)
 			{
-				flag = false;
+				isStatic = false;
 			}
 			for (Transform transform = instanced.transform.parent; transform; transform = transform.parent)
 			{
-				Instance instance2 = RuntimeLevelImport.instanceByOriginalName(level, transform.name);
-				if (instance2 != null && RuntimeLevelImport.tagByName(instance2, tagName) != null)
+				Instance ancestorInstance = RuntimeLevelImport.instanceByOriginalName(level, transform.name);
+				if (ancestorInstance != null && RuntimeLevelImport.tagByName(ancestorInstance, tagName) != null)
 				{
-					flag = false;
+					isStatic = false;
 				}
 			}
 		}
 		if (RuntimeLevelImport.tagByName(instance, "shd") != null)
 		{
 			instanced.AddComponent<ShadowWorld>().worldType = 0;
-			flag = false;
+			isStatic = false;
 		}
 		if (RuntimeLevelImport.tagByName(instance, "shw") != null)
 		{
 			instanced.AddComponent<ShadowWorld>().worldType = 1;
-			flag = false;
+			isStatic = false;
 		}
-		if (flag)
+		if (isStatic)
 		{
 			instanced.AddComponent<DecalTarget>();
 		}
@@ -370,7 +365,7 @@ public class RuntimeLevelImport : MonoBehaviour
 		if ((tag = RuntimeLevelImport.tagByName(instance, "spin")) != null)
 		{
 			SpinAnimation spinAnimation = instanced.AddComponent<SpinAnimation>();
-			spinAnimation.speed = (RuntimeLevelImport.hasProperty(tag, 0) ? ((float)int.Parse(tag.properties[0]) * 0.1f) : 10f);
+			spinAnimation.speed = (RuntimeLevelImport.hasProperty(tag, 0) ? (int.Parse(tag.properties[0]) * 0.1f) : 10f);
 			if (RuntimeLevelImport.hasProperty(tag, 1) && tag.properties[1] == "reverse")
 			{
 				spinAnimation.speed = -spinAnimation.speed;
@@ -396,9 +391,9 @@ public class RuntimeLevelImport : MonoBehaviour
 		if ((tag = RuntimeLevelImport.tagByName(instance, "levelInfoSpecial")) != null)
 		{
 			UnityEngine.Object.DestroyImmediate(instanced.GetComponent<MeshRenderer>());
-			MeshCollider meshCollider2 = instanced.AddComponent<MeshCollider>();
-			meshCollider2.convex = true;
-			meshCollider2.isTrigger = true;
+			MeshCollider meshCollider = instanced.AddComponent<MeshCollider>();
+			meshCollider.convex = true;
+			meshCollider.isTrigger = true;
 			instanced.AddComponent<LevelInfo>().levelIndex = -int.Parse(tag.properties[0]);
 			instanced.layer = LayerMask.NameToLayer("LevelInfo");
 		}
@@ -422,9 +417,9 @@ public class RuntimeLevelImport : MonoBehaviour
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "bounce")) != null)
 		{
-			Tag tag2 = RuntimeLevelImport.tagByName(instance, "instance");
+			Tag instanceTag = RuntimeLevelImport.tagByName(instance, "instance");
 			CollisionRule collisionRule;
-			if (tag2 != null && tag2.properties[0] == "BounceSpeaker")
+			if (instanceTag != null && instanceTag.properties[0] == "BounceSpeaker")
 			{
 				collisionRule = instanced.GetComponent<CollisionRule>();
 			}
@@ -433,8 +428,8 @@ public class RuntimeLevelImport : MonoBehaviour
 				collisionRule = instanced.AddComponent<CollisionRule>();
 			}
 			collisionRule.isBounce = true;
-			collisionRule.bounceFactor = (RuntimeLevelImport.hasProperty(tag, 0) ? ((float)int.Parse(tag.properties[0]) * 0.001f) : 1f);
-			collisionRule.bounceFactorProjectile = (RuntimeLevelImport.hasProperty(tag, 1) ? ((float)int.Parse(tag.properties[1]) * 0.001f) : 1f);
+			collisionRule.bounceFactor = (RuntimeLevelImport.hasProperty(tag, 0) ? (int.Parse(tag.properties[0]) * 0.001f) : 1f);
+			collisionRule.bounceFactorProjectile = (RuntimeLevelImport.hasProperty(tag, 1) ? (int.Parse(tag.properties[1]) * 0.001f) : 1f);
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "rotator")) != null)
 		{
@@ -445,7 +440,7 @@ public class RuntimeLevelImport : MonoBehaviour
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 1))
 			{
-				rotator.speed = (float)int.Parse(tag.properties[1]);
+				rotator.speed = int.Parse(tag.properties[1]);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 2))
 			{
@@ -485,44 +480,44 @@ public class RuntimeLevelImport : MonoBehaviour
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "waypoint")) != null)
 		{
-			float num = (float)(RuntimeLevelImport.hasProperty(tag, 0) ? int.Parse(tag.properties[0]) : 1000) * 0.001f;
-			float wait = (float)(RuntimeLevelImport.hasProperty(tag, 1) ? int.Parse(tag.properties[1]) : 0) * 0.001f;
+			float duration = (RuntimeLevelImport.hasProperty(tag, 0) ? int.Parse(tag.properties[0]) : 1000) * 0.001f;
+			float wait = (RuntimeLevelImport.hasProperty(tag, 1) ? int.Parse(tag.properties[1]) : 0) * 0.001f;
 			Match match = Regex.Match(instance.identifier, "\\d+$");
 			int index = 0;
-			string text = instance.identifier;
+			string pathName = instance.identifier;
 			if (match.Success)
 			{
-				string value = match.Value;
-				index = int.Parse(value);
-				text = instance.identifier.Substring(0, instance.identifier.Length - value.Length);
+				string digits = match.Value;
+				index = int.Parse(digits);
+				pathName = instance.identifier.Substring(0, instance.identifier.Length - digits.Length);
 			}
-			MovingPlatform.Waypoint item = default(MovingPlatform.Waypoint);
-			item.duration = num;
-			item.position = instanced.transform.localPosition;
-			item.rotation = instanced.transform.rotation;
-			item.wait = wait;
-			item.index = index;
-			if (!RuntimeLevelImport.waypointCollection.ContainsKey(text))
+			MovingPlatform.Waypoint waypoint = default(MovingPlatform.Waypoint);
+			waypoint.duration = duration;
+			waypoint.position = instanced.transform.localPosition;
+			waypoint.rotation = instanced.transform.rotation;
+			waypoint.wait = wait;
+			waypoint.index = index;
+			if (!RuntimeLevelImport.waypointCollection.ContainsKey(pathName))
 			{
-				RuntimeLevelImport.waypointCollection[text] = new List<MovingPlatform.Waypoint>();
+				RuntimeLevelImport.waypointCollection[pathName] = new List<MovingPlatform.Waypoint>();
 			}
-			RuntimeLevelImport.waypointCollection[text].Add(item);
+			RuntimeLevelImport.waypointCollection[pathName].Add(waypoint);
 			RuntimeLevelImport.toRemove.Add(instanced);
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "audioSource")) != null)
 		{
-			GameObject gameObject = new GameObject();
-			gameObject.transform.parent = instanced.transform.parent;
-			gameObject.transform.localPosition = instanced.transform.localPosition;
+			GameObject soundObject = new GameObject();
+			soundObject.transform.parent = instanced.transform.parent;
+			soundObject.transform.localPosition = instanced.transform.localPosition;
 			if (RuntimeLevelImport.tagByName(instance, "dontOrient") == null)
 			{
-				gameObject.transform.localRotation = instanced.transform.localRotation * gameObject.transform.localRotation * Quaternion.Euler(90f, 0f, 0f);
+				soundObject.transform.localRotation = instanced.transform.localRotation * soundObject.transform.localRotation * Quaternion.Euler(90f, 0f, 0f);
 			}
 			else
 			{
-				gameObject.transform.localRotation = Quaternion.Euler(90f, 90f, 0f);
+				soundObject.transform.localRotation = Quaternion.Euler(90f, 90f, 0f);
 			}
-			Sound3D sound3D = gameObject.AddComponent<Sound3D>();
+			Sound3D sound3D = soundObject.AddComponent<Sound3D>();
 			sound3D.clipName = tag.properties[0];
 			if (RuntimeLevelImport.hasProperty(tag, 1))
 			{
@@ -542,14 +537,14 @@ public class RuntimeLevelImport : MonoBehaviour
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 5))
 			{
-				sound3D.delay = (float)int.Parse(tag.properties[5]) * 0.001f;
+				sound3D.delay = int.Parse(tag.properties[5]) * 0.001f;
 			}
 			Debug.Log(root.name + ", audioSource - " + sound3D.clipName);
-			int index2 = RuntimeLevelImport.generated.IndexOf(instanced);
+			int generatedIndex = RuntimeLevelImport.generated.IndexOf(instanced);
 			RuntimeLevelImport.toRemove.Add(instanced);
-			instanced = gameObject;
+			instanced = soundObject;
 			instanced.name = instance.identifier;
-			RuntimeLevelImport.generated[index2] = instanced;
+			RuntimeLevelImport.generated[generatedIndex] = instanced;
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "activate")) != null)
 		{
@@ -621,9 +616,9 @@ public class RuntimeLevelImport : MonoBehaviour
 		}
 		if (RuntimeLevelImport.tagByName(instance, "stoppablePlatform") != null || RuntimeLevelImport.tagByName(instance, "stoppablePfm") != null || RuntimeLevelImport.tagByName(instance, "stopPfm") != null)
 		{
-			MeshCollider meshCollider3 = instanced.AddComponent<MeshCollider>();
-			meshCollider3.convex = true;
-			meshCollider3.isTrigger = true;
+			MeshCollider meshCollider = instanced.AddComponent<MeshCollider>();
+			meshCollider.convex = true;
+			meshCollider.isTrigger = true;
 			instanced.AddComponent<Rigidbody>().isKinematic = true;
 		}
 		if (RuntimeLevelImport.tagByName(instance, "cracked") != null)
@@ -639,9 +634,9 @@ public class RuntimeLevelImport : MonoBehaviour
 		if ((tag = RuntimeLevelImport.tagByName(instance, "sensor")) != null)
 		{
 			UnityEngine.Object.DestroyImmediate(instanced.GetComponent<MeshRenderer>());
-			MeshCollider meshCollider4 = instanced.AddComponent<MeshCollider>();
-			meshCollider4.convex = true;
-			meshCollider4.isTrigger = true;
+			MeshCollider meshCollider = instanced.AddComponent<MeshCollider>();
+			meshCollider.convex = true;
+			meshCollider.isTrigger = true;
 			Sensor sensor = instanced.AddComponent<Sensor>();
 			if (tag.properties[0] == "player")
 			{
@@ -687,19 +682,19 @@ public class RuntimeLevelImport : MonoBehaviour
 		if ((tag = RuntimeLevelImport.tagByName(instance, "message")) != null)
 		{
 			UnityEngine.Object.DestroyImmediate(instanced.GetComponent<MeshRenderer>());
-			MeshCollider meshCollider5 = instanced.AddComponent<MeshCollider>();
-			meshCollider5.convex = true;
-			meshCollider5.isTrigger = true;
+			MeshCollider meshCollider = instanced.AddComponent<MeshCollider>();
+			meshCollider.convex = true;
+			meshCollider.isTrigger = true;
 			instanced.AddComponent<SensorMessage>().messageId = int.Parse(tag.properties[0]);
 		}
-		Tag tag3 = RuntimeLevelImport.tagByName(instance, "parent");
-		if (tag3 != null && RuntimeLevelImport.hasProperty(tag3, 0))
+		Tag parentTag = RuntimeLevelImport.tagByName(instance, "parent");
+		if (parentTag != null && RuntimeLevelImport.hasProperty(parentTag, 0))
 		{
-			foreach (GameObject gameObject2 in RuntimeLevelImport.generated)
+			foreach (GameObject parentObject in RuntimeLevelImport.generated)
 			{
-				if (tag3.properties[0] == gameObject2.name)
+				if (parentTag.properties[0] == parentObject.name)
 				{
-					instanced.transform.parent = gameObject2.transform;
+					instanced.transform.parent = parentObject.transform;
 					break;
 				}
 			}
@@ -722,11 +717,11 @@ public class RuntimeLevelImport : MonoBehaviour
 		importSettings.fileScale = 1f;
 		Tag tag;
 		EntityGeometry entityGeometry = null;
-		foreach (EntityGeometry entityGeometry2 in level.geometry)
+		foreach (EntityGeometry geometry in level.geometry)
 		{
-			if (instance.originalName == entityGeometry2.originalName)
+			if (instance.originalName == geometry.originalName)
 			{
-				entityGeometry = entityGeometry2;
+				entityGeometry = geometry;
 				break;
 			}
 		}
@@ -737,12 +732,12 @@ public class RuntimeLevelImport : MonoBehaviour
 		tag = RuntimeLevelImport.tagByName(instance, "giveDisplayTo");
 		if (tag != null)
 		{
-			foreach (GameObject gameObject2 in RuntimeLevelImport.generated)
+			foreach (GameObject target in RuntimeLevelImport.generated)
 			{
-				if (tag.properties[0] == gameObject2.name)
+				if (tag.properties[0] == target.name)
 				{
-					gameObject2.AddComponent<MeshFilter>().sharedMesh = gameObject.GetComponent<MeshFilter>().sharedMesh;
-					gameObject2.AddComponent<MeshRenderer>().sharedMaterials = gameObject.GetComponent<MeshRenderer>().sharedMaterials;
+					target.AddComponent<MeshFilter>().sharedMesh = gameObject.GetComponent<MeshFilter>().sharedMesh;
+					target.AddComponent<MeshRenderer>().sharedMaterials = gameObject.GetComponent<MeshRenderer>().sharedMaterials;
 					break;
 				}
 			}
@@ -750,14 +745,14 @@ public class RuntimeLevelImport : MonoBehaviour
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "giveCollisionTo")) != null)
 		{
-			foreach (GameObject gameObject3 in RuntimeLevelImport.generated)
+			foreach (GameObject target in RuntimeLevelImport.generated)
 			{
-				if (tag.properties[0] == gameObject3.name)
+				if (tag.properties[0] == target.name)
 				{
-					MeshCollider component = gameObject.GetComponent<MeshCollider>();
-					MeshCollider meshCollider = gameObject3.AddComponent<MeshCollider>();
-					meshCollider.sharedMesh = component.sharedMesh;
-					meshCollider.convex = component.convex;
+					MeshCollider sourceCollider = gameObject.GetComponent<MeshCollider>();
+					MeshCollider meshCollider = target.AddComponent<MeshCollider>();
+					meshCollider.sharedMesh = sourceCollider.sharedMesh;
+					meshCollider.convex = sourceCollider.convex;
 					break;
 				}
 			}
@@ -772,7 +767,7 @@ public class RuntimeLevelImport : MonoBehaviour
 			{
 				material = new Material(Shader.Find("Diffuse"));
 			}
-			GameObject gameObject4 = new GameObject
+			GameObject decal = new GameObject
 			{
 				transform = 
 				{
@@ -782,27 +777,27 @@ public class RuntimeLevelImport : MonoBehaviour
 					parent = gameObject.transform.parent
 				}
 			};
-			gameObject4.AddComponent<MeshFilter>();
-			gameObject4.AddComponent<MeshRenderer>().material = material;
-			gameObject4.AddComponent<GeometryDecal>();
-			gameObject4.name = instance.identifier;
+			decal.AddComponent<MeshFilter>();
+			decal.AddComponent<MeshRenderer>().material = material;
+			decal.AddComponent<GeometryDecal>();
+			decal.name = instance.identifier;
 			RuntimeLevelImport.toRemove.Add(gameObject);
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "path")) != null)
 		{
-			string text = tag.properties[0];
-			if (!RuntimeLevelImport.waypointCollection.ContainsKey(text))
+			string pathName = tag.properties[0];
+			if (!RuntimeLevelImport.waypointCollection.ContainsKey(pathName))
 			{
-				text = "zXgenX" + text;
-				if (!RuntimeLevelImport.waypointCollection.ContainsKey(text))
+				pathName = "zXgenX" + pathName;
+				if (!RuntimeLevelImport.waypointCollection.ContainsKey(pathName))
 				{
-					Debug.LogError("There are no waypoints by the name: " + text);
+					Debug.LogError("There are no waypoints by the name: " + pathName);
 					return;
 				}
 			}
-			MovingPlatform.Waypoint[] collection = RuntimeLevelImport.waypointCollection[text].ToArray();
+			MovingPlatform.Waypoint[] waypoints = RuntimeLevelImport.waypointCollection[pathName].ToArray();
 			MovingPlatform movingPlatform = generatedObject.AddComponent<MovingPlatform>();
-			movingPlatform.waypoints = MovingPlatform.sortInPlace(collection);
+			movingPlatform.waypoints = MovingPlatform.sortInPlace(waypoints);
 			if (RuntimeLevelImport.hasProperty(tag, 1))
 			{
 				movingPlatform.loop = (tag.properties[1] == "loop");
@@ -810,7 +805,7 @@ public class RuntimeLevelImport : MonoBehaviour
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 2))
 			{
-				movingPlatform.delay = (float)int.Parse(tag.properties[2]) * 0.001f;
+				movingPlatform.delay = int.Parse(tag.properties[2]) * 0.001f;
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 3))
 			{
@@ -820,105 +815,103 @@ public class RuntimeLevelImport : MonoBehaviour
 			{
 				movingPlatform.triggersRequired = int.Parse(tag.properties[4]);
 			}
-			Tag tag2 = RuntimeLevelImport.tagByName(instance, "instance");
-			if (tag2 != null && tag2.properties[0] == "Saw")
+			Tag instanceTag = RuntimeLevelImport.tagByName(instance, "instance");
+			if (instanceTag != null && instanceTag.properties[0] == "Saw")
 			{
-				GameObject gameObject5 = generatedObject.transform.GetChild(0).gameObject;
-				Saw component2 = gameObject5.GetComponent<Saw>();
-				component2.delay = movingPlatform.delay;
-				component2.startActiveValue = (movingPlatform.startActiveValue != 0);
-				component2.triggersRequired = movingPlatform.triggersRequired;
+				Saw saw = generatedObject.transform.GetChild(0).gameObject.GetComponent<Saw>();
+				saw.delay = movingPlatform.delay;
+				saw.startActiveValue = (movingPlatform.startActiveValue != 0);
+				saw.triggersRequired = movingPlatform.triggersRequired;
 			}
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "axe")) != null)
 		{
-			AxeAnimation component3 = generatedObject.GetComponent<AxeAnimation>();
+			AxeAnimation axeAnimation = generatedObject.GetComponent<AxeAnimation>();
 			if (RuntimeLevelImport.hasProperty(tag, 0))
 			{
-				component3.speed = float.Parse(tag.properties[0], System.Globalization.CultureInfo.InvariantCulture);
+				axeAnimation.speed = float.Parse(tag.properties[0], System.Globalization.CultureInfo.InvariantCulture);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 1))
 			{
-				component3.angleRange = float.Parse(tag.properties[1], System.Globalization.CultureInfo.InvariantCulture);
+				axeAnimation.angleRange = float.Parse(tag.properties[1], System.Globalization.CultureInfo.InvariantCulture);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 2))
 			{
-				component3.offset = float.Parse(tag.properties[2], System.Globalization.CultureInfo.InvariantCulture);
+				axeAnimation.offset = float.Parse(tag.properties[2], System.Globalization.CultureInfo.InvariantCulture);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 3))
 			{
-				component3.startActiveValue = bool.Parse(tag.properties[3]);
+				axeAnimation.startActiveValue = bool.Parse(tag.properties[3]);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 4))
 			{
-				component3.triggersRequired = int.Parse(tag.properties[4]);
+				axeAnimation.triggersRequired = int.Parse(tag.properties[4]);
 			}
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "saw")) != null)
 		{
-			GameObject gameObject6 = generatedObject.transform.GetChild(0).gameObject;
-			Saw component4 = gameObject6.GetComponent<Saw>();
+			Saw saw = generatedObject.transform.GetChild(0).gameObject.GetComponent<Saw>();
 			if (RuntimeLevelImport.hasProperty(tag, 0))
 			{
-				component4.rotationSpeed = float.Parse(tag.properties[0], System.Globalization.CultureInfo.InvariantCulture);
+				saw.rotationSpeed = float.Parse(tag.properties[0], System.Globalization.CultureInfo.InvariantCulture);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 1) && bool.Parse(tag.properties[1]))
 			{
-				component4.initialDirection *= -1f;
+				saw.initialDirection *= -1f;
 			}
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "spikes")) != null)
 		{
-			SpikesAnimated component5 = generatedObject.GetComponent<SpikesAnimated>();
+			SpikesAnimated spikesAnimated = generatedObject.GetComponent<SpikesAnimated>();
 			if (RuntimeLevelImport.hasProperty(tag, 0))
 			{
-				component5.startDelay = float.Parse(tag.properties[0], System.Globalization.CultureInfo.InvariantCulture) * 0.001f;
+				spikesAnimated.startDelay = float.Parse(tag.properties[0], System.Globalization.CultureInfo.InvariantCulture) * 0.001f;
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 1))
 			{
-				component5.upTime = float.Parse(tag.properties[1], System.Globalization.CultureInfo.InvariantCulture) * 0.001f;
+				spikesAnimated.upTime = float.Parse(tag.properties[1], System.Globalization.CultureInfo.InvariantCulture) * 0.001f;
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 2))
 			{
-				component5.downTime = float.Parse(tag.properties[2], System.Globalization.CultureInfo.InvariantCulture) * 0.001f;
+				spikesAnimated.downTime = float.Parse(tag.properties[2], System.Globalization.CultureInfo.InvariantCulture) * 0.001f;
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 3))
 			{
-				component5.activeOnStartup = bool.Parse(tag.properties[3]);
+				spikesAnimated.activeOnStartup = bool.Parse(tag.properties[3]);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 4))
 			{
-				component5.muteSound = bool.Parse(tag.properties[4]);
+				spikesAnimated.muteSound = bool.Parse(tag.properties[4]);
 			}
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "dart")) != null)
 		{
-			DartGun component6 = generatedObject.GetComponent<DartGun>();
+			DartGun dartGun = generatedObject.GetComponent<DartGun>();
 			if (RuntimeLevelImport.hasProperty(tag, 0))
 			{
-				component6.delay = (float)int.Parse(tag.properties[0]) * 0.001f;
+				dartGun.delay = int.Parse(tag.properties[0]) * 0.001f;
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 1))
 			{
-				component6.startActiveValue = (tag.properties[1] != "inactive");
+				dartGun.startActiveValue = (tag.properties[1] != "inactive");
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 2))
 			{
-				component6.triggersRequired = int.Parse(tag.properties[2]);
+				dartGun.triggersRequired = int.Parse(tag.properties[2]);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 3))
 			{
-				component6.timeBetweenShoots = (float)int.Parse(tag.properties[3]) * 0.001f;
+				dartGun.timeBetweenShoots = int.Parse(tag.properties[3]) * 0.001f;
 			}
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "portal")) != null)
 		{
 			string destinationPortalName = generatedObject.GetComponent<PortalRenderer>().destinationPortalName;
-			foreach (GameObject gameObject7 in RuntimeLevelImport.generated)
+			foreach (GameObject destinationPortal in RuntimeLevelImport.generated)
 			{
-				if (destinationPortalName == gameObject7.name)
+				if (destinationPortalName == destinationPortal.name)
 				{
-					generatedObject.GetComponent<PortalRenderer>().destinationPortal = gameObject7;
+					generatedObject.GetComponent<PortalRenderer>().destinationPortal = destinationPortal;
 					break;
 				}
 			}
@@ -938,7 +931,7 @@ public class RuntimeLevelImport : MonoBehaviour
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 3))
 			{
-				sound2D.delay = (float)int.Parse(tag.properties[3]) * 0.001f;
+				sound2D.delay = int.Parse(tag.properties[3]) * 0.001f;
 			}
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "sfx3D")) != null)
@@ -963,87 +956,87 @@ public class RuntimeLevelImport : MonoBehaviour
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 5))
 			{
-				sound3D.delay = (float)int.Parse(tag.properties[5]) * 0.001f;
+				sound3D.delay = int.Parse(tag.properties[5]) * 0.001f;
 			}
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "sfxBridge")) != null)
 		{
-			Sound3D sound3D2 = generatedObject.AddComponent<Sound3D>();
-			sound3D2.clipName = "bridgeFall";
-			sound3D2.loop = false;
-			sound3D2.maxDistance = clipMaxDistance;
-			sound3D2.stopWhenMovingObjectStops = false;
-			sound3D2.dimMusicTime = 0.5f;
+			Sound3D sound3D = generatedObject.AddComponent<Sound3D>();
+			sound3D.clipName = "bridgeFall";
+			sound3D.loop = false;
+			sound3D.maxDistance = clipMaxDistance;
+			sound3D.stopWhenMovingObjectStops = false;
+			sound3D.dimMusicTime = 0.5f;
 			if (RuntimeLevelImport.hasProperty(tag, 0))
 			{
-				sound3D2.startActive = bool.Parse(tag.properties[0]);
+				sound3D.startActive = bool.Parse(tag.properties[0]);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 1))
 			{
-				sound3D2.triggersRequired = int.Parse(tag.properties[1]);
+				sound3D.triggersRequired = int.Parse(tag.properties[1]);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 2))
 			{
-				sound3D2.delay = (float)int.Parse(tag.properties[2]) * 0.001f;
+				sound3D.delay = int.Parse(tag.properties[2]) * 0.001f;
 			}
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "sfxPfm")) != null)
 		{
-			Sound3D sound3D3 = generatedObject.AddComponent<Sound3D>();
-			sound3D3.clipName = "platformMove";
-			sound3D3.loop = true;
-			sound3D3.maxDistance = 15f;
+			Sound3D sound3D = generatedObject.AddComponent<Sound3D>();
+			sound3D.clipName = "platformMove";
+			sound3D.loop = true;
+			sound3D.maxDistance = 15f;
 			if (RuntimeLevelImport.hasProperty(tag, 0))
 			{
-				sound3D3.startActive = bool.Parse(tag.properties[0]);
+				sound3D.startActive = bool.Parse(tag.properties[0]);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 1))
 			{
-				sound3D3.triggersRequired = int.Parse(tag.properties[1]);
+				sound3D.triggersRequired = int.Parse(tag.properties[1]);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 2))
 			{
-				sound3D3.delay = (float)int.Parse(tag.properties[2]) * 0.001f;
+				sound3D.delay = int.Parse(tag.properties[2]) * 0.001f;
 			}
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "sfxPfmLoud")) != null)
 		{
-			Sound3D sound3D4 = generatedObject.AddComponent<Sound3D>();
-			sound3D4.clipName = "platformMove";
-			sound3D4.loop = true;
-			sound3D4.maxDistance = clipMaxDistance;
+			Sound3D sound3D = generatedObject.AddComponent<Sound3D>();
+			sound3D.clipName = "platformMove";
+			sound3D.loop = true;
+			sound3D.maxDistance = clipMaxDistance;
 			if (RuntimeLevelImport.hasProperty(tag, 0))
 			{
-				sound3D4.startActive = bool.Parse(tag.properties[0]);
+				sound3D.startActive = bool.Parse(tag.properties[0]);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 1))
 			{
-				sound3D4.triggersRequired = int.Parse(tag.properties[1]);
+				sound3D.triggersRequired = int.Parse(tag.properties[1]);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 2))
 			{
-				sound3D4.delay = (float)int.Parse(tag.properties[2]) * 0.001f;
+				sound3D.delay = int.Parse(tag.properties[2]) * 0.001f;
 			}
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "sfxPfmS")) != null)
 		{
-			Sound3D sound3D5 = generatedObject.AddComponent<Sound3D>();
-			sound3D5.clipName = "platformMoveStart";
-			sound3D5.loop = false;
-			sound3D5.minDistance = clipMaxDistance;
-			sound3D5.maxDistance = clipMaxDistance;
-			sound3D5.stopWhenMovingObjectStops = false;
+			Sound3D sound3D = generatedObject.AddComponent<Sound3D>();
+			sound3D.clipName = "platformMoveStart";
+			sound3D.loop = false;
+			sound3D.minDistance = clipMaxDistance;
+			sound3D.maxDistance = clipMaxDistance;
+			sound3D.stopWhenMovingObjectStops = false;
 			if (RuntimeLevelImport.hasProperty(tag, 0))
 			{
-				sound3D5.startActive = bool.Parse(tag.properties[0]);
+				sound3D.startActive = bool.Parse(tag.properties[0]);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 1))
 			{
-				sound3D5.triggersRequired = int.Parse(tag.properties[1]);
+				sound3D.triggersRequired = int.Parse(tag.properties[1]);
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 2))
 			{
-				sound3D5.delay = (float)int.Parse(tag.properties[2]) * 0.001f;
+				sound3D.delay = int.Parse(tag.properties[2]) * 0.001f;
 			}
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "sfxCage")) != null)
@@ -1060,30 +1053,30 @@ public class RuntimeLevelImport : MonoBehaviour
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "ghostP")) != null)
 		{
-			GhostPlatform component7 = generatedObject.GetComponent<GhostPlatform>();
+			GhostPlatform ghostPlatform = generatedObject.GetComponent<GhostPlatform>();
 			if (RuntimeLevelImport.hasProperty(tag, 0))
 			{
-				component7.activeOnStartup = bool.Parse(tag.properties[0]);
+				ghostPlatform.activeOnStartup = bool.Parse(tag.properties[0]);
 			}
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "mine")) != null)
 		{
-			Mine componentInChildren = generatedObject.GetComponentInChildren<Mine>();
+			Mine mine = generatedObject.GetComponentInChildren<Mine>();
 			if (RuntimeLevelImport.hasProperty(tag, 0))
 			{
-				generatedObject.GetComponentInChildren<MineShell>().gameObject.GetComponent<SphereCollider>().radius = (float)int.Parse(tag.properties[0]) * 0.001f;
+				generatedObject.GetComponentInChildren<MineShell>().gameObject.GetComponent<SphereCollider>().radius = int.Parse(tag.properties[0]) * 0.001f;
 			}
 			if (RuntimeLevelImport.hasProperty(tag, 1))
 			{
-				componentInChildren.killRadius = (float)int.Parse(tag.properties[1]) * 0.001f;
+				mine.killRadius = int.Parse(tag.properties[1]) * 0.001f;
 			}
 		}
 		if ((tag = RuntimeLevelImport.tagByName(instance, "rTrigg")) != null)
 		{
-			RingTrigger component8 = generatedObject.GetComponent<RingTrigger>();
+			RingTrigger ringTrigger = generatedObject.GetComponent<RingTrigger>();
 			if (RuntimeLevelImport.hasProperty(tag, 0))
 			{
-				component8.soundDistance = float.Parse(tag.properties[0], System.Globalization.CultureInfo.InvariantCulture);
+				ringTrigger.soundDistance = float.Parse(tag.properties[0], System.Globalization.CultureInfo.InvariantCulture);
 			}
 		}
 	}
@@ -1106,7 +1099,7 @@ public class RuntimeLevelImport : MonoBehaviour
 		}
 		if (RuntimeLevelImport.hasProperty(tag, 2))
 		{
-			sound3D.delay = (float)int.Parse(tag.properties[2]) * 0.001f;
+			sound3D.delay = int.Parse(tag.properties[2]) * 0.001f;
 		}
 	}
 
@@ -1118,9 +1111,9 @@ public class RuntimeLevelImport : MonoBehaviour
 	private static void walkObjects(GameObject gameObject, GameObject root, List<GameObject> objects)
 	{
 		objects.Add(gameObject);
-		foreach (object obj in gameObject.transform)
+		foreach (object child in gameObject.transform)
 		{
-			Transform transform = (Transform)obj;
+			Transform transform = (Transform)child;
 			RuntimeLevelImport.walkObjects(transform.gameObject, root, objects);
 		}
 	}
