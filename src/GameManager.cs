@@ -87,12 +87,12 @@ public class GameManager : MonoBehaviour
 		AudioManager.optionsDimAll = Hud.showMenu;
 		if (this.gameplayState == GameManager.GameplayState.FINISH_LEVEL || this.gameplayState == GameManager.GameplayState.REPLAY)
 		{
-			float num = Time.time - this.levelFinishTimestamp;
-			if (num > this.timeToMuteSoundsOnFinish)
+			float timeSinceFinish = Time.time - this.levelFinishTimestamp;
+			if (timeSinceFinish > this.timeToMuteSoundsOnFinish)
 			{
 				AudioManager.muteSounds = true;
 			}
-			if (num > this.timeToMuteVoicesOnFinish)
+			if (timeSinceFinish > this.timeToMuteVoicesOnFinish)
 			{
 				AudioManager.muteVoices = true;
 			}
@@ -192,7 +192,7 @@ public class GameManager : MonoBehaviour
 
 	private void gameplayStateChanged()
 	{
-		FPSInputController component = this.characterReference.GetComponent<FPSInputController>();
+		FPSInputController fpsInputController = this.characterReference.GetComponent<FPSInputController>();
 		// Leaving IN_GAME counts as one finished attempt. The session id moves on so the kill and
 		// finish guards, which compare against it, work again for the next attempt.
 		if (this.previousState == GameManager.GameplayState.IN_GAME)
@@ -201,15 +201,15 @@ public class GameManager : MonoBehaviour
 			this.gameSessionId++;
 			if (this.gameplayState == GameManager.GameplayState.START_LEVEL_AIM || this.gameplayState == GameManager.GameplayState.FINISH_LEVEL || this.gameplayState == GameManager.GameplayState.FAIL_LEVEL)
 			{
-				float num = this.calculateCurrentLevelTime();
+				float levelTime = this.calculateCurrentLevelTime();
 				// The cast to ulong drops the fractional seconds. playTime therefore counts whole
 				// seconds per attempt, which is the unit the 237600 threshold uses.
-				Accounts.current.playTime += (ulong)num;
+				Accounts.current.playTime += (ulong)levelTime;
 				if (Accounts.current.playTime > 237600UL)
 				{
 					SeumSteam.saveAchievement("Playtime66h");
 				}
-				if (num > 360f)
+				if (levelTime > 360f)
 				{
 					SeumSteam.saveAchievement("Play6min");
 				}
@@ -290,9 +290,9 @@ public class GameManager : MonoBehaviour
 			Vector3 position = this.characterReference.transform.position;
 			position.y += 1f;
 			BloodSplatter.create(position);
-			component.shakeScreen(4f, 1f);
+			fpsInputController.shakeScreen(4f, 1f);
 			OneLiners.died();
-			AudioManager.stopLooping2DSound(component.currentPlayingGravitySound);
+			AudioManager.stopLooping2DSound(fpsInputController.currentPlayingGravitySound);
 			AudioManager.stopLooping2DSound(AudioManager.sounds2D.megaJumpLoop);
 			if (Game.isEndless())
 			{
@@ -320,7 +320,7 @@ public class GameManager : MonoBehaviour
 		}
 		if (Hud.showMenu)
 		{
-			AudioManager.stopLooping2DSound(component.currentPlayingGravitySound);
+			AudioManager.stopLooping2DSound(fpsInputController.currentPlayingGravitySound);
 			AudioManager.stopLooping2DSound(AudioManager.sounds2D.megaJumpLoop);
 		}
 	}
@@ -328,21 +328,21 @@ public class GameManager : MonoBehaviour
 	public void updateEndlessScore()
 	{
 		// The endless score is the whole metres reached along z, cut toward zero by the cast.
-		int num = (int)this.characterReference.transform.position.z;
-		if (num >= 666)
+		int score = (int)this.characterReference.transform.position.z;
+		if (score >= 666)
 		{
 			SeumSteam.saveAchievement("Run666m");
 		}
-		LeaderboardsBackend.submitEndlessScore(Accounts.getPlayerName(), num);
+		LeaderboardsBackend.submitEndlessScore(Accounts.getPlayerName(), score);
 	}
 
 	private void FixedUpdate()
 	{
-		FPSInputController component = this.characterReference.GetComponent<FPSInputController>();
-		CharacterMotor component2 = this.characterReference.GetComponent<CharacterMotor>();
+		FPSInputController fpsInputController = this.characterReference.GetComponent<FPSInputController>();
+		CharacterMotor characterMotor = this.characterReference.GetComponent<CharacterMotor>();
 		// The input controller's fixed step always runs, even before the first input, so the
 		// character stays updated while the timers wait.
-		component.performFixedUpdate();
+		fpsInputController.performFixedUpdate();
 		// Nothing is timed, recorded or collided until the first input after entering IN_GAME, so
 		// the clock starts on the first input rather than on spawn.
 		if (!GameManager.firstInputReceived)
@@ -368,7 +368,7 @@ public class GameManager : MonoBehaviour
 		}
 		if (this.gameplayState == GameManager.GameplayState.IN_GAME)
 		{
-			component.recordPosition();
+			fpsInputController.recordPosition();
 		}
 		if (this.gameplayState == GameManager.GameplayState.IN_GAME || this.gameplayState == GameManager.GameplayState.REPLAY || this.gameplayState == GameManager.GameplayState.FINISH_LEVEL)
 		{
@@ -378,48 +378,48 @@ public class GameManager : MonoBehaviour
 		// finish in the same step.
 		if (this.gameplayState == GameManager.GameplayState.IN_GAME && (this.nextStateStack.Count == 0 || this.nextStateStack.Peek() != GameManager.GameplayState.FAIL_LEVEL))
 		{
-			Vector3 vector = component2.movement.velocity * Time.fixedDeltaTime;
-			Vector3 normalized = vector.normalized;
-			float magnitude = vector.magnitude;
+			Vector3 stepMotion = characterMotor.movement.velocity * Time.fixedDeltaTime;
+			Vector3 stepDirection = stepMotion.normalized;
+			float stepDistance = stepMotion.magnitude;
 			Vector3 position = this.characterReference.transform.position;
-			CharacterController component3 = this.characterReference.GetComponent<CharacterController>();
+			CharacterController characterController = this.characterReference.GetComponent<CharacterController>();
 			// Half-extent from the capsule centre to each end, padded by skinWidth so the sweep
 			// matches the controller's real contact shell.
-			Vector3 a = Vector3.up * (component3.height * 0.5f + component3.skinWidth);
-			Vector3 bottom = position - a;
-			Vector3 top = position + a;
+			Vector3 halfExtent = Vector3.up * (characterController.height * 0.5f + characterController.skinWidth);
+			Vector3 bottom = position - halfExtent;
+			Vector3 top = position + halfExtent;
 			// Sweeps the player's capsule along this step's motion to find an exit gate that would
 			// be crossed before the next physics step. The result lets the finish time resolve
 			// below one fixed step.
-			int num = Physics.CapsuleCastNonAlloc(bottom, top, component3.radius + component3.skinWidth, normalized, GameManager.sharedHits, magnitude);
-			for (int i = 0; i < num; i++)
+			int hitCount = Physics.CapsuleCastNonAlloc(bottom, top, characterController.radius + characterController.skinWidth, stepDirection, GameManager.sharedHits, stepDistance);
+			for (int i = 0; i < hitCount; i++)
 			{
 				RaycastHit raycastHit = GameManager.sharedHits[i];
-				GameObject gameObject = raycastHit.collider.gameObject;
+				GameObject hitObject = raycastHit.collider.gameObject;
 				// Exit colliders under a BribeniaGate are skipped here. Those gates start another
 				// level rather than finishing this one, so only regular contact handles them.
-				if (gameObject && gameObject.GetComponentInParent<BribeniaGate>() == null)
+				if (hitObject && hitObject.GetComponentInParent<BribeniaGate>() == null)
 				{
-					CollisionRule component4 = raycastHit.collider.gameObject.GetComponent<CollisionRule>();
-					if (component4 != null && component4.isExit)
+					CollisionRule rule = raycastHit.collider.gameObject.GetComponent<CollisionRule>();
+					if (rule != null && rule.isExit)
 					{
 						// Sub-step finish time: the hit distance over this step's travel, as a
 						// fraction of the fixed step. A hit 0.3 m into a 0.6 m move with a 0.02 s
 						// step adds 0.01 s to the level time.
-						this.levelFinishTimeOffset = raycastHit.distance / magnitude * Time.fixedDeltaTime;
-						this.finishLevel(gameObject);
+						this.levelFinishTimeOffset = raycastHit.distance / stepDistance * Time.fixedDeltaTime;
+						this.finishLevel(hitObject);
 					}
 				}
 			}
-			if (component.activeTeleportProjectile != null)
+			if (fpsInputController.activeTeleportProjectile != null)
 			{
 				// A teleport projectile that will hit an exit gate before the next step finishes
 				// the level now, using the predicted impact time as the offset.
-				Projectile.GateImpact gateImpact = component.activeTeleportProjectile.futureGateImpactDeltaTime();
+				Projectile.GateImpact gateImpact = fpsInputController.activeTeleportProjectile.futureGateImpactDeltaTime();
 				if (gateImpact.impactTime >= 0f && gateImpact.gate != null && gateImpact.gate.GetComponentInParent<BribeniaGate>() == null)
 				{
-					CollisionRule component5 = gateImpact.gate.gameObject.GetComponent<CollisionRule>();
-					if (component5 != null && component5.isExit)
+					CollisionRule rule = gateImpact.gate.gameObject.GetComponent<CollisionRule>();
+					if (rule != null && rule.isExit)
 					{
 						this.levelFinishTimeOffset = gateImpact.impactTime;
 						this.finishLevel(gateImpact.gate);
@@ -515,10 +515,10 @@ public class GameManager : MonoBehaviour
 	/// </summary>
 	private static Vector3 calculateReflectedBounceVelocity(Vector3 inputVelocity, Vector3 normal, float strength)
 	{
-		Quaternion a = Quaternion.FromToRotation(Vector3.up, normal);
-		Vector3 a2 = Quaternion.Inverse(a) * inputVelocity;
-		Vector3 b = new Vector3(a2.x, -a2.y, a2.z);
-		return a * b + normal * strength;
+		Quaternion plateRotation = Quaternion.FromToRotation(Vector3.up, normal);
+		Vector3 localVelocity = Quaternion.Inverse(plateRotation) * inputVelocity;
+		Vector3 mirroredLocalVelocity = new Vector3(localVelocity.x, -localVelocity.y, localVelocity.z);
+		return plateRotation * mirroredLocalVelocity + normal * strength;
 	}
 
 	/// <summary>
@@ -540,67 +540,67 @@ public class GameManager : MonoBehaviour
 		this.GetComponent<CharacterMotor>().roarVector = Vector3.zero;
 		// The value -1 means no cause is known: nothing is counted and no bit is added to
 		// killedBy.
-		int num = -1;
+		int cause = -1;
 		if (squash)
 		{
-			num = Accounts.KILLED_BY_SQUASH;
+			cause = Accounts.KILLED_BY_SQUASH;
 		}
 		else if (other != null)
 		{
 			if (other.GetComponentInParent<Saw>() != null)
 			{
-				num = Accounts.KILLED_BY_SAW;
+				cause = Accounts.KILLED_BY_SAW;
 			}
 			else if (other.GetComponentInParent<AxeAnimation>() != null)
 			{
-				num = Accounts.KILLED_BY_AXE;
+				cause = Accounts.KILLED_BY_AXE;
 			}
 			else if (other.GetComponentInParent<SpikesAnimated>() != null)
 			{
-				num = Accounts.KILLED_BY_MOVING_SPIKES;
+				cause = Accounts.KILLED_BY_MOVING_SPIKES;
 			}
 			else if (other.GetComponentInParent<Dart>() != null)
 			{
-				num = Accounts.KILLED_BY_DART;
+				cause = Accounts.KILLED_BY_DART;
 			}
 			else if (other.GetComponentInParent<Projectile>() != null)
 			{
-				num = Accounts.KILLED_BY_OWN_FIREBALL;
+				cause = Accounts.KILLED_BY_OWN_FIREBALL;
 			}
 			else if (other.GetComponentInParent<Mine>() != null)
 			{
-				num = Accounts.KILLED_BY_MINE;
+				cause = Accounts.KILLED_BY_MINE;
 			}
 			else
 			{
 				// Static spikes are told apart by their first material name or by the object name.
 				// Any other lethal object with no known component counts as lava.
-				MeshRenderer componentInParent = other.GetComponentInParent<MeshRenderer>();
-				if (componentInParent != null && componentInParent.sharedMaterials[0].name == "SpikesStatic")
+				MeshRenderer meshRenderer = other.GetComponentInParent<MeshRenderer>();
+				if (meshRenderer != null && meshRenderer.sharedMaterials[0].name == "SpikesStatic")
 				{
-					num = Accounts.KILLED_BY_SPIKES;
+					cause = Accounts.KILLED_BY_SPIKES;
 				}
-				else if (componentInParent != null && componentInParent.name == "wallSpikes")
+				else if (meshRenderer != null && meshRenderer.name == "wallSpikes")
 				{
-					num = Accounts.KILLED_BY_SPIKES;
+					cause = Accounts.KILLED_BY_SPIKES;
 				}
 				else
 				{
-					num = Accounts.KILLED_BY_LAVA;
+					cause = Accounts.KILLED_BY_LAVA;
 				}
 			}
 		}
-		if (num != -1)
+		if (cause != -1)
 		{
-			if (!Hud.killedByAmount.ContainsKey(num))
+			if (!Hud.killedByAmount.ContainsKey(cause))
 			{
-				Hud.killedByAmount[num] = 0;
+				Hud.killedByAmount[cause] = 0;
 			}
-			Hud.killedByAmount[num]++;
-			Hud.lastKilledBy = num;
+			Hud.killedByAmount[cause]++;
+			Hud.lastKilledBy = cause;
 			// Causes are bit flags, OR-ed into the account, so the achievement fires once every
 			// flag in KILLED_BY_ALL has been seen.
-			Accounts.current.killedBy |= num;
+			Accounts.current.killedBy |= cause;
 		}
 		if (Accounts.current.killedBy == Accounts.KILLED_BY_ALL)
 		{
@@ -625,12 +625,12 @@ public class GameManager : MonoBehaviour
 	/// </summary>
 	public static bool speedrunBeerNotPickedUp()
 	{
-		GameObject gameObject = GameObject.Find("Taunt");
-		if (!gameObject)
+		GameObject taunt = GameObject.Find("Taunt");
+		if (!taunt)
 		{
-			gameObject = GameObject.Find("taunt");
+			taunt = GameObject.Find("taunt");
 		}
-		return gameObject != null && gameObject.activeInHierarchy;
+		return taunt != null && taunt.activeInHierarchy;
 	}
 
 	private void finishLevelSpeedrun()
@@ -650,12 +650,12 @@ public class GameManager : MonoBehaviour
 			return;
 		}
 		// A value other than -1 is the next level of the run. -1 means the run is over.
-		int num = Speedrun.processLevelComplete();
-		if (num != -1)
+		int nextLevel = Speedrun.processLevelComplete();
+		if (nextLevel != -1)
 		{
 			this.changeStateNextFrame(GameManager.GameplayState.FINISH_SPEEDRUN);
 			Speedrun.progress.finishedWithoutBeer = false;
-			Game.startLevel(num);
+			Game.startLevel(nextLevel);
 			return;
 		}
 		SeumSteam.saveAchievement("Speedrun");
@@ -721,25 +721,25 @@ public class GameManager : MonoBehaviour
 		{
 			Hud.firstPlaceTime = leaderboard.scores[0].time;
 		}
-		int num = int.MaxValue;
+		int existingPlace = int.MaxValue;
 		// Finds the player's own rank within the top ten. int.MaxValue means the player is not in
 		// it.
 		for (int i = 0; i < Mathf.Min(leaderboard.count, 10); i++)
 		{
 			if (LeaderboardsBackend.isScoreCurrentUser(leaderboard.scores[i]))
 			{
-				num = i;
+				existingPlace = i;
 				break;
 			}
 		}
-		int num2 = int.MaxValue;
+		int newPlace = int.MaxValue;
 		// Finds the first top-ten entry slower than this run, which is the place the run would
 		// take. int.MaxValue means it would not reach the top ten.
 		for (int j = 0; j < Mathf.Min(leaderboard.count, 10); j++)
 		{
 			if (leaderboard.scores[j].time > currentLevelData.lastScore)
 			{
-				num2 = j;
+				newPlace = j;
 				break;
 			}
 		}
@@ -747,21 +747,21 @@ public class GameManager : MonoBehaviour
 		// A place is predicted only if the run would rank above the player's existing entry.
 		// Places 0 to 2 are the podium, 4 means improving an existing top-ten spot, and 3 means a
 		// new top-ten entry.
-		if (num2 < 10 && num2 < num)
+		if (newPlace < 10 && newPlace < existingPlace)
 		{
-			if (num2 == 0)
+			if (newPlace == 0)
 			{
 				Hud.finishedPlacePrediction = 0;
 			}
-			else if (num2 == 1)
+			else if (newPlace == 1)
 			{
 				Hud.finishedPlacePrediction = 1;
 			}
-			else if (num2 == 2)
+			else if (newPlace == 2)
 			{
 				Hud.finishedPlacePrediction = 2;
 			}
-			else if (num < 10)
+			else if (existingPlace < 10)
 			{
 				Hud.finishedPlacePrediction = 4;
 			}
@@ -770,7 +770,7 @@ public class GameManager : MonoBehaviour
 				Hud.finishedPlacePrediction = 3;
 			}
 		}
-		if (num < 10 || num2 < 10)
+		if (existingPlace < 10 || newPlace < 10)
 		{
 			SeumSteam.saveAchievement("Top10");
 		}
@@ -819,24 +819,24 @@ public class GameManager : MonoBehaviour
 		{
 			SeumSteam.saveAchievement("DevilsTime");
 		}
-		FPSInputController component = base.GetComponent<FPSInputController>();
+		FPSInputController fpsInputController = base.GetComponent<FPSInputController>();
 		LevelMetadata.Record record = LevelMetadata.levels[Game.currentLevel];
 		LevelData currentLevelData = Game.getCurrentLevelData();
-		BribeniaGate componentInParent = gate.GetComponentInParent<BribeniaGate>();
+		BribeniaGate bribeniaGate = gate.GetComponentInParent<BribeniaGate>();
 		// Gates under a BribeniaGate start another level instead of finishing this one, and return
 		// before any score is recorded.
-		if (componentInParent != null)
+		if (bribeniaGate != null)
 		{
 			// A current level listed in bribeniaLinkedLevels goes to the matching entry of
 			// bribeniaLevels at the same index. Otherwise the gate's own target level is used.
-			int num = Array.IndexOf<int>(LevelSelector.bribeniaLinkedLevels, Game.currentLevel);
-			if (num != -1)
+			int linkedIndex = Array.IndexOf<int>(LevelSelector.bribeniaLinkedLevels, Game.currentLevel);
+			if (linkedIndex != -1)
 			{
-				Game.startLevel(LevelSelector.bribeniaLevels[num]);
+				Game.startLevel(LevelSelector.bribeniaLevels[linkedIndex]);
 			}
 			else
 			{
-				Game.startLevel(componentInParent.targetLevel);
+				Game.startLevel(bribeniaGate.targetLevel);
 			}
 			return;
 		}
@@ -915,10 +915,10 @@ public class GameManager : MonoBehaviour
 		Leaderboard leaderboard = leaderboardCollection.leaderboards[0];
 		// Leaderboard index 2 is compared entry by entry against this run. Any other user there
 		// with a slower time earns the achievement.
-		Leaderboard leaderboard2 = leaderboardCollection.leaderboards[2];
-		for (int i = 0; i < leaderboard2.count; i++)
+		Leaderboard friendsLeaderboard = leaderboardCollection.leaderboards[2];
+		for (int i = 0; i < friendsLeaderboard.count; i++)
 		{
-			if (!LeaderboardsBackend.isScoreCurrentUser(leaderboard2.scores[i]) && currentLevelData.lastScore < leaderboard2.scores[i].time)
+			if (!LeaderboardsBackend.isScoreCurrentUser(friendsLeaderboard.scores[i]) && currentLevelData.lastScore < friendsLeaderboard.scores[i].time)
 			{
 				SeumSteam.saveAchievement("BeatFriend");
 				break;
@@ -928,40 +928,40 @@ public class GameManager : MonoBehaviour
 		{
 			Hud.firstPlaceTime = leaderboard.scores[0].time;
 		}
-		int num2 = int.MaxValue;
+		int existingPlace = int.MaxValue;
 		for (int j = 0; j < Mathf.Min(leaderboard.count, 10); j++)
 		{
 			if (LeaderboardsBackend.isScoreCurrentUser(leaderboard.scores[j]))
 			{
-				num2 = j;
+				existingPlace = j;
 				break;
 			}
 		}
-		int num3 = int.MaxValue;
+		int newPlace = int.MaxValue;
 		for (int k = 0; k < Mathf.Min(leaderboard.count, 10); k++)
 		{
 			if (leaderboard.scores[k].time > currentLevelData.lastScore)
 			{
-				num3 = k;
+				newPlace = k;
 				break;
 			}
 		}
 		Hud.finishedPlacePrediction = -1;
-		if (num3 < 10 && num3 < num2)
+		if (newPlace < 10 && newPlace < existingPlace)
 		{
-			if (num3 == 0)
+			if (newPlace == 0)
 			{
 				Hud.finishedPlacePrediction = 0;
 			}
-			else if (num3 == 1)
+			else if (newPlace == 1)
 			{
 				Hud.finishedPlacePrediction = 1;
 			}
-			else if (num3 == 2)
+			else if (newPlace == 2)
 			{
 				Hud.finishedPlacePrediction = 2;
 			}
-			else if (num2 < 10)
+			else if (existingPlace < 10)
 			{
 				Hud.finishedPlacePrediction = 4;
 			}
@@ -970,7 +970,7 @@ public class GameManager : MonoBehaviour
 				Hud.finishedPlacePrediction = 3;
 			}
 		}
-		if (num2 < 10 || num3 < 10)
+		if (existingPlace < 10 || newPlace < 10)
 		{
 			SeumSteam.saveAchievement("Top10");
 		}
@@ -991,13 +991,13 @@ public class GameManager : MonoBehaviour
 		LeaderboardsBackend.submitLevelScore(Game.currentLevel, Accounts.getPlayerName(), score, LevelSelector.currentLevelMutator, Replay.replaySummary(Replay.replay), Replay.packageReplay());
 		if (skullWon == 2)
 		{
-			GameObject characterCamera = component.characterView.playerCamera;
+			GameObject characterCamera = fpsInputController.characterView.playerCamera;
 			// Both values are taken along the gate's -right axis: which way the camera faces and
 			// which side of the gate it is on. The achievement needs the camera facing away from
 			// the gate while passing through it. The 0.1 margin ignores glancing angles.
-			float num4 = Vector3.Dot(characterCamera.transform.forward, -gate.transform.right);
-			float num5 = Vector3.Dot(characterCamera.transform.position - gate.transform.position, -gate.transform.right);
-			if ((num4 > 0.1f && num5 >= 0f) || (num4 < -0.1f && num5 < 0f))
+			float cameraFacing = Vector3.Dot(characterCamera.transform.forward, -gate.transform.right);
+			float cameraSide = Vector3.Dot(characterCamera.transform.position - gate.transform.position, -gate.transform.right);
+			if ((cameraFacing > 0.1f && cameraSide >= 0f) || (cameraFacing < -0.1f && cameraSide < 0f))
 			{
 				currentLevelData.buttFirst = true;
 				Hud.postAnnouncement(Strings.UI.buttFirst + "!");
@@ -1062,31 +1062,31 @@ public class GameManager : MonoBehaviour
 		}
 		else
 		{
-			float num = this.calculateCurrentLevelTime();
+			float levelTime = this.calculateCurrentLevelTime();
 			// The score is whole milliseconds, cut toward zero. A result of zero or less is
 			// dropped without changing state, so an exit touched on the spawn tick does not count.
-			int num2 = (int)(num * 1000f);
-			if ((double)num2 <= 0.001)
+			int score = (int)(levelTime * 1000f);
+			if ((double)score <= 0.001)
 			{
 				return;
 			}
 			// The newest time goes first in the list of times for this level.
-			Game.thisLevelPreviousTimes.Insert(0, (float)num2);
+			Game.thisLevelPreviousTimes.Insert(0, (float)score);
 			if (Game.startedFrom == StartedFrom.LEVEL_EDITOR)
 			{
-				this.finishEditorLevel(gate, num, num2);
+				this.finishEditorLevel(gate, levelTime, score);
 			}
 			else if (Game.startedFrom == StartedFrom.WORKSHOP)
 			{
-				this.finishWorkshopLevel(gate, num, num2);
+				this.finishWorkshopLevel(gate, levelTime, score);
 			}
 			else if (Game.startedFrom == StartedFrom.DAILY_LEVEL)
 			{
-				this.finishDailyLevel(gate, num, num2);
+				this.finishDailyLevel(gate, levelTime, score);
 			}
 			else
 			{
-				this.finishRegularLevel(gate, num, num2);
+				this.finishRegularLevel(gate, levelTime, score);
 			}
 		}
 		AudioManager.play2DSound(AudioManager.sounds2D.portalEnter, false, 1f);
@@ -1098,17 +1098,17 @@ public class GameManager : MonoBehaviour
 	/// </summary>
 	private void handleCollisions()
 	{
-		FPSInputController component = base.GetComponent<FPSInputController>();
-		if (component.followPath == null)
+		FPSInputController fpsInputController = base.GetComponent<FPSInputController>();
+		if (fpsInputController.followPath == null)
 		{
-			if (component.teleportExitSignal)
+			if (fpsInputController.teleportExitSignal)
 			{
-				this.finishLevel(component.teleportSignalObject);
+				this.finishLevel(fpsInputController.teleportSignalObject);
 				return;
 			}
-			if (component.teleportKillSignal)
+			if (fpsInputController.teleportKillSignal)
 			{
-				this.killPlayer(component.teleportSignalObject, false);
+				this.killPlayer(fpsInputController.teleportSignalObject, false);
 				return;
 			}
 		}
@@ -1131,104 +1131,104 @@ public class GameManager : MonoBehaviour
 
 	private bool processPair(CollisionRule.Pair pair)
 	{
-		GameObject gameObject;
-		if (gameObject = GameManager.pairHas<MovingPlatform>(pair))
+		GameObject platform;
+		if (platform = GameManager.pairHas<MovingPlatform>(pair))
 		{
-			GameObject gameObject2 = GameManager.pairOther(pair, gameObject);
+			GameObject other = GameManager.pairOther(pair, platform);
 			// A moving platform that hits static scenery, anything without a rigidbody that is not
 			// the player, is pushed back to its previous position.
-			if (gameObject2.GetComponent<Rigidbody>() == null && gameObject2.GetComponent<FPSInputController>() == null)
+			if (other.GetComponent<Rigidbody>() == null && other.GetComponent<FPSInputController>() == null)
 			{
-				gameObject.GetComponent<MovingPlatform>().stopAndMoveToPreviousPosition();
+				platform.GetComponent<MovingPlatform>().stopAndMoveToPreviousPosition();
 			}
 		}
-		GameObject gameObject3;
-		if (gameObject3 = GameManager.pairHas<Peak>(pair))
+		GameObject peak;
+		if (peak = GameManager.pairHas<Peak>(pair))
 		{
-			gameObject3.GetComponent<Peak>().activatePeek();
+			peak.GetComponent<Peak>().activatePeek();
 		}
 		if (this.gameplayState == GameManager.GameplayState.IN_GAME)
 		{
-			GameObject gameObject4;
-			if (gameObject4 = GameManager.pairHas<FPSInputController>(pair))
+			GameObject player;
+			if (player = GameManager.pairHas<FPSInputController>(pair))
 			{
-				GameObject gameObject5 = GameManager.pairOther(pair, gameObject4);
-				CollisionRule component = gameObject5.GetComponent<CollisionRule>();
-				Mine component2 = gameObject5.GetComponent<Mine>();
-				if (component2 != null)
+				GameObject other = GameManager.pairOther(pair, player);
+				CollisionRule otherRule = other.GetComponent<CollisionRule>();
+				Mine mine = other.GetComponent<Mine>();
+				if (mine != null)
 				{
-					component2.activate();
+					mine.activate();
 				}
-				MineShell component3 = gameObject5.GetComponent<MineShell>();
-				if (component3 != null)
+				MineShell mineShell = other.GetComponent<MineShell>();
+				if (mineShell != null)
 				{
-					component3.mine.GetComponent<Mine>().activateDelayed();
+					mineShell.mine.GetComponent<Mine>().activateDelayed();
 				}
-				Powerup component4 = gameObject5.GetComponent<Powerup>();
-				if (component4 != null)
+				Powerup powerup = other.GetComponent<Powerup>();
+				if (powerup != null)
 				{
-					gameObject4.GetComponent<FPSInputController>().pickupPowerup(component4, false);
-					this.pickedUpPowerups[(int)component4.power] = true;
+					player.GetComponent<FPSInputController>().pickupPowerup(powerup, false);
+					this.pickedUpPowerups[(int)powerup.power] = true;
 				}
-				Sensor component5 = gameObject5.GetComponent<Sensor>();
-				if (component5 != null && component5.target == Sensor.TARGET_PLAYER && pair.type == CollisionRule.TYPE_ENTER)
+				Sensor sensor = other.GetComponent<Sensor>();
+				if (sensor != null && sensor.target == Sensor.TARGET_PLAYER && pair.type == CollisionRule.TYPE_ENTER)
 				{
-					component5.activate();
+					sensor.activate();
 				}
-				SensorMessage component6 = gameObject5.GetComponent<SensorMessage>();
-				if (component6 != null)
+				SensorMessage sensorMessage = other.GetComponent<SensorMessage>();
+				if (sensorMessage != null)
 				{
 					if (pair.type == CollisionRule.TYPE_ENTER)
 					{
-						Hud.sensorMessage = (int)component6.messageId;
+						Hud.sensorMessage = (int)sensorMessage.messageId;
 					}
 					else if (pair.type == CollisionRule.TYPE_EXIT)
 					{
 						Hud.sensorMessage = -1;
 					}
 				}
-				PortalRenderer component7 = gameObject5.GetComponent<PortalRenderer>();
-				if (component7 != null)
+				PortalRenderer portal = other.GetComponent<PortalRenderer>();
+				if (portal != null)
 				{
-					GameObject destinationPortal = component7.destinationPortal;
-					GameObject sourcePortal = gameObject5;
-					FPSInputController component8 = gameObject4.GetComponent<FPSInputController>();
+					GameObject destinationPortal = portal.destinationPortal;
+					GameObject sourcePortal = other;
+					FPSInputController fpsInputController = player.GetComponent<FPSInputController>();
 					// The 0.5 s cooldown stops the player from bouncing straight back through the
 					// linked portal they arrive in.
-					if (Time.time - component8.portalPassTime > 0.5f)
+					if (Time.time - fpsInputController.portalPassTime > 0.5f)
 					{
-						component8.portalPassTime = Time.time;
-						Quaternion rotation = gameObject4.transform.rotation;
-						Quaternion quaternion = Quaternion.Inverse(sourcePortal.transform.rotation) * gameObject4.transform.rotation;
-						Quaternion quaternion2 = destinationPortal.transform.rotation * quaternion;
+						fpsInputController.portalPassTime = Time.time;
+						Quaternion rotation = player.transform.rotation;
+						Quaternion relativeRotation = Quaternion.Inverse(sourcePortal.transform.rotation) * player.transform.rotation;
+						Quaternion mappedRotation = destinationPortal.transform.rotation * relativeRotation;
 						// The player's position is mapped into the destination portal's frame.
 						// Only the yaw of the mapped rotation is kept, so the body stays upright,
 						// and velocity is turned by the same change.
-						gameObject4.transform.rotation = Quaternion.Euler(0f, quaternion2.eulerAngles.y, 0f);
-						Vector3 position = destinationPortal.transform.TransformPoint(sourcePortal.transform.InverseTransformPoint(gameObject4.transform.position));
-						gameObject4.transform.position = position;
-						this.motor.RotateVelocity(Quaternion.Inverse(rotation) * quaternion2);
+						player.transform.rotation = Quaternion.Euler(0f, mappedRotation.eulerAngles.y, 0f);
+						Vector3 position = destinationPortal.transform.TransformPoint(sourcePortal.transform.InverseTransformPoint(player.transform.position));
+						player.transform.position = position;
+						this.motor.RotateVelocity(Quaternion.Inverse(rotation) * mappedRotation);
 					}
 				}
-				RingTrigger component9 = gameObject5.GetComponent<RingTrigger>();
-				if (component9 != null)
+				RingTrigger ringTrigger = other.GetComponent<RingTrigger>();
+				if (ringTrigger != null)
 				{
-					FPSInputController component10 = gameObject4.GetComponent<FPSInputController>();
-					component9.passThrough(component10);
+					FPSInputController fpsInputController = player.GetComponent<FPSInputController>();
+					ringTrigger.passThrough(fpsInputController);
 				}
-				if (component)
+				if (otherRule)
 				{
-					FPSInputController component11 = gameObject4.GetComponent<FPSInputController>();
-					if (component.isBounce && !component11.tryingToUseMegaGravity)
+					FPSInputController fpsInputController = player.GetComponent<FPSInputController>();
+					if (otherRule.isBounce && !fpsInputController.tryingToUseMegaGravity)
 					{
 						// A bounce within 0.1 s of starting mega gravity is boosted by 20%.
-						float num = (Time.time - component11.currentMegaGravityTimestamp <= 0.1f) ? 1.2f : 1f;
-						CharacterMotor component12 = gameObject4.GetComponent<CharacterMotor>();
-						component12.SetVelocityFrame(gameObject5.transform.forward * 25f * component.bounceFactor * num);
-						gameObject5.AddComponent<JumpPlateBlink>();
-						component11.roarPower(RoarEvent.DEACTIVATE_BOUNCE);
-						component12.roarVector = Vector3.zero;
-						component12.didSecondJump = false;
+						float boost = (Time.time - fpsInputController.currentMegaGravityTimestamp <= 0.1f) ? 1.2f : 1f;
+						CharacterMotor characterMotor = player.GetComponent<CharacterMotor>();
+						characterMotor.SetVelocityFrame(other.transform.forward * 25f * otherRule.bounceFactor * boost);
+						other.AddComponent<JumpPlateBlink>();
+						fpsInputController.roarPower(RoarEvent.DEACTIVATE_BOUNCE);
+						characterMotor.roarVector = Vector3.zero;
+						characterMotor.didSecondJump = false;
 						CharacterView.instance.acrobaticsSecondJumpParticles.ForEach(delegate(GameObject x)
 						{
 							x.SetActive(true);
@@ -1236,32 +1236,32 @@ public class GameManager : MonoBehaviour
 						AudioManager.play2DSound(AudioManager.sounds2D.bounce, false, 1f);
 						OneLiners.bouncedOff();
 					}
-					if (component.isCracked && this.motor.doMegaGravity)
+					if (otherRule.isCracked && this.motor.doMegaGravity)
 					{
-						gameObject5.GetComponent<CrackedPlatform>().destroy();
+						other.GetComponent<CrackedPlatform>().destroy();
 					}
 					// No death while a split transition runs or while a teleport path is being
 					// followed.
-					if (component.canKill && !component11.splitTransitionInProgress && component11.followPath == null)
+					if (otherRule.canKill && !fpsInputController.splitTransitionInProgress && fpsInputController.followPath == null)
 					{
-						this.killPlayer(gameObject5, false);
+						this.killPlayer(other, false);
 					}
-					if (component.isExit)
+					if (otherRule.isExit)
 					{
-						this.finishLevel(gameObject5);
+						this.finishLevel(other);
 						CollisionRule.endProcessing();
 						return true;
 					}
-					if (component.collectible == CollectibleType.TAUNT)
+					if (otherRule.collectible == CollectibleType.TAUNT)
 					{
 						if (Game.isSpeedrun())
 						{
 							Hud.tauntGetTimer = 0f;
-							gameObject5.gameObject.SetActive(false);
+							other.gameObject.SetActive(false);
 							AudioManager.dimMusicTemporarily(1.5f);
 							AudioManager.play2DSound(AudioManager.sounds2D.canOpen, false, 1f);
 							OneLiners.beerPickedUp();
-							component11.drinkBeer();
+							fpsInputController.drinkBeer();
 							if (Speedrun.progress.finishedWithoutBeer)
 							{
 								this.finishLevelSpeedrun();
@@ -1273,13 +1273,13 @@ public class GameManager : MonoBehaviour
 						}
 						else if (Game.startedFrom == StartedFrom.LEVEL_EDITOR)
 						{
-							this.collectTaunt(gameObject5, component11);
+							this.collectTaunt(other, fpsInputController);
 						}
 						else if (Game.startedFrom == StartedFrom.WORKSHOP)
 						{
 							Game.getCurrentLevelData().tauntFound = true;
 							Accounts.flushGameData();
-							this.collectTaunt(gameObject5, component11);
+							this.collectTaunt(other, fpsInputController);
 						}
 						else if (!Game.getCurrentLevelData().tauntFound || Game.currentLevel == 136)
 						{
@@ -1290,7 +1290,7 @@ public class GameManager : MonoBehaviour
 							}
 							Accounts.current.taunts++;
 							Accounts.flushGameData();
-							this.collectTaunt(gameObject5, component11);
+							this.collectTaunt(other, fpsInputController);
 							if (LevelSelector.allBeersCollected())
 							{
 								SeumSteam.saveAchievement("AllBeers");
@@ -1301,156 +1301,156 @@ public class GameManager : MonoBehaviour
 							}
 						}
 					}
-					else if (component.collectible == CollectibleType.SPEED_CAPSULE)
+					else if (otherRule.collectible == CollectibleType.SPEED_CAPSULE)
 					{
-						this.speedUpPlayer(gameObject5);
+						this.speedUpPlayer(other);
 					}
-					else if (component.removesPowerup)
+					else if (otherRule.removesPowerup)
 					{
-						if (gameObject4.GetComponent<FPSInputController>().power == PowerupType.GRAVITY)
+						if (player.GetComponent<FPSInputController>().power == PowerupType.GRAVITY)
 						{
-							gameObject4.GetComponent<FPSInputController>().gravityPower(false);
+							player.GetComponent<FPSInputController>().gravityPower(false);
 						}
-						if (gameObject4.GetComponent<FPSInputController>().power == PowerupType.ACROBATICS)
+						if (player.GetComponent<FPSInputController>().power == PowerupType.ACROBATICS)
 						{
 							this.motor.doMegaGravity = false;
 						}
-						gameObject4.GetComponent<FPSInputController>().power = PowerupType.NONE;
+						player.GetComponent<FPSInputController>().power = PowerupType.NONE;
 						CharacterView.instance.changePlate(PowerupType.NONE, -1, -1);
 						AudioManager.play2DSound(AudioManager.sounds2D.powerup, false, 1f);
 					}
 				}
 			}
 		}
-		GameObject gameObject6;
-		if (gameObject6 = GameManager.pairHas<Projectile>(pair))
+		GameObject projectileObject;
+		if (projectileObject = GameManager.pairHas<Projectile>(pair))
 		{
-			CollisionRule component13 = gameObject6.GetComponent<CollisionRule>();
-			Projectile component14 = gameObject6.GetComponent<Projectile>();
+			CollisionRule projectileRule = projectileObject.GetComponent<CollisionRule>();
+			Projectile projectile = projectileObject.GetComponent<Projectile>();
 			// Destroyed projectiles, and ones already bounced in this pass, ignore their remaining
 			// pairs.
-			if (component14.destroyed || component14.skipId == this.handleCollisionId)
+			if (projectile.destroyed || projectile.skipId == this.handleCollisionId)
 			{
 				return false;
 			}
-			GameObject gameObject7 = GameManager.pairOther(pair, gameObject6);
-			CollisionRule componentInParent = gameObject7.GetComponentInParent<CollisionRule>();
+			GameObject other = GameManager.pairOther(pair, projectileObject);
+			CollisionRule otherRule = other.GetComponentInParent<CollisionRule>();
 			// This counter decides whether the projectile dies. It starts at 1, and each harmless
 			// contact below lowers it. The projectile dies only if it stays positive, and a bounce
 			// forces it to -1000 so it survives.
-			int num3 = 1;
+			int killCounter = 1;
 			// While the spawn immunity lasts, contacts do not destroy the projectile.
-			if (Time.time - component14.startTime < component14.immunity)
+			if (Time.time - projectile.startTime < projectile.immunity)
 			{
-				num3--;
+				killCounter--;
 			}
-			if (gameObject7.GetComponent<FPSInputController>() != null && component13.isRocket)
+			if (other.GetComponent<FPSInputController>() != null && projectileRule.isRocket)
 			{
-				num3--;
+				killCounter--;
 			}
-			Mine component15 = gameObject7.GetComponent<Mine>();
-			if (component15)
+			Mine mine = other.GetComponent<Mine>();
+			if (mine)
 			{
-				component15.activate();
+				mine.activate();
 			}
-			MineShell component16 = gameObject7.GetComponent<MineShell>();
-			if (component16 != null)
+			MineShell mineShell = other.GetComponent<MineShell>();
+			if (mineShell != null)
 			{
-				num3--;
-				component16.mine.GetComponent<Mine>().activate();
+				killCounter--;
+				mineShell.mine.GetComponent<Mine>().activate();
 			}
-			Powerup component17 = gameObject7.GetComponent<Powerup>();
-			if (component17 != null)
+			Powerup powerup = other.GetComponent<Powerup>();
+			if (powerup != null)
 			{
-				component14.owner.GetComponent<FPSInputController>().pickupPowerup(component17, true);
-				this.pickedUpPowerups[(int)component17.power] = true;
+				projectile.owner.GetComponent<FPSInputController>().pickupPowerup(powerup, true);
+				this.pickedUpPowerups[(int)powerup.power] = true;
 			}
-			Sensor component18 = gameObject7.GetComponent<Sensor>();
-			if (component18 != null)
+			Sensor sensor = other.GetComponent<Sensor>();
+			if (sensor != null)
 			{
-				if (component18.target == Sensor.TARGET_TELEPORT_PROJECTILE && component13.isTeleport)
+				if (sensor.target == Sensor.TARGET_TELEPORT_PROJECTILE && projectileRule.isTeleport)
 				{
-					component18.activate();
+					sensor.activate();
 				}
-				else if (component18.target == Sensor.TARGET_SPAWN_PROJECTILE && component13.isProjectilePlatform)
+				else if (sensor.target == Sensor.TARGET_SPAWN_PROJECTILE && projectileRule.isProjectilePlatform)
 				{
-					component18.activate();
+					sensor.activate();
 				}
-				else if (component18.target == Sensor.TARGET_FIRE_PROJECTILE && component13.canKill)
+				else if (sensor.target == Sensor.TARGET_FIRE_PROJECTILE && projectileRule.canKill)
 				{
-					component18.activate();
+					sensor.activate();
 				}
-				num3--;
+				killCounter--;
 			}
-			SensorMessage component19 = gameObject7.GetComponent<SensorMessage>();
-			if (component19 != null)
+			SensorMessage sensorMessage = other.GetComponent<SensorMessage>();
+			if (sensorMessage != null)
 			{
-				num3--;
+				killCounter--;
 			}
-			RingTrigger component20 = gameObject7.GetComponent<RingTrigger>();
-			if (component20 != null)
+			RingTrigger ringTrigger = other.GetComponent<RingTrigger>();
+			if (ringTrigger != null)
 			{
-				num3--;
-				if (component13.isTeleport)
+				killCounter--;
+				if (projectileRule.isTeleport)
 				{
-					component20.passThrough(this.characterReference.GetComponent<FPSInputController>());
+					ringTrigger.passThrough(this.characterReference.GetComponent<FPSInputController>());
 				}
 			}
-			Dart component21 = gameObject7.GetComponent<Dart>();
-			if (component21 && component13.isTeleport)
+			Dart dart = other.GetComponent<Dart>();
+			if (dart && projectileRule.isTeleport)
 			{
-				component21.teleportAttachment = gameObject6;
-				component14.dartParent = gameObject7;
-				gameObject6.transform.parent = gameObject7.transform;
-				num3--;
+				dart.teleportAttachment = projectileObject;
+				projectile.dartParent = other;
+				projectileObject.transform.parent = other.transform;
+				killCounter--;
 			}
-			PortalRenderer component22 = gameObject7.GetComponent<PortalRenderer>();
-			if (component22 != null)
+			PortalRenderer portal = other.GetComponent<PortalRenderer>();
+			if (portal != null)
 			{
-				GameObject destinationPortal2 = component22.destinationPortal;
-				Vector3 vector = gameObject7.transform.InverseTransformPoint(gameObject6.transform.position);
-				Vector3 vector2 = gameObject7.transform.InverseTransformDirection(component14.velocity);
-				Vector3 vector3 = destinationPortal2.transform.TransformPoint(vector);
-				Vector3 position = destinationPortal2.transform.TransformDirection(vector2);
-				component14.velocity = position;
+				GameObject destinationPortal = portal.destinationPortal;
+				Vector3 localPosition = other.transform.InverseTransformPoint(projectileObject.transform.position);
+				Vector3 localVelocity = other.transform.InverseTransformDirection(projectile.velocity);
+				Vector3 exitPosition = destinationPortal.transform.TransformPoint(localPosition);
+				Vector3 position = destinationPortal.transform.TransformDirection(localVelocity);
+				projectile.velocity = position;
 				// After moving through a portal, the projectile is pushed 0.2 m along its new
 				// velocity so it clears the destination collider.
-				gameObject6.transform.position = vector3 + component14.velocity.normalized * 0.2f;
-				component14.addPathPoint(Time.time, vector3, true);
-				num3--;
+				projectileObject.transform.position = exitPosition + projectile.velocity.normalized * 0.2f;
+				projectile.addPathPoint(Time.time, exitPosition, true);
+				killCounter--;
 			}
-			TriggerObject component23 = gameObject7.GetComponent<TriggerObject>();
-			if (component23)
+			TriggerObject triggerObject = other.GetComponent<TriggerObject>();
+			if (triggerObject)
 			{
-				component23.activate();
+				triggerObject.activate();
 			}
-			if (gameObject7.GetComponent<SpeedCapsule>())
+			if (other.GetComponent<SpeedCapsule>())
 			{
-				this.speedUpPlayer(gameObject7);
+				this.speedUpPlayer(other);
 			}
-			if (componentInParent)
+			if (otherRule)
 			{
-				if (componentInParent.isBounce)
+				if (otherRule.isBounce)
 				{
-					num3 = -1000;
-					component14.skipId = this.handleCollisionId;
+					killCounter = -1000;
+					projectile.skipId = this.handleCollisionId;
 					// Stops the same plate from reflecting a projectile twice within 0.1 s, which
 					// would flip its velocity back.
-					if (Time.time - component14.excludeBounceTimestamp > 0.1f || component14.excludeBounce != gameObject7.gameObject)
+					if (Time.time - projectile.excludeBounceTimestamp > 0.1f || projectile.excludeBounce != other.gameObject)
 					{
-						component14.excludeBounce = gameObject7.gameObject;
-						component14.excludeBounceTimestamp = Time.time;
-						component14.velocity = GameManager.calculateReflectedBounceVelocity(component14.velocity, gameObject7.transform.forward, componentInParent.bounceFactorProjectile);
-						gameObject7.AddComponent<JumpPlateBlink>();
-						AudioManager.play3DSoundAtPosition(AudioManager.sounds3D.bounce, gameObject6.transform.position, 40f);
+						projectile.excludeBounce = other.gameObject;
+						projectile.excludeBounceTimestamp = Time.time;
+						projectile.velocity = GameManager.calculateReflectedBounceVelocity(projectile.velocity, other.transform.forward, otherRule.bounceFactorProjectile);
+						other.AddComponent<JumpPlateBlink>();
+						AudioManager.play3DSoundAtPosition(AudioManager.sounds3D.bounce, projectileObject.transform.position, 40f);
 					}
 				}
-				if (gameObject6.name == "Projectile(Clone)" || gameObject6.name == "HeadbangProjectile" || gameObject6.name == "ProjectileRocket(Clone)")
+				if (projectileObject.name == "Projectile(Clone)" || projectileObject.name == "HeadbangProjectile" || projectileObject.name == "ProjectileRocket(Clone)")
 				{
-					if (componentInParent.isCracked)
+					if (otherRule.isCracked)
 					{
-						gameObject7.GetComponent<CrackedPlatform>().destroy();
-						if (gameObject6.name == "HeadbangProjectile")
+						other.GetComponent<CrackedPlatform>().destroy();
+						if (projectileObject.name == "HeadbangProjectile")
 						{
 							FPSInputController.bribeniaHeadbangDestroyed++;
 							if (Game.currentLevel == 104 && FPSInputController.bribeniaHeadbangDestroyed == 36)
@@ -1459,143 +1459,143 @@ public class GameManager : MonoBehaviour
 							}
 						}
 					}
-					if (componentInParent.isSpawnedPlatform)
+					if (otherRule.isSpawnedPlatform)
 					{
-						gameObject7.GetComponentInParent<SpawnedPlatform>().destroy();
+						other.GetComponentInParent<SpawnedPlatform>().destroy();
 					}
-					if (componentInParent.isGhostPlatform)
+					if (otherRule.isGhostPlatform)
 					{
-						gameObject7.GetComponentInParent<GhostPlatform>().destroy();
+						other.GetComponentInParent<GhostPlatform>().destroy();
 					}
-					if (componentInParent.isRocketSpeedup || componentInParent.isRocket)
+					if (otherRule.isRocketSpeedup || otherRule.isRocket)
 					{
-						Projectile componentInParent2 = gameObject7.GetComponentInParent<Projectile>();
+						Projectile rocket = other.GetComponentInParent<Projectile>();
 						// A rocket is sped up only by its first hit. The counter stops it from
 						// stacking.
-						if (componentInParent2.hits == 0)
+						if (rocket.hits == 0)
 						{
-							componentInParent2.velocity *= 2.5f;
-							componentInParent2.hits++;
-							AudioManager.play3DSound(AudioManager.create3DSource(gameObject7, false, 50f, 5f), AudioManager.sounds3D.rocketSpeedUp, true);
+							rocket.velocity *= 2.5f;
+							rocket.hits++;
+							AudioManager.play3DSound(AudioManager.create3DSource(other, false, 50f, 5f), AudioManager.sounds3D.rocketSpeedUp, true);
 						}
 					}
 				}
 			}
-			if (num3 > 0)
+			if (killCounter > 0)
 			{
-				component14.destroyed = true;
-				component14.kill(new Vector3?(pair.location), new Vector3?(GameManager.pairNormal(pair, gameObject6)));
-				if (component13.isTeleport)
+				projectile.destroyed = true;
+				projectile.kill(new Vector3?(pair.location), new Vector3?(GameManager.pairNormal(pair, projectileObject)));
+				if (projectileRule.isTeleport)
 				{
-					ProjectilePath path = component14.path;
-					FPSInputController fpsinputController = component14.owner.GetComponent<FPSInputController>();
+					ProjectilePath path = projectile.path;
+					FPSInputController fpsInputController = projectile.owner.GetComponent<FPSInputController>();
 					// The teleport's result is stored on the owner and read by handleCollisions in
 					// a later pass, once the path has finished.
-					fpsinputController.teleportExitSignal = (componentInParent ? componentInParent.isExit : false);
-					fpsinputController.teleportKillSignal = (componentInParent ? componentInParent.canKill : false);
-					fpsinputController.teleportSignalObject = gameObject7;
-					fpsinputController.teleportSignalNormal = -GameManager.pairNormal(pair, gameObject6);
+					fpsInputController.teleportExitSignal = (otherRule ? otherRule.isExit : false);
+					fpsInputController.teleportKillSignal = (otherRule ? otherRule.canKill : false);
+					fpsInputController.teleportSignalObject = other;
+					fpsInputController.teleportSignalNormal = -GameManager.pairNormal(pair, projectileObject);
 					// The last argument tells the player whether to keep following the path, which
 					// applies only when the surface is neither an exit nor lethal.
-					fpsinputController.startFollowingPath(path, !fpsinputController.teleportExitSignal && !fpsinputController.teleportKillSignal);
+					fpsInputController.startFollowingPath(path, !fpsInputController.teleportExitSignal && !fpsInputController.teleportKillSignal);
 				}
-				else if (component13.isProjectilePlatform)
+				else if (projectileRule.isProjectilePlatform)
 				{
-					GameObject gameObject8 = UnityEngine.Object.Instantiate<GameObject>(Resources.Load<GameObject>("Props/SpawningPlatformPowerupPrefab"));
-					gameObject8.transform.parent = Game.transientLevelContainer.transform;
-					Vector3 position2 = gameObject6.transform.position;
-					gameObject8.transform.position = position2 - Vector3.up * 0.5f;
+					GameObject newPlatform = UnityEngine.Object.Instantiate<GameObject>(Resources.Load<GameObject>("Props/SpawningPlatformPowerupPrefab"));
+					newPlatform.transform.parent = Game.transientLevelContainer.transform;
+					Vector3 position2 = projectileObject.transform.position;
+					newPlatform.transform.position = position2 - Vector3.up * 0.5f;
 				}
-				else if (component13.isRocket)
+				else if (projectileRule.isRocket)
 				{
 					// Rocket knockback works like an on/off switch. Within 4 m the player is
 					// pushed 10 units directly away from the blast, and beyond that not at all.
-					float num4 = (Vector3.Distance(component13.gameObject.transform.position, this.characterReference.transform.position) < 4f) ? 1f : 0f;
-					Vector3 a = (this.characterReference.transform.position - component13.gameObject.transform.position).normalized;
-					this.motor.explosion += num4 * a * 10f;
-					AudioManager.playRandom3DSoundAtPosition(AudioManager.sounds3D.rocketExplosion, component13.gameObject.transform.position, 40f, 5f);
-					if (num4 > 0f)
+					float knockback = (Vector3.Distance(projectileRule.gameObject.transform.position, this.characterReference.transform.position) < 4f) ? 1f : 0f;
+					Vector3 awayFromBlast = (this.characterReference.transform.position - projectileRule.gameObject.transform.position).normalized;
+					this.motor.explosion += knockback * awayFromBlast * 10f;
+					AudioManager.playRandom3DSoundAtPosition(AudioManager.sounds3D.rocketExplosion, projectileRule.gameObject.transform.position, 40f, 5f);
+					if (knockback > 0f)
 					{
 						OneLiners.rocketJumped();
 					}
-					if (componentInParent != null && componentInParent.isRocket)
+					if (otherRule != null && otherRule.isRocket)
 					{
-						Projectile component24 = gameObject7.GetComponent<Projectile>();
-						component24.destroyed = true;
-						component24.kill(new Vector3?(pair.location), new Vector3?(GameManager.pairNormal(pair, gameObject6)));
+						Projectile rocket = other.GetComponent<Projectile>();
+						rocket.destroyed = true;
+						rocket.kill(new Vector3?(pair.location), new Vector3?(GameManager.pairNormal(pair, projectileObject)));
 					}
 				}
 			}
 		}
-		GameObject gameObject9;
-		if (gameObject9 = GameManager.pairHas<SpawnedPlatform>(pair))
+		GameObject spawnedPlatform;
+		if (spawnedPlatform = GameManager.pairHas<SpawnedPlatform>(pair))
 		{
-			CollisionRule component25 = GameManager.pairOther(pair, gameObject9).GetComponent<CollisionRule>();
-			if (component25 && component25.canKill)
+			CollisionRule otherRule = GameManager.pairOther(pair, spawnedPlatform).GetComponent<CollisionRule>();
+			if (otherRule && otherRule.canKill)
 			{
-				gameObject9.GetComponent<SpawnedPlatform>().destroy();
+				spawnedPlatform.GetComponent<SpawnedPlatform>().destroy();
 			}
 		}
-		GameObject gameObject10;
-		if (gameObject10 = GameManager.pairHas<Dart>(pair))
+		GameObject dartObject;
+		if (dartObject = GameManager.pairHas<Dart>(pair))
 		{
-			GameObject gameObject11 = GameManager.pairOther(pair, gameObject10);
-			Dart component26 = gameObject10.GetComponent<Dart>();
+			GameObject other = GameManager.pairOther(pair, dartObject);
+			Dart dart = dartObject.GetComponent<Dart>();
 			// A dart dies on contact unless a portal, a teleport or bounce surface, or a sensor
 			// clears this flag.
-			bool flag = true;
-			PortalRenderer component27 = gameObject11.GetComponent<PortalRenderer>();
-			if (component27 != null)
+			bool shouldKill = true;
+			PortalRenderer portal = other.GetComponent<PortalRenderer>();
+			if (portal != null)
 			{
-				GameObject destinationPortal3 = component27.destinationPortal;
-				Vector3 vector4 = gameObject11.transform.InverseTransformPoint(component26.transform.position);
-				Vector3 vector5 = gameObject11.transform.InverseTransformDirection(component26.velocity);
-				Vector3 vector6 = destinationPortal3.transform.TransformPoint(vector4);
-				Vector3 position3 = destinationPortal3.transform.TransformDirection(vector5);
-				component26.velocity = position3;
-				component26.transform.position = vector6 + component26.velocity.normalized * 0.2f;
-				flag = false;
+				GameObject destinationPortal = portal.destinationPortal;
+				Vector3 localPosition = other.transform.InverseTransformPoint(dart.transform.position);
+				Vector3 localVelocity = other.transform.InverseTransformDirection(dart.velocity);
+				Vector3 exitPosition = destinationPortal.transform.TransformPoint(localPosition);
+				Vector3 position3 = destinationPortal.transform.TransformDirection(localVelocity);
+				dart.velocity = position3;
+				dart.transform.position = exitPosition + dart.velocity.normalized * 0.2f;
+				shouldKill = false;
 			}
-			CollisionRule componentInParent3 = gameObject11.GetComponentInParent<CollisionRule>();
-			if (componentInParent3)
+			CollisionRule otherRule = other.GetComponentInParent<CollisionRule>();
+			if (otherRule)
 			{
-				if (componentInParent3.isTeleport)
+				if (otherRule.isTeleport)
 				{
-					flag = false;
+					shouldKill = false;
 				}
-				if (componentInParent3.isBounce)
+				if (otherRule.isBounce)
 				{
-					component26.velocity = GameManager.calculateReflectedBounceVelocity(component26.velocity, gameObject11.transform.forward, componentInParent3.bounceFactorProjectile);
-					flag = false;
-					gameObject11.AddComponent<JumpPlateBlink>();
-					AudioManager.play3DSoundAtPosition(AudioManager.sounds3D.bounce, gameObject10.transform.position, 40f);
+					dart.velocity = GameManager.calculateReflectedBounceVelocity(dart.velocity, other.transform.forward, otherRule.bounceFactorProjectile);
+					shouldKill = false;
+					other.AddComponent<JumpPlateBlink>();
+					AudioManager.play3DSoundAtPosition(AudioManager.sounds3D.bounce, dartObject.transform.position, 40f);
 				}
-				if (componentInParent3.isGhostPlatform)
+				if (otherRule.isGhostPlatform)
 				{
-					gameObject11.GetComponentInParent<GhostPlatform>().destroy();
+					other.GetComponentInParent<GhostPlatform>().destroy();
 				}
-				if (componentInParent3.isSpawnedPlatform)
+				if (otherRule.isSpawnedPlatform)
 				{
-					gameObject11.GetComponentInParent<SpawnedPlatform>().destroy();
+					other.GetComponentInParent<SpawnedPlatform>().destroy();
 				}
 			}
-			TriggerObject component28 = gameObject11.GetComponent<TriggerObject>();
-			if (component28)
+			TriggerObject triggerObject = other.GetComponent<TriggerObject>();
+			if (triggerObject)
 			{
-				component28.activate();
+				triggerObject.activate();
 			}
-			if (gameObject11.GetComponent<Powerup>() != null)
+			if (other.GetComponent<Powerup>() != null)
 			{
-				gameObject11.GetComponent<Powerup>().makeDissapear();
+				other.GetComponent<Powerup>().makeDissapear();
 			}
-			if (gameObject11.GetComponent<Sensor>() != null)
+			if (other.GetComponent<Sensor>() != null)
 			{
-				flag = false;
+				shouldKill = false;
 			}
-			if (flag)
+			if (shouldKill)
 			{
-				component26.kill(new Vector3?(pair.location), new Vector3?(GameManager.pairNormal(pair, gameObject10)));
-				if (gameObject11.GetComponent<Projectile>() != null && componentInParent3 && componentInParent3.canKill)
+				dart.kill(new Vector3?(pair.location), new Vector3?(GameManager.pairNormal(pair, dartObject)));
+				if (other.GetComponent<Projectile>() != null && otherRule && otherRule.canKill)
 				{
 					OneLiners.fireballDestroyed();
 				}
@@ -1608,14 +1608,14 @@ public class GameManager : MonoBehaviour
 	{
 		Hud.tauntGetTimer = 0f;
 		taunt.gameObject.SetActive(false);
-		GameObject gameObject = GameObject.Find("Taunt_viewClone");
-		if (!gameObject)
+		GameObject tauntView = GameObject.Find("Taunt_viewClone");
+		if (!tauntView)
 		{
-			gameObject = GameObject.Find("taunt_viewClone");
+			tauntView = GameObject.Find("taunt_viewClone");
 		}
-		if (gameObject)
+		if (tauntView)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			UnityEngine.Object.Destroy(tauntView);
 		}
 		Hud.showBeerCollectedMessageForSession = this.gameSessionId;
 		Hud.showBeerCollectedMessageTimestamp = Time.time;
