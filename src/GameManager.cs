@@ -517,8 +517,7 @@ public class GameManager : MonoBehaviour
 	{
 		Quaternion plateRotation = Quaternion.FromToRotation(Vector3.up, normal);
 		Vector3 localVelocity = Quaternion.Inverse(plateRotation) * inputVelocity;
-		Vector3 mirroredLocalVelocity = new Vector3(localVelocity.x, -localVelocity.y, localVelocity.z);
-		return plateRotation * mirroredLocalVelocity + normal * strength;
+		return plateRotation * new Vector3(localVelocity.x, -localVelocity.y, localVelocity.z) + normal * strength;
 	}
 
 	/// <summary>
@@ -815,7 +814,7 @@ public class GameManager : MonoBehaviour
 	{
 		// The time is cut to tenths before comparing, so any time from 6.6 s up to just under 6.7
 		// s matches.
-		if ((float)(Math.Truncate((double)(10f * levelTime)) / 10.0) == 6.6f)
+		if ((float)(Math.Truncate(10f * levelTime) / 10.0) == 6.6f)
 		{
 			SeumSteam.saveAchievement("DevilsTime");
 		}
@@ -1066,12 +1065,12 @@ public class GameManager : MonoBehaviour
 			// The score is whole milliseconds, cut toward zero. A result of zero or less is
 			// dropped without changing state, so an exit touched on the spawn tick does not count.
 			int score = (int)(levelTime * 1000f);
-			if ((double)score <= 0.001)
+			if (score <= 0.001)
 			{
 				return;
 			}
 			// The newest time goes first in the list of times for this level.
-			Game.thisLevelPreviousTimes.Insert(0, (float)score);
+			Game.thisLevelPreviousTimes.Insert(0, score);
 			if (Game.startedFrom == StartedFrom.LEVEL_EDITOR)
 			{
 				this.finishEditorLevel(gate, levelTime, score);
@@ -1180,7 +1179,7 @@ public class GameManager : MonoBehaviour
 				{
 					if (pair.type == CollisionRule.TYPE_ENTER)
 					{
-						Hud.sensorMessage = (int)sensorMessage.messageId;
+						Hud.sensorMessage = sensorMessage.messageId;
 					}
 					else if (pair.type == CollisionRule.TYPE_EXIT)
 					{
@@ -1205,16 +1204,14 @@ public class GameManager : MonoBehaviour
 						// Only the yaw of the mapped rotation is kept, so the body stays upright,
 						// and velocity is turned by the same change.
 						player.transform.rotation = Quaternion.Euler(0f, mappedRotation.eulerAngles.y, 0f);
-						Vector3 position = destinationPortal.transform.TransformPoint(sourcePortal.transform.InverseTransformPoint(player.transform.position));
-						player.transform.position = position;
+						player.transform.position = destinationPortal.transform.TransformPoint(sourcePortal.transform.InverseTransformPoint(player.transform.position));
 						this.motor.RotateVelocity(Quaternion.Inverse(rotation) * mappedRotation);
 					}
 				}
 				RingTrigger ringTrigger = other.GetComponent<RingTrigger>();
 				if (ringTrigger != null)
 				{
-					FPSInputController fpsInputController = player.GetComponent<FPSInputController>();
-					ringTrigger.passThrough(fpsInputController);
+					ringTrigger.passThrough(player.GetComponent<FPSInputController>());
 				}
 				if (otherRule)
 				{
@@ -1411,8 +1408,7 @@ public class GameManager : MonoBehaviour
 				Vector3 localPosition = other.transform.InverseTransformPoint(projectileObject.transform.position);
 				Vector3 localVelocity = other.transform.InverseTransformDirection(projectile.velocity);
 				Vector3 exitPosition = destinationPortal.transform.TransformPoint(localPosition);
-				Vector3 position = destinationPortal.transform.TransformDirection(localVelocity);
-				projectile.velocity = position;
+				projectile.velocity = destinationPortal.transform.TransformDirection(localVelocity);
 				// After moving through a portal, the projectile is pushed 0.2 m along its new
 				// velocity so it clears the destination collider.
 				projectileObject.transform.position = exitPosition + projectile.velocity.normalized * 0.2f;
@@ -1503,16 +1499,14 @@ public class GameManager : MonoBehaviour
 				{
 					GameObject newPlatform = UnityEngine.Object.Instantiate<GameObject>(Resources.Load<GameObject>("Props/SpawningPlatformPowerupPrefab"));
 					newPlatform.transform.parent = Game.transientLevelContainer.transform;
-					Vector3 position2 = projectileObject.transform.position;
-					newPlatform.transform.position = position2 - Vector3.up * 0.5f;
+					newPlatform.transform.position = projectileObject.transform.position - Vector3.up * 0.5f;
 				}
 				else if (projectileRule.isRocket)
 				{
 					// Rocket knockback works like an on/off switch. Within 4 m the player is
 					// pushed 10 units directly away from the blast, and beyond that not at all.
 					float knockback = (Vector3.Distance(projectileRule.gameObject.transform.position, this.characterReference.transform.position) < 4f) ? 1f : 0f;
-					Vector3 awayFromBlast = (this.characterReference.transform.position - projectileRule.gameObject.transform.position).normalized;
-					this.motor.explosion += knockback * awayFromBlast * 10f;
+					this.motor.explosion += knockback * (this.characterReference.transform.position - projectileRule.gameObject.transform.position).normalized * 10f;
 					AudioManager.playRandom3DSoundAtPosition(AudioManager.sounds3D.rocketExplosion, projectileRule.gameObject.transform.position, 40f, 5f);
 					if (knockback > 0f)
 					{
@@ -1551,8 +1545,7 @@ public class GameManager : MonoBehaviour
 				Vector3 localPosition = other.transform.InverseTransformPoint(dart.transform.position);
 				Vector3 localVelocity = other.transform.InverseTransformDirection(dart.velocity);
 				Vector3 exitPosition = destinationPortal.transform.TransformPoint(localPosition);
-				Vector3 position3 = destinationPortal.transform.TransformDirection(localVelocity);
-				dart.velocity = position3;
+				dart.velocity = destinationPortal.transform.TransformDirection(localVelocity);
 				dart.transform.position = exitPosition + dart.velocity.normalized * 0.2f;
 				shouldKill = false;
 			}
