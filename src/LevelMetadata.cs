@@ -455,14 +455,14 @@ public class LevelMetadata
 		}
 		// DLC groups are processed after the main zones. A level id that appears in both ends up
 		// with the DLC values, because the later writes overwrite the earlier ones.
-		for (int i2 = 0; i2 < LevelSelector.dlcLevels.Length; i2++)
+		for (int dlcIndex = 0; dlcIndex < LevelSelector.dlcLevels.Length; dlcIndex++)
 		{
-			for (int j = 0; j < LevelSelector.dlcLevels[i2].Length; j++)
+			for (int j = 0; j < LevelSelector.dlcLevels[dlcIndex].Length; j++)
 			{
 				// For DLC entries the zone number comes from the inner index j, the position
 				// within its group. Zone numbers therefore restart for every DLC group and can
 				// repeat numbers used by the main zones.
-				calculateLevelInZoneIndices(LevelSelector.dlcLevels[i2][j], j);
+				calculateLevelInZoneIndices(LevelSelector.dlcLevels[dlcIndex][j], j);
 			}
 		}
 	}
@@ -474,56 +474,56 @@ public class LevelMetadata
 	/// </summary>
 	private static void calculateLevelInZoneIndices(int[] zone, int zoneIndex)
 	{
-		int num = -1;
+		int previousLevelId = -1;
 		for (int i = 0; i < zone.Length; i++)
 		{
-			int num2 = zone[i];
+			int levelId = zone[i];
 			// A negative entry marks an empty slot and is skipped. Any non-negative id must be
 			// below the levels length, or this indexing throws.
-			if (num2 >= 0)
+			if (levelId >= 0)
 			{
 				// Zone and position are stored 1-based, so the first level of the first zone reads
 				// zone 1, levelInZone 1. A level that is never listed in any zone keeps -1 in
 				// both.
-				levels[num2].zone = zoneIndex + 1;
-				levels[num2].levelInZone = i + 1;
+				levels[levelId].zone = zoneIndex + 1;
+				levels[levelId].levelInZone = i + 1;
 				// Next and previous links are only set for the first nine positions (i from 0 to
 				// 8), and only when a following slot exists. The next id is copied from the zone
 				// array as it stands, so it can be negative when the following slot is empty.
 				if (i + 1 < zone.Length && i < 9)
 				{
-					levels[num2].nextLevelInZone = zone[i + 1];
-					// Using num > 0 rather than >= 0 means level id 0 is never recorded as a
+					levels[levelId].nextLevelInZone = zone[i + 1];
+					// Using previousLevelId > 0 rather than >= 0 means level id 0 is never recorded as a
 					// previous level. An entry right after a negative slot also gets no previous
-					// level, because num still holds that negative value.
-					if (num > 0)
+					// level, because previousLevelId still holds that negative value.
+					if (previousLevelId > 0)
 					{
-						levels[num2].previousLevelInZone = num;
+						levels[levelId].previousLevelInZone = previousLevelId;
 					}
 					// The ninth entry (i == 8) keeps its in-zone next link and also gets the fixed
 					// nextLevelToSelect value 9. That value is a constant, not taken from the zone
 					// array.
 					if (i == 8)
 					{
-						levels[num2].nextLevelToSelect = 9;
+						levels[levelId].nextLevelToSelect = 9;
 					}
 				}
 				else if (i == 9)
 				{
-					if (num > 0)
+					if (previousLevelId > 0)
 					{
-						levels[num2].previousLevelInZone = num;
+						levels[levelId].previousLevelInZone = previousLevelId;
 					}
-					levels[num2].nextLevelToSelect = 11;
+					levels[levelId].nextLevelToSelect = 11;
 				}
 				else if (i == 10)
 				{
-					levels[num2].nextLevelToSelect = 10;
+					levels[levelId].nextLevelToSelect = 10;
 				}
 			}
-			// num is updated even for negative entries. The next level therefore sees the skipped
+			// previousLevelId is updated even for negative entries. The next level therefore sees the skipped
 			// slot as its predecessor, not the last real level.
-			num = num2;
+			previousLevelId = levelId;
 		}
 	}
 }
