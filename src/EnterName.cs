@@ -52,14 +52,14 @@ public class EnterName : MonoBehaviour
 		// This is a frame count, not seconds, and it is compared against Time.frameCount in
 		// Update.
 		firstClipTimestamp = Time.frameCount;
-		AudioSource component = gameObject.AddComponent<AudioSource>();
-		component.clip = introSound;
-		component.loop = false;
-		component.Play();
-		AudioSource component2 = gameObject.AddComponent<AudioSource>();
-		component2.clip = loopSound;
-		component2.loop = true;
-		component2.Play();
+		AudioSource introSource = gameObject.AddComponent<AudioSource>();
+		introSource.clip = introSound;
+		introSource.loop = false;
+		introSource.Play();
+		AudioSource loopSource = gameObject.AddComponent<AudioSource>();
+		loopSource.clip = loopSound;
+		loopSource.loop = true;
+		loopSource.Play();
 	}
 
 	private void Update()
@@ -70,7 +70,7 @@ public class EnterName : MonoBehaviour
 		}
 		// isPlaying is false before the first clip starts, so the 20-frame wait keeps the loop
 		// clip from replacing it immediately. Typing is enabled only once the loop clip starts.
-		if (!movieTexture.isPlaying && movieTexture.clip != loopVideoClip && firstClipTimestamp + 20f < (float)Time.frameCount)
+		if (!movieTexture.isPlaying && movieTexture.clip != loopVideoClip && firstClipTimestamp + 20f < Time.frameCount)
 		{
 			movieTexture.clip = loopVideoClip;
 			movieTexture.isLooping = true;
@@ -82,7 +82,7 @@ public class EnterName : MonoBehaviour
 			return;
 		}
 		string inputString = Input.inputString;
-		string text = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789_";
+		string allowedChars = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789_";
 		for (int i = 0; i < inputString.Length; i++)
 		{
 			char c = inputString[i];
@@ -99,7 +99,7 @@ public class EnterName : MonoBehaviour
 			}
 			// Only ASCII letters, digits and underscore are accepted, and the name is capped at 16
 			// characters.
-			if (text.IndexOf(c) != -1 && playerName.Length < 16)
+			if (allowedChars.IndexOf(c) != -1 && playerName.Length < 16)
 			{
 				playerName += c.ToString();
 			}
@@ -119,16 +119,16 @@ public class EnterName : MonoBehaviour
 		float x = (float)Screen.width / 1920f;
 		float y = (float)Screen.height / 1080f;
 		GUI.matrix = Matrix4x4.TRS(default(Vector3), Quaternion.identity, new Vector3(x, y, 1f));
-		string text = "#440000";
+		string cursorColor = "#440000";
 		// The cursor is bright red in the first half of every second and dark red in the second
 		// half, so it blinks at 1 Hz.
 		if (Time.time - Mathf.Floor(Time.time) < 0.5f)
 		{
-			text = "red";
+			cursorColor = "red";
 		}
-		string text2 = string.Format("<color=red><size=44>{0}</size></color><color={1}><size=44>|</size></color>", playerName, text);
+		string label = string.Format("<color=red><size=44>{0}</size></color><color={1}><size=44>|</size></color>", playerName, cursorColor);
 		GUI.skin.label.alignment = TextAnchor.UpperCenter;
-		GUI.Label(new Rect(0f, 785f, 1920f, 128f), text2);
+		GUI.Label(new Rect(0f, 785f, 1920f, 128f), label);
 	}
 
 	private void LateUpdate()
