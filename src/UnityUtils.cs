@@ -10,28 +10,28 @@ public static class UnityUtils
 	{
 		// Position in QualitySettings.names is the level index; a missing name gives -1 and an
 		// error log.
-		int num = Array.IndexOf(QualitySettings.names, levelName);
-		if (num == -1)
+		int levelIndex = Array.IndexOf(QualitySettings.names, levelName);
+		if (levelIndex == -1)
 		{
 			Debug.LogError("Quality level doesn't exist!");
 		}
 		int qualityLevel = QualitySettings.GetQualityLevel();
 		// True when the current level is at or above the named one; a missing name (-1) always
 		// gives true.
-		return num <= qualityLevel;
+		return levelIndex <= qualityLevel;
 	}
 
 	public static bool checkQualityLevelLessOrEqual(string levelName)
 	{
-		int num = Array.IndexOf(QualitySettings.names, levelName);
-		if (num == -1)
+		int levelIndex = Array.IndexOf(QualitySettings.names, levelName);
+		if (levelIndex == -1)
 		{
 			Debug.LogError("Quality level doesn't exist!");
 		}
 		int qualityLevel = QualitySettings.GetQualityLevel();
 		// True when the current level is at or below the named one; a missing name (-1) always
 		// gives false.
-		return num >= qualityLevel;
+		return levelIndex >= qualityLevel;
 	}
 
 	public static Material createMaterial(Shader shader)
@@ -46,10 +46,9 @@ public static class UnityUtils
 	{
 		// Visits only root objects, and BroadcastMessage reaches their children, so each object
 		// gets the message once.
-		UnityEngine.Object[] array = UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
-		foreach (GameObject gameObject in array)
+		foreach (GameObject gameObject in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)))
 		{
-			if ((bool)gameObject && gameObject.transform.parent == null)
+			if (gameObject && gameObject.transform.parent == null)
 			{
 				gameObject.BroadcastMessage(methodName, message, SendMessageOptions.DontRequireReceiver);
 			}
@@ -89,9 +88,9 @@ public static class UnityUtils
 		return new Rect(transform.MultiplyPoint3x4(rect.min), transform.MultiplyVector(rect.size));
 	}
 
-	public static Vector3 vectorAbs(Vector3 vector3)
+	public static Vector3 vectorAbs(Vector3 vector)
 	{
-		return new Vector3(Mathf.Abs(vector3.x), Mathf.Abs(vector3.y), Mathf.Abs(vector3.z));
+		return new Vector3(Mathf.Abs(vector.x), Mathf.Abs(vector.y), Mathf.Abs(vector.z));
 	}
 
 	public static string Base64Encode(string plainText)
@@ -239,7 +238,7 @@ public static class UnityUtils
 
 	private static int breakpoint()
 	{
-		int num = 0;
-		return 0 / num;
+		int zero = 0;
+		return 0 / zero;
 	}
 }
