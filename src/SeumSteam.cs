@@ -135,15 +135,15 @@ public class SeumSteam : MonoBehaviour
 		{
 			saveAchievement(ACHIEVEMENT_FIRST_UBER);
 		}
-		int num = 0;
+		int peaksFound = 0;
 		for (int i = 0; i < accountData.levels.Count; i++)
 		{
 			if (accountData.levels[i].peakFound)
 			{
-				num++;
+				peaksFound++;
 			}
 		}
-		if (num >= 10)
+		if (peaksFound >= 10)
 		{
 			saveAchievement(ACHIEVEMENT_TEN_PEAKS);
 		}
