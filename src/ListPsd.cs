@@ -225,7 +225,7 @@ public class ListPsd
         // controls drawn after it.
         int controlID = GUIUtility.GetControlID(FocusType.Passive);
         EventType type = Event.current.GetTypeForControl(controlID);
-        bool flag = false;
+        bool clicked = false;
         if (type == EventType.Repaint)
             draw_nextNormal(offsetX, offsetY, alpha, r, g, b);
         else if (type == EventType.MouseDown)
@@ -241,7 +241,7 @@ public class ListPsd
             // mouse button.
             if (Event.current.button == 0 && rect.Contains(GameCursor.position))
             {
-                flag = true;
+                clicked = true;
                 // Setting GUI.changed lets an enclosing BeginChangeCheck see the click, and Use
                 // marks the event consumed so controls handled after this one do not also respond.
                 GUI.changed = true;
@@ -249,7 +249,7 @@ public class ListPsd
             }
         }
 
-        return flag;
+        return clicked;
     }
 
     public static void draw_nextHover(float offsetX = 0, float offsetY = 0, float alpha = 1, float r = 1, float g = 1, float b = 1)
@@ -288,7 +288,7 @@ public class ListPsd
     {
         int controlID = GUIUtility.GetControlID(FocusType.Passive);
         EventType type = Event.current.GetTypeForControl(controlID);
-        bool flag = false;
+        bool clicked = false;
         if (type == EventType.Repaint)
             draw_nextNormalDisabled(offsetX, offsetY, alpha, r, g, b);
         else if (type == EventType.MouseDown)
@@ -298,13 +298,13 @@ public class ListPsd
             rect.y += offsetY;
             if (Event.current.button == 0 && rect.Contains(GameCursor.position))
             {
-                flag = true;
+                clicked = true;
                 GUI.changed = true;
                 Event.current.Use();
             }
         }
 
-        return flag;
+        return clicked;
     }
 
     public static void draw_nextHoverDisabled(float offsetX = 0, float offsetY = 0, float alpha = 1, float r = 1, float g = 1, float b = 1)
@@ -339,7 +339,7 @@ public class ListPsd
     {
         int controlID = GUIUtility.GetControlID(FocusType.Passive);
         EventType type = Event.current.GetTypeForControl(controlID);
-        bool flag = false;
+        bool clicked = false;
         if (type == EventType.Repaint)
             draw_prevNormal(offsetX, offsetY, alpha, r, g, b);
         else if (type == EventType.MouseDown)
@@ -349,13 +349,13 @@ public class ListPsd
             rect.y += offsetY;
             if (Event.current.button == 0 && rect.Contains(GameCursor.position))
             {
-                flag = true;
+                clicked = true;
                 GUI.changed = true;
                 Event.current.Use();
             }
         }
 
-        return flag;
+        return clicked;
     }
 
     public static void draw_prevHover(float offsetX = 0, float offsetY = 0, float alpha = 1, float r = 1, float g = 1, float b = 1)
@@ -385,7 +385,7 @@ public class ListPsd
     {
         int controlID = GUIUtility.GetControlID(FocusType.Passive);
         EventType type = Event.current.GetTypeForControl(controlID);
-        bool flag = false;
+        bool clicked = false;
         if (type == EventType.Repaint)
             draw_prevDown(offsetX, offsetY, alpha, r, g, b);
         else if (type == EventType.MouseDown)
@@ -395,13 +395,13 @@ public class ListPsd
             rect.y += offsetY;
             if (Event.current.button == 0 && rect.Contains(GameCursor.position))
             {
-                flag = true;
+                clicked = true;
                 GUI.changed = true;
                 Event.current.Use();
             }
         }
 
-        return flag;
+        return clicked;
     }
 
     public static void draw_prevNormalDisabled(float offsetX = 0, float offsetY = 0, float alpha = 1, float r = 1, float g = 1, float b = 1)
@@ -422,7 +422,7 @@ public class ListPsd
     {
         int controlID = GUIUtility.GetControlID(FocusType.Passive);
         EventType type = Event.current.GetTypeForControl(controlID);
-        bool flag = false;
+        bool clicked = false;
         if (type == EventType.Repaint)
             draw_prevNormalDisabled(offsetX, offsetY, alpha, r, g, b);
         else if (type == EventType.MouseDown)
@@ -432,13 +432,13 @@ public class ListPsd
             rect.y += offsetY;
             if (Event.current.button == 0 && rect.Contains(GameCursor.position))
             {
-                flag = true;
+                clicked = true;
                 GUI.changed = true;
                 Event.current.Use();
             }
         }
 
-        return flag;
+        return clicked;
     }
 
     public static void draw_prevHoverDisabled(float offsetX = 0, float offsetY = 0, float alpha = 1, float r = 1, float g = 1, float b = 1)
