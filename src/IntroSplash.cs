@@ -61,13 +61,13 @@ public class IntroSplash : MonoBehaviour
 		if (Time.frameCount > 1 && Time.time > 0.5f)
 		{
 			timer += Time.deltaTime;
-			// The curve is sampled over 3 seconds per logo. For example, timer 1.5 gives num 0.5.
-			float num = timer / timePerLogo;
-			alpha = animationCurve.Evaluate(num);
+			// The curve is sampled over 3 seconds per logo. For example, timer 1.5 gives curveTime 0.5.
+			float curveTime = timer / timePerLogo;
+			alpha = animationCurve.Evaluate(curveTime);
 			Keyframe keyframe = animationCurve[animationCurve.length - 1];
 			// The timer is never reset. The first pass past the last key hides the logo, and the
 			// next frame lets the menu activate.
-			if (num > keyframe.time)
+			if (curveTime > keyframe.time)
 			{
 				if (ixriLio)
 				{
