@@ -2067,11 +2067,11 @@ public partial class LevelSelector : MonoBehaviour {
             // floor size. 11 + 5 + 6 of 33 gives 66%.
             SeumUI.label(LevelSelectorPsd.circleStats_totalValue_area_rect, (int)((float)allCompleted / (maxSkullNormalCount + maxSkullUberCount + maxTauntCount) * 100) + "%", 24, TextAnchor.MiddleCenter, "#debd95");
 
-            int fontSize2 = GameSettings.isRussianLanguage() ? 20 : 34;
-            string text2 = string.Format("<color=#f7af6a><size=" + SeumUI.fontSize(Strings.UI.floorStats, fontSize2, 16) + ">" + Strings.UI.floorStats + "</size></color>", zoneIndex + 1);
+            int zoneNameFontSize = GameSettings.isRussianLanguage() ? 20 : 34;
+            string zoneNameText = string.Format("<color=#f7af6a><size=" + SeumUI.fontSize(Strings.UI.floorStats, zoneNameFontSize, 16) + ">" + Strings.UI.floorStats + "</size></color>", zoneIndex + 1);
 
             GUI.skin.label.alignment = TextAnchor.MiddleLeft;
-            GUI.Label(LevelSelectorPsd.circleStats_zoneName_area_rect, text2);
+            GUI.Label(LevelSelectorPsd.circleStats_zoneName_area_rect, zoneNameText);
 
             int finishes = 0;
             int deaths = 0;
