@@ -381,19 +381,19 @@ public class MainMenu : MonoBehaviour
                         notifications.Remove(notificationObj);
                     }
                 }
-                else if (notificationObj is WatchDailyNotification notif2)
+                else if (notificationObj is WatchDailyNotification dailyNotif)
                 {
                     // A watched daily is reported as finished once today's daily has a different
                     // leaderboard, and only after today's data has loaded.
-                    if (today != null && notif2.leaderboard.leaderboard != today.leaderboardId)
+                    if (today != null && dailyNotif.leaderboard.leaderboard != today.leaderboardId)
                     {
-                        Debug.Log(notif2.leaderboard.dateTime);
+                        Debug.Log(dailyNotif.leaderboard.dateTime);
                         StringBuilder sb = new StringBuilder();
                         sb.Append("<color=");
                         sb.Append("#7CDE75");
                         sb.Append(">");
                         
-                        sb.Append(DateTimeOffset.FromUnixTimeSeconds(notif2.leaderboard.dateTime).Date.ToShortDateString());
+                        sb.Append(DateTimeOffset.FromUnixTimeSeconds(dailyNotif.leaderboard.dateTime).Date.ToShortDateString());
                         
                         sb.Append("</color> Daily level is Finished!");
 
