@@ -1437,22 +1437,22 @@ public class SeumUI {
 				// The suffix sits outside the color and size tags, so it uses the skin's default
 				// style.
 				labelBuffer.Append(suffix);
-				string outlineText2 = labelBuffer.ToString();
+				string outlineText = labelBuffer.ToString();
 
 				rect.x += 2;
-				GUI.Label(rect, outlineText2);
+				GUI.Label(rect, outlineText);
 				rect.x -= 2;
 
 				rect.x -= 2;
-				GUI.Label(rect, outlineText2);
+				GUI.Label(rect, outlineText);
 				rect.x += 2;
 
 				rect.y += 2;
-				GUI.Label(rect, outlineText2);
+				GUI.Label(rect, outlineText);
 				rect.y -= 2;
 
 				rect.y -= 2;
-				GUI.Label(rect, outlineText2);
+				GUI.Label(rect, outlineText);
 				rect.y += 2;
 			}
 
