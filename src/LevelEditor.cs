@@ -1504,15 +1504,15 @@ public class LevelEditor : MonoBehaviour
         List<GameObject> found = new List<GameObject>();
         for (int i = 0; i < level.transform.childCount; i++)
         {
-            GameObject gameObject = level.transform.GetChild(i).gameObject;
+            GameObject edObject = level.transform.GetChild(i).gameObject;
             for (int j = 0; j < positions.Count; j++)
             {
                 Vector3 position = positions[j];
                 // if we find one of the neighbors that we're looking for, mark the execution to continue recursively
-                if (vec3Compare(gameObject.transform.position, position))
+                if (vec3Compare(edObject.transform.position, position))
                 {
                     positions.RemoveAt(j);
-                    found.Add(gameObject);
+                    found.Add(edObject);
                     break;
                 }
             }
@@ -3199,8 +3199,8 @@ public class LevelEditor : MonoBehaviour
                 {
                     Rect propertyRect = UnityUtils.moveRect(LevelEditorPsd.selected_property1_rect, 0.0f, propertyCount++ * LevelEditorPsd.selected_property1_rect.height);
                     IntProperty property = getIntProperty(data, propertyMeta.name);
-                    string text = SeumUI.propertyTextField(propertyRect, property.value.ToString(), getTranslatedDescriptiveName(propertyMeta.descriptiveName), true, false, "");
-                    int value = intValueFromTextField(text);
+                    string enteredText = SeumUI.propertyTextField(propertyRect, property.value.ToString(), getTranslatedDescriptiveName(propertyMeta.descriptiveName), true, false, "");
+                    int value = intValueFromTextField(enteredText);
                     if (value != -1)
                     {
                         property.value = value;
