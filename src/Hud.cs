@@ -220,7 +220,7 @@ public class Hud : MonoBehaviour
 			return;
 		}
 
-		if (Application.isEditor ? player.GetButtonDown(14) : player.GetButtonDown(13))
+		if (Application.isEditor ? player.GetButtonDown(RewiredActions.Menu) : player.GetButtonDown(RewiredActions.MenuBuild))
 		{
 			showMenu = !showMenu;
 		}

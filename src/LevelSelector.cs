@@ -951,7 +951,7 @@ public partial class LevelSelector : MonoBehaviour {
         if (Input.GetKeyDown(KeyCode.Alpha8) || Input.GetKeyDown(KeyCode.Keypad8)) { moveFloor(7); }
         if (Input.GetKeyDown(KeyCode.Alpha9) || Input.GetKeyDown(KeyCode.Keypad9)) { moveFloor(8); }
 
-        if (player.GetButtonDown(4))
+        if (player.GetButtonDown(RewiredActions.Fire1))
 	    {
             foreach (RaycastHit hit in Physics.RaycastAll(selectorCamera.GetComponent<Camera>().ScreenPointToRay(GameCursor.positionDeviceYRev())))
             {
@@ -1030,22 +1030,22 @@ public partial class LevelSelector : MonoBehaviour {
         // Input is ignored while the elevator is moving between floors.
         if (lastZone == zone)
         {
-            if (player.GetButtonDown(20))
+            if (player.GetButtonDown(RewiredActions.MapLeft))
             {
                 turn(-1);
             }
-            if (player.GetButtonDown(21))
+            if (player.GetButtonDown(RewiredActions.MapRight))
             {
                 turn(1);
             }
 
             if (selectedSlot == LevelSelector.SLOT_ELEVATOR)
             {
-                if (zone > 0 && player.GetButtonDown(22))
+                if (zone > 0 && player.GetButtonDown(RewiredActions.MapUp))
                 {
                     moveZoneToIndex(zone - 1);
                 }
-                if (zone < 8 && player.GetButtonDown(23))
+                if (zone < 8 && player.GetButtonDown(RewiredActions.MapDown))
                 {
                     if (canGoToNextFloor(zone))
                     {
@@ -1055,14 +1055,14 @@ public partial class LevelSelector : MonoBehaviour {
             }
             else
             {
-                if (player.GetButtonDown(22))
+                if (player.GetButtonDown(RewiredActions.MapUp))
                 {
                     // Up and down from a gate turn toward the elevator. One path subtracts count
                     // to go the other way around the ring; setSelectedSlot wraps the negative
                     // slot.
                     turn(LevelSelector.SLOT_ELEVATOR - selectedSlot - count);
                 }
-                if (player.GetButtonDown(23))
+                if (player.GetButtonDown(RewiredActions.MapDown))
                 {
                     turn(LevelSelector.SLOT_ELEVATOR - selectedSlot);
                 }
@@ -1071,13 +1071,13 @@ public partial class LevelSelector : MonoBehaviour {
 
         // In the editor a different button opens the main menu, presumably because the usual one
         // is taken by the editor.
-        if (((Application.isEditor) ? player.GetButtonDown(14) : player.GetButtonDown(13)) && goToMainMenuSignal == false)
+        if (((Application.isEditor) ? player.GetButtonDown(RewiredActions.Menu) : player.GetButtonDown(RewiredActions.MenuBuild)) && goToMainMenuSignal == false)
         {
             LevelTransition.startOutro();
             goToMainMenuSignal = true;
         }
 
-        if (player.GetButtonDown(24))
+        if (player.GetButtonDown(RewiredActions.MapConfirm))
         {
             playSelected();
         }

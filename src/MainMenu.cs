@@ -564,8 +564,8 @@ public class MainMenu : MonoBehaviour
         Player player = ReInput.players.GetPlayer(0);
         // The back action uses a different Rewired action id in the editor than in builds.
         if (Application.isEditor ?
-            player.GetButtonDown(14) :
-            player.GetButtonDown(13))
+            player.GetButtonDown(RewiredActions.Menu) :
+            player.GetButtonDown(RewiredActions.MenuBuild))
         {
             if (Options.active)
             {

@@ -327,9 +327,9 @@ public class SeumUI {
 		if (useKeyNavigation) {
 			// Rewired action ids on player 0: 22 moves up and 23 moves down. 24, 20 and 21 are
 			// read below as press, left and right.
-			if (p.GetButtonDown(22)) {
+			if (p.GetButtonDown(RewiredActions.MapUp)) {
 				movement.y = -1f;
-			} else if (p.GetButtonDown(23)) {
+			} else if (p.GetButtonDown(RewiredActions.MapDown)) {
 				movement.y = 1f;
 			}
 		}
@@ -372,9 +372,9 @@ public class SeumUI {
 
 		// Signals are only true while something is focused. Controls act on them during their next
 		// Repaint, when they match focusedRect.
-		pressSignal = focusedRect != RECT_UNFOCUSED && p.GetButtonDown(24);
-		leftSignal = focusedRect != RECT_UNFOCUSED && p.GetButtonDown(20);
-		rightSignal = focusedRect != RECT_UNFOCUSED && p.GetButtonDown(21);
+		pressSignal = focusedRect != RECT_UNFOCUSED && p.GetButtonDown(RewiredActions.MapConfirm);
+		leftSignal = focusedRect != RECT_UNFOCUSED && p.GetButtonDown(RewiredActions.MapLeft);
+		rightSignal = focusedRect != RECT_UNFOCUSED && p.GetButtonDown(RewiredActions.MapRight);
 
 		// Must come last. The search above needs last frame's list.
 		interactiveRectCount = 0;
