@@ -10,7 +10,7 @@ public class DLCIntroOutro : MonoBehaviour
 
   public Font font;
 
-  private float spacePressTime;
+  private float skipHoldTime;
 
   private const float LONG_HOLD_TIME = 1.0f;
 
@@ -61,14 +61,14 @@ public class DLCIntroOutro : MonoBehaviour
     // of over one second skips.
     if (Input.GetKey(KeyCode.Tab))
     {
-      this.spacePressTime += Time.deltaTime;
+      this.skipHoldTime += Time.deltaTime;
     }
     else
     {
-      this.spacePressTime = 0f;
+      this.skipHoldTime = 0f;
     }
 
-    if (this.spacePressTime > 1f)
+    if (this.skipHoldTime > 1f)
     {
       this.finish();
     }

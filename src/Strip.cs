@@ -22,7 +22,7 @@ public class Strip : MonoBehaviour {
     private int pageIndex;
     private List<SlideSound> playedSounds;
     private List<SlideOneLiner> playedOneLiners;
-    private float spacePressTime;
+    private float skipHoldTime;
     private const float LONG_HOLD_TIME = 1.0f; // Second
     private int frameCount = 0; //helps make sure that the game has initialized before starting the transition
 
@@ -97,11 +97,11 @@ public class Strip : MonoBehaviour {
         // The hold time accumulates across frames and resets on release, so only an unbroken hold
         // of more than LONG_HOLD_TIME skips the cutscene.
         if (Input.GetKey(KeyCode.Tab)) {
-            spacePressTime += Time.deltaTime;
+            skipHoldTime += Time.deltaTime;
         } else {
-            spacePressTime = 0;
+            skipHoldTime = 0;
         }
-        if (spacePressTime > LONG_HOLD_TIME) {
+        if (skipHoldTime > LONG_HOLD_TIME) {
             finish();
         }
     }
