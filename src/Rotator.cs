@@ -60,12 +60,11 @@ public class Rotator : Platform {
             // Angle is derived from fixed-step time spent active since restart, so every attempt replays
             // identically. Example: 2 s active at speed 30, direction 1 gives +60 degrees.
             activeTime += Time.fixedDeltaTime;
-            float timeElapsedFromRestart = activeTime;
 
             Vector3 rotation = originalRotation.eulerAngles;
-            if(axis == "x") rotation.x += timeElapsedFromRestart * speed * direction;
-            if(axis == "y") rotation.y += timeElapsedFromRestart * speed * direction;
-            if(axis == "z") rotation.z += timeElapsedFromRestart * speed * direction;
+            if(axis == "x") rotation.x += activeTime * speed * direction;
+            if(axis == "y") rotation.y += activeTime * speed * direction;
+            if(axis == "z") rotation.z += activeTime * speed * direction;
 
             transform.rotation = Quaternion.Euler(rotation);
         }
