@@ -93,7 +93,7 @@ public class Sound3D : MonoBehaviour
 	public void setActive(bool activateState, bool force = false)
 	{
 		// Uses the isPlaying state of the source. During the delay the sound counts as inactive,
-		// so a second activation just resets the start time.
+		// so a second activation just resets the start time, while a deactivation cancels it.
 		if (activateState == source.isPlaying && (activateState || activated < 0f))
 		{
 			return;
