@@ -308,6 +308,7 @@ public class CreditsPsd
 	/// the stacking.
 	/// </summary>
 	public static void draw_document() {
+		draw_background();
 		draw_controller_keyBackPS();
 		draw_controller_keyBackXbox();
 		draw_controller_textBack_area();
@@ -317,6 +318,5 @@ public class CreditsPsd
 		draw_PineLogo();
 		draw_credits();
 		draw_pine();
-		draw_background();
 	}
 }

@@ -260,12 +260,12 @@ public class DailyLevelSelectorPsd
 	}
 
 	/// <summary>
-	/// Draws every element in the stored layout with no offset and no tint. darkBackground is drawn
-	/// last and covers the full 1920x1080, so whatever its texture does not leave transparent hides
-	/// everything drawn before it.
+	/// Draws every element in the stored layout with no offset and no tint. darkBackground covers the
+	/// full 1920x1080, so it is drawn first, under everything else.
 	/// </summary>
 	public static void draw_document()
 	{
+		DailyLevelSelectorPsd.draw_darkBackground(0f, 0f, 1f, 1f, 1f, 1f);
 		DailyLevelSelectorPsd.draw_levelName(0f, 0f, 1f, 1f, 1f, 1f);
 		DailyLevelSelectorPsd.draw_mutatorList(0f, 0f, 1f, 1f, 1f, 1f);
 		DailyLevelSelectorPsd.draw_modifierList(0f, 0f, 1f, 1f, 1f, 1f);
@@ -274,7 +274,6 @@ public class DailyLevelSelectorPsd
 		DailyLevelSelectorPsd.draw_time_area(0f, 0f, 1f, 1f, 1f, 1f);
 		DailyLevelSelectorPsd.draw_winner_area(0f, 0f, 1f, 1f, 1f, 1f);
 		DailyLevelSelectorPsd.draw_winnerBox(0f, 0f, 1f, 1f, 1f, 1f);
-		DailyLevelSelectorPsd.draw_darkBackground(0f, 0f, 1f, 1f, 1f, 1f);
 	}
 
 	private static bool inited = false;

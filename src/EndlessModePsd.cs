@@ -189,20 +189,20 @@ public class EndlessModePsd
 	}
 
 	/// <summary>
-	/// The background is drawn last, so the 523×138 panel at 720,11 covers the icon, saws and
-	/// distance box that lie inside it. The two full-screen overlays are drawn first, so everything
-	/// after them paints over them.
+	/// The two full-screen overlays are drawn first, so everything after them paints over them. The
+	/// 523×138 panel at 720,11 comes next, under the icon, saws and distance box that lie inside it,
+	/// and the saws go from the largest to the smallest, as the HUD draws them.
 	/// </summary>
 	public static void draw_document()
 	{
 		draw_edgeJumpOverlay();
 		draw_speedOverlay();
+		draw_background();
 		draw_distance_area();
 		draw_icon();
-		draw_saw3();
-		draw_saw2();
 		draw_saw1();
-		draw_background();
+		draw_saw2();
+		draw_saw3();
 
 	}
 }

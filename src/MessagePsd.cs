@@ -371,11 +371,11 @@ public class MessagePsd
     /// </summary>
     public static void draw_scoreDistance(float offsetX=0, float offsetY=0, float alpha=1.0f, float r=1.0f, float g=1.0f, float b=1.0f)
     {
+        draw_scoreDistance_background(offsetX, offsetY, alpha, r, g, b);
         draw_scoreDistance_uber(offsetX, offsetY, alpha, r, g, b);
         draw_scoreDistance_normal(offsetX, offsetY, alpha, r, g, b);
         draw_scoreDistance_firstPlace(offsetX, offsetY, alpha, r, g, b);
         draw_scoreDistance_text_area(offsetX, offsetY, alpha, r, g, b);
-        draw_scoreDistance_background(offsetX, offsetY, alpha, r, g, b);
     }
 
     public static void draw_scoreDistance_uber(float offsetX=0, float offsetY=0, float alpha=1.0f, float r=1.0f, float g=1.0f, float b=1.0f)
@@ -529,7 +529,8 @@ public class MessagePsd
 
     /// <summary>
     /// Draws every element at its base position with no offset and full opacity, in declaration
-    /// order, so later entries cover earlier ones where they overlap. The full-size elements
+    /// order (the distance background before the parts it holds), so later entries cover earlier
+    /// ones where they overlap. The full-size elements
     /// (youDied, tooSlow, dominated) cover most of the layout. Expect stacked images, not a single
     /// readable message.
     /// </summary>
@@ -545,11 +546,11 @@ public class MessagePsd
         draw_scoreMyBig1();
         draw_scoreMySmall1();
         draw_scoreMiddle();
+        draw_scoreDistance_background();
         draw_scoreDistance_uber();
         draw_scoreDistance_normal();
         draw_scoreDistance_firstPlace();
         draw_scoreDistance_text_area();
-        draw_scoreDistance_background();
         draw_bossLevel();
         draw_tooSlow();
         draw_dominatedPlace1();

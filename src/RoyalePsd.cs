@@ -1549,6 +1549,10 @@ public class RoyalePsd
     /// </summary>
     public static void draw_document()
     {
+        // The backgrounds come first, under the elements they enclose.
+        draw_darkBackground();
+        draw_box();
+        draw_bg();
         draw_RoyaleTitle();
         draw_StatsPlayed_area();
         draw_StatsWon_area();
@@ -1595,9 +1599,5 @@ public class RoyalePsd
         draw_exitRoyale();
         draw_leaveQueue();
         draw_startQueue();
-        // The backgrounds come last in this order, after the elements they enclose.
-        draw_bg();
-        draw_box();
-        draw_darkBackground();
     }
 }
