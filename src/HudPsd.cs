@@ -903,7 +903,7 @@ public class HudPsd
         titleOverlaySmall = Resources.Load<Texture>("HudPsd/titleOverlaySmall");
         titleOverlay = Resources.Load<Texture>("HudPsd/titleOverlay");
         levelInfoBot = Resources.Load<Texture>("HudPsd/levelInfoBot");
-        levelInfoTop = Resources.Load<Texture>("HudPsd/levelInfoBot");
+        levelInfoTop = Resources.Load<Texture>("HudPsd/levelInfoTop");
     }
 
     /// <summary>

@@ -142,7 +142,7 @@ public class SpeedrunHudPsd {
         // Resources.Load returns null when no asset exists at the path. Nothing here checks for
         // that.
         button2of2 = Resources.Load<Texture>("SpeedrunHudPsd/button2of2");
-        button1of2 = Resources.Load<Texture>("SpeedrunHudPsd/button2of2");
+        button1of2 = Resources.Load<Texture>("SpeedrunHudPsd/button1of2");
         timerBackground = Resources.Load<Texture>("SpeedrunHudPsd/timerBackground");
         levelBackground = Resources.Load<Texture>("SpeedrunHudPsd/levelBackground");
         scoreSelection = Resources.Load<Texture>("SpeedrunHudPsd/scoreSelection");
