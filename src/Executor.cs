@@ -38,10 +38,10 @@ public class Executor : MonoBehaviour
         for (int i = getRequests.Count - 1; i >= 0; i--){
             GetRequest currentGetRequest = getRequests[i];
             if (((Task)currentGetRequest.request).IsCompleted){
-                // A callback that throws stops this frame's loop and leaves its request in the
-                // list, so it runs again next frame.
-                currentGetRequest.callback();
+                // The request leaves the list before its callback runs, so a callback that throws
+                // runs once, and the requests before it are reached next frame.
                 getRequests.Remove(currentGetRequest);
+                currentGetRequest.callback();
             }
         }
     }
