@@ -486,11 +486,11 @@ public class Replay
             }
             else if (currentEvent.type == (int)ReplayEvent.DISAPPEARED_PLATFORM_GRAB)
             {
-                controller.pickupPowerup(Game.levelObjects[currentEvent.data].GetComponent<Powerup>(), currentEvent.data == 1);
+                controller.pickupPowerup(Game.levelObjects[currentEvent.data].GetComponent<Powerup>(), false);
             }
             else if (currentEvent.type == (int)ReplayEvent.VISIBLE_PLATFORM_GRAB)
             {
-                controller.pickupPowerup(Game.levelObjects[currentEvent.data].GetComponent<Powerup>(), currentEvent.data == 1);
+                controller.pickupPowerup(Game.levelObjects[currentEvent.data].GetComponent<Powerup>(), true);
             }
             else if (currentEvent.type == (int)ReplayEvent.GHOST_PLATFORM_PATH_FAIL)
             {
