@@ -231,10 +231,15 @@ public static class Workshop {
 
 	private static void close () {
 		// Disposing the CallResults cancels any Steam replies still pending. Until then the list
-		// keeps them alive so they are not garbage collected.
+		// keeps them alive so they are not garbage collected. A publish they cancel is let go, so
+		// the next one can start.
 		foreach (IDisposable i in gcDontKill)
 			i.Dispose();
 		gcDontKill.Clear();
+		if (currentlyPublishingMapInfo != null) {
+			currentlyPublishingMapInfo.isCurrentlyPublishing = false;
+			currentlyPublishingMapInfo = null;
+		}
 
 		Game.startedFrom = StartedFrom.DEFAULT;
 
@@ -1472,9 +1477,11 @@ public static class Workshop {
 
         // A .sag file in the installed folder marks the item as a mod. draw then launches it
         // through the Blender-level path instead of Level.sap.
-        foreach (string file in Directory.GetFiles(folder)) {
-            if (file.EndsWith(".sag")) {
-                info.isMod = true;
+        if (!String.IsNullOrEmpty(folder)) {
+            foreach (string file in Directory.GetFiles(folder)) {
+                if (file.EndsWith(".sag")) {
+                    info.isMod = true;
+                }
             }
         }
 
@@ -1853,7 +1860,7 @@ public static class Workshop {
 
     /// <summary>
     /// Only one publish can run at a time. The callbacks clear currentlyPublishingMapInfo when the
-    /// publish finishes or fails.
+    /// publish finishes or fails, and closing the menu clears it when it cancels them.
     /// </summary>
     private static void uploadMap (MapInfo map) {
 		if (currentlyPublishingMapInfo != null)

@@ -67,6 +67,17 @@ public class WorkshopTests
 		Assert.Contains("Lava Run\nPublished", Screen(output, 290));
 	}
 
+	// Closing the menu while a publish waits for Steam cancels it, and the next publish still goes through.
+	[Fact]
+	public void ClosingTheMenuMidPublishLetsTheNextPublishGoThrough()
+	{
+		string dir = HostRun.NewDataDir();
+		SavedLevel(dir);
+		string output = HostRun.RunProcess("MainMenu", YourLevels + Publish + "261 action 13\n300 click 1658 377\n420 click 525 179\n435 click 882 932\n460 screen\n", 461, dir);
+
+		Assert.Contains("Lava Run\nPublished", Screen(output, 460));
+	}
+
 	// The publisher's item counts as subscribed: Workshop levels lists it, and Play level loads its
 	// Level.sap into the Game scene and adds its id to Workshop.bin.
 	[Fact]
