@@ -10,7 +10,7 @@ public class LoadSap : MonoBehaviour
 {
     void Awake()
     {
-        StreamReader theReader = File.OpenText("/Users/devuser/Desktop/test.sap");
+        StreamReader theReader = File.OpenText(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop), "test.sap"));
         using (theReader)
         {
             while (!theReader.EndOfStream)

@@ -100,6 +100,30 @@ public class StartsTests
 		}
 	}
 
+	// LoadSap builds a mesh object from test.sap on the desktop.
+	[Fact]
+	public void LoadSapBuildsTheDesktopFilesMesh()
+	{
+		string home = Environment.GetEnvironmentVariable("HOME");
+		string dir = HostRun.NewDataDir();
+		Directory.CreateDirectory(Path.Combine(dir, "Desktop"));
+		File.WriteAllText(Path.Combine(dir, "Desktop", "test.sap"), "Floor\n1\n0\n1\n2\n\n3\n0\n0\n0\n1\n0\n0\n0\n0\n1\n");
+		Environment.SetEnvironmentVariable("HOME", dir);
+		try
+		{
+			Engine.Reset(dir);
+			Engine.SceneBuilder = SceneTable.Build;
+			Engine.LoadScene("LoadSap");
+			Mesh mesh = GameObject.Find("Floor").GetComponent<MeshFilter>().mesh;
+			Assert.Equal(new[] { 0, 1, 2 }, mesh.triangles);
+			Assert.Equal(new Vector3(0f, 0f, 1f), mesh.vertices[2]);
+		}
+		finally
+		{
+			Environment.SetEnvironmentVariable("HOME", home);
+		}
+	}
+
 	// The demo camera flies on the arrow keys, easing in, and the follower keeps to it.
 	[Fact]
 	public void StormDemoCameraFliesOnTheKeysAndTheFollowerKeepsUp()
