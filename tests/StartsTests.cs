@@ -66,9 +66,8 @@ public class StartsTests
 		Assert.True(File.Exists(Path.Combine(dir, "Screenshots", "Level_061_Labyrinth.png")));
 	}
 
-	// The platform's parent, pose and local scale go to the desktop file and come back after a reset.
-	[Fact]
-	public void TransformTestRestoresThePlatformsParentAndPoseFromItsFile()
+	// Runs a developer tool with HOME at a new folder that has a Desktop, where the tools keep their files.
+	static void WithDesktopHome(Action<string> run)
 	{
 		string home = Environment.GetEnvironmentVariable("HOME");
 		string dir = HostRun.NewDataDir();
@@ -78,6 +77,20 @@ public class StartsTests
 		{
 			Engine.Reset(dir);
 			Engine.SceneBuilder = SceneTable.Build;
+			run(dir);
+		}
+		finally
+		{
+			Environment.SetEnvironmentVariable("HOME", home);
+		}
+	}
+
+	// The platform's parent, pose and local scale go to the desktop file and come back after a reset.
+	[Fact]
+	public void TransformTestRestoresThePlatformsParentAndPoseFromItsFile()
+	{
+		WithDesktopHome(dir =>
+		{
 			Engine.LoadScene("TransformTest");
 			TransformTest test = UnityEngine.Object.FindObjectOfType<TransformTest>();
 			foreach (int y in new[] { 125, 245, 65 })
@@ -93,35 +106,21 @@ public class StartsTests
 			Assert.Equal("Container1", test.platform.transform.parent.name);
 			Assert.Equal(new Vector3(1f, 2f, 3f), test.platform.transform.position);
 			Assert.Equal(Vector3.one, test.platform.transform.localScale);
-		}
-		finally
-		{
-			Environment.SetEnvironmentVariable("HOME", home);
-		}
+		});
 	}
 
 	// LoadSap builds a mesh object from test.sap on the desktop.
 	[Fact]
 	public void LoadSapBuildsTheDesktopFilesMesh()
 	{
-		string home = Environment.GetEnvironmentVariable("HOME");
-		string dir = HostRun.NewDataDir();
-		Directory.CreateDirectory(Path.Combine(dir, "Desktop"));
-		File.WriteAllText(Path.Combine(dir, "Desktop", "test.sap"), "Floor\n1\n0\n1\n2\n\n3\n0\n0\n0\n1\n0\n0\n0\n0\n1\n");
-		Environment.SetEnvironmentVariable("HOME", dir);
-		try
+		WithDesktopHome(dir =>
 		{
-			Engine.Reset(dir);
-			Engine.SceneBuilder = SceneTable.Build;
+			File.WriteAllText(Path.Combine(dir, "Desktop", "test.sap"), "Floor\n1\n0\n1\n2\n\n3\n0\n0\n0\n1\n0\n0\n0\n0\n1\n");
 			Engine.LoadScene("LoadSap");
 			Mesh mesh = GameObject.Find("Floor").GetComponent<MeshFilter>().mesh;
 			Assert.Equal(new[] { 0, 1, 2 }, mesh.triangles);
 			Assert.Equal(new Vector3(0f, 0f, 1f), mesh.vertices[2]);
-		}
-		finally
-		{
-			Environment.SetEnvironmentVariable("HOME", home);
-		}
+		});
 	}
 
 	// The demo camera flies on the arrow keys, easing in, and the follower keeps to it.
